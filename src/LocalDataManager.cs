@@ -80,9 +80,9 @@ public class LocalDataManager
         InitTalk();
         // A config entry overrides the built-in NewPlayerID default; its Key must parse as an
         // unsigned integer.
-        if (ConfigObj.GameConfig.Get("NewPlayerID") != null)
+        if (Config.ConfigObj.GameConfig.Get("NewPlayerID") != null)
         {
-            NewPlayerID = UInt64.Parse(ConfigObj.GameConfig.Get("NewPlayerID").Key);
+            NewPlayerID = UInt64.Parse(Config.ConfigObj.GameConfig.Get("NewPlayerID").Key);
         }
         chatVersion = PlayerPrefs.GetInt(CHATVERSION, 0);
     }

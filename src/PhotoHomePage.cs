@@ -286,9 +286,9 @@ public class PhotoHomePage : BasePanel
 							Resources.UnloadUnusedAssets();
 							UICenter.instance.ShowHideWaiting(show: false);
 						}
-					}, null, useWWW: false);
+					}, null, issmall: false);
 				}
-			}, null, useWWW: false);
+			}, null, issmall: false);
 		}
 		else
 		{

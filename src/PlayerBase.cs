@@ -222,7 +222,7 @@ public class PlayerBase
         CurObjectList = Objectlist;
         foreach (uint id in Objectlist)
         {
-            switch (ConfigObj.ShopConfig.getEquip((int)id).EquipType)
+            switch (Config.ConfigObj.ShopConfig.getEquip((int)id).EquipType)
             {
                 case 2: BallEffectID = (int)id; break;
                 case 3: FoodIconID = (int)id; break;

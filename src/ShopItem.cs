@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Debuger;
 using UnityEngine;
 using System;
 using Config.ConfigObj;

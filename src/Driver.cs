@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// 场景启动对象: creates the game's managers when the scene starts and pumps them each frame.
+/// </summary>
+public class Driver : MonoBehaviour
+{
+    public static string VERSION = "1.0.0";
+
+    public static Driver Instance;
+
+    void Awake()
+    {
+        Instance = this;
+        Loom.Initialize();
+    }
+}

@@ -1,0 +1,67 @@
+// Stand-in for the Unity engine's Java bridge (AndroidJavaObject, AndroidJavaClass), written for
+// this project. There is no Java side: every Call is recorded in AndroidDevice.Calls and answers
+// nothing; the user plays the device's callbacks back by hand.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+
+namespace UnityEngine
+{
+    public class AndroidJavaObject : IDisposable
+    {
+        internal readonly string className;
+
+        internal AndroidJavaObject(string className) { this.className = className; }
+
+        public void Call(string methodName, params object[] args) { AndroidDevice.Record(className, methodName, args); }
+
+        /// <summary>Only UnityPlayer.currentActivity has a value (the activity object); anything else is default.</summary>
+        public FieldType GetStatic<FieldType>(string fieldName)
+        {
+            if (fieldName == "currentActivity" && typeof(FieldType) == typeof(AndroidJavaObject))
+                return (FieldType)(object)AndroidDevice.Activity;
+            return default(FieldType);
+        }
+
+        public void Dispose() { }
+    }
+
+    public class AndroidJavaClass : AndroidJavaObject
+    {
+        public AndroidJavaClass(string className) : base(className) { }
+    }
+
+    /// <summary>One recorded Java call.</summary>
+    public class AndroidCall
+    {
+        public string ClassName, Method;
+        public string[] Args;
+        public override string ToString() { return ClassName + "." + Method + "(" + string.Join(", ", Args) + ")"; }
+    }
+
+    /// <summary>Stand-in only: the device side of the bridge.</summary>
+    public static class AndroidDevice
+    {
+        public static readonly AndroidJavaObject Activity = new AndroidJavaObject("com.unity3d.player.UnityPlayerActivity");
+        public static readonly List<AndroidCall> Calls = new List<AndroidCall>();
+
+        /// <summary>Raised after each call is recorded, with the method name and the arguments.</summary>
+        public static event Action<string, object[]> OnCall;
+
+        public static void Clear() { lock (Calls) Calls.Clear(); }
+
+        internal static void Record(string className, string method, object[] args)
+        {
+            args = args ?? new object[0];
+            var call = new AndroidCall
+            {
+                ClassName = className,
+                Method = method,
+                Args = Array.ConvertAll(args, a => a == null ? "null" : Convert.ToString(a, CultureInfo.InvariantCulture)),
+            };
+            lock (Calls) Calls.Add(call);
+            Action<string, object[]> h = OnCall;
+            if (h != null) h(method, args);
+        }
+    }
+}

@@ -1,0 +1,83 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("Engine")]
+    public class StartTests
+    {
+        public StartTests()
+        {
+            EngineLoop.Reset();
+        }
+
+        [Fact]
+        public void HostProcessStartsDumpsAndQuits()
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Host.exe");
+            var info = new ProcessStartInfo("mono", "\"" + exe + "\"")
+            {
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                UseShellExecute = false,
+                WorkingDirectory = Path.GetTempPath(),
+            };
+            info.EnvironmentVariables["GAME_DATA_DIR"] = Path.Combine(Path.GetTempPath(), "host-start-test");
+            using (Process p = Process.Start(info))
+            {
+                p.StandardInput.WriteLine("frames 3");
+                p.StandardInput.WriteLine("dump");
+                p.StandardInput.WriteLine("quit");
+                string output = p.StandardOutput.ReadToEnd();
+                Assert.True(p.WaitForExit(20000), "the host process did not end");
+                Assert.Contains("Driver", output);
+                Assert.Contains("Loom", output);
+            }
+        }
+
+        [Fact]
+        public void FpsOverlayShowsLoomFps()
+        {
+            new GameObject("Loom").AddComponent<Loom>();
+            new GameObject("Fps").AddComponent<FpsTool>();
+            Time.deltaTime = 0.05f;
+            EngineLoop.Frames(2);
+            Time.deltaTime = 1f / 32f;
+            Assert.Contains(GUILayout.Drawn, s => s.Contains("FPS:20"));
+        }
+
+        [Fact]
+        public void FindShaderFindsEachShaderAgainByName()
+        {
+            var go = new GameObject("Ball");
+            go.SetActive(false);
+            var stale = new[] { new Material(new Shader { name = "Unlit/Texture" }), new Material(new Shader { name = "Diffuse" }) };
+            go.AddComponent<Renderer>().sharedMaterials = stale;
+            go.AddComponent<FindShader>();
+            go.SetActive(true);
+            Assert.Same(Shader.Find("Unlit/Texture"), stale[0].shader);
+            Assert.Same(Shader.Find("Diffuse"), stale[1].shader);
+        }
+
+        [Fact]
+        public void BaseUIItemCachesItselfUnlessPreset()
+        {
+            var plain = new GameObject("Item").AddComponent<BaseUIItem>();
+            Assert.Same(plain.gameObject, plain.SelfGO);
+            Assert.Same(plain.transform, plain.SelfTF);
+
+            var prefab = new GameObject("Prefab");
+            prefab.SetActive(false);
+            var child = new GameObject("Inner");
+            child.transform.parent = prefab.transform;
+            prefab.AddComponent<BaseUIItem>().SelfGO = child;
+            BaseUIItem copy = UnityEngine.Object.Instantiate(prefab).GetComponent<BaseUIItem>();
+            copy.gameObject.SetActive(true);
+            Assert.Same(copy.transform.Find("Inner").gameObject, copy.SelfGO);
+            Assert.Same(copy.transform, copy.SelfTF);
+        }
+    }
+}
