@@ -14,4 +14,18 @@ public class Driver : MonoBehaviour
         Instance = this;
         Loom.Initialize();
     }
+
+    void Update()
+    {
+        NetManager.instance.Update();
+        NetManager.instanceTeam.UpdateByTeam();
+        NetManager.UdpUpdate();
+    }
+
+    void OnApplicationQuit()
+    {
+        NetManager.ClearAll();
+        NetManager.instance.Destory();
+        NetManager.instanceTeam.Destory();
+    }
 }

@@ -1,0 +1,46 @@
+/// <summary>
+/// The channel a counted message came through.
+/// </summary>
+public enum NetSurveyItemType
+{
+    Tcp,
+    Udp,
+    Http,
+}
+
+/// <summary>
+/// Network statistics: how many messages and bytes each channel received. Called from the
+/// network threads, so every count is taken under a lock.
+/// </summary>
+public class NetSurveyMgr
+{
+    private static readonly NetSurveyMgr instance = new NetSurveyMgr();
+    public static NetSurveyMgr Instance
+    {
+        get { return instance; }
+    }
+
+    private readonly int[] msgCount = new int[3];
+    private readonly long[] byteCount = new long[3];
+
+    public void OnReciveMsg(NetSurveyItemType type, int msg, int len)
+    {
+        lock (this)
+        {
+            msgCount[(int)type]++;
+            byteCount[(int)type] += len;
+        }
+    }
+
+    public int MsgCount(NetSurveyItemType type)
+    {
+        lock (this)
+            return msgCount[(int)type];
+    }
+
+    public long ByteCount(NetSurveyItemType type)
+    {
+        lock (this)
+            return byteCount[(int)type];
+    }
+}

@@ -1,0 +1,137 @@
+// HTTP request form (shared with the server stand-in):
+//   POST <url>, Content-Type application/x-www-form-urlencoded, body msg=<message number>&a0=..&a1=..
+//   (the arguments in order, each ToString(), URL-escaped); a request made with login carries the
+//   header Cookie: <SelfCookie["Cookie"]>.
+//   Reply: 200 with the protobuf message as the body; the header "X-Ret: error" marks the body as
+//   the error type (usercmd.RetErrorMsg) instead of the reply. A Set-Cookie header is kept in
+//   SelfCookie["Cookie"] as name=value.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Threading;
+
+namespace UnityNetwork
+{
+	/// <summary>
+	/// One HTTP request: it runs on a worker thread and its callback runs on the main thread
+	/// (through Loom).
+	/// </summary>
+	public class HttpClient
+	{
+		public static Dictionary<string, string> SelfCookie = new Dictionary<string, string> ();
+
+		public string url;
+		public string typeName;
+		public bool needLoading;
+		public bool needReconnect;
+
+		public static HttpClient New (string url, string typeName, bool needLoading, bool needReconnect)
+		{
+			HttpClient client = new HttpClient ();
+			client.url = url;
+			client.typeName = typeName;
+			client.needLoading = needLoading;
+			client.needReconnect = needReconnect;
+			return client;
+		}
+
+		public bool Request<T, ErrType> (int msg, Action<T, ErrType> callBack, params object[] args)
+		{
+			return Post (msg, args, true, ReplyOf (callBack));
+		}
+
+		public bool Request<T> (int msg, Action<T> callBack, params object[] args)
+		{
+			return Post (msg, args, true, ReplyOf (callBack));
+		}
+
+		public bool RequestNoLogin<T, ErrType> (int msg, Action<T, ErrType> callBack, params object[] args)
+		{
+			return Post (msg, args, false, ReplyOf (callBack));
+		}
+
+		public bool RequestNoLogin<T> (int msg, Action<T> callBack, params object[] args)
+		{
+			return Post (msg, args, false, ReplyOf (callBack));
+		}
+
+		/// <summary>
+		/// A reply or an error body goes to callBack(reply, null) or callBack(null, error).
+		/// </summary>
+		private static Action<byte[], bool> ReplyOf<T, ErrType> (Action<T, ErrType> callBack)
+		{
+			return (body, isError) =>
+			{
+				if (isError)
+					callBack (default(T), Decode<ErrType> (body));
+				else
+					callBack (Decode<T> (body), default(ErrType));
+			};
+		}
+
+		/// <summary>
+		/// The only reply type is the error type: either body decodes as T.
+		/// </summary>
+		private static Action<byte[], bool> ReplyOf<T> (Action<T> callBack)
+		{
+			return (body, isError) => callBack (Decode<T> (body));
+		}
+
+		private static T Decode<T> (byte[] body)
+		{
+			return (T)ProtoBuf.Meta.RuntimeTypeModel.Default.Deserialize (new MemoryStream (body), null, typeof(T));
+		}
+
+		private bool Post (int msg, object[] args, bool login, Action<byte[], bool> onReply)
+		{
+			StringBuilder form = new StringBuilder ("msg=" + msg);
+			for (int i = 0; args != null && i < args.Length; i++)
+				form.Append ("&a" + i + "=" + Uri.EscapeDataString (args[i] == null ? "" : args[i].ToString ()));
+			string cookie = null;
+			if (login)
+				SelfCookie.TryGetValue ("Cookie", out cookie);
+
+			// Loom is made on the main thread, before the worker needs it.
+			Loom.Initialize ();
+			ThreadPool.QueueUserWorkItem (_ => Send (msg, form.ToString (), cookie, onReply));
+			return true;
+		}
+
+		private void Send (int msg, string form, string cookie, Action<byte[], bool> onReply)
+		{
+			try
+			{
+				HttpWebRequest req = (HttpWebRequest)WebRequest.Create (url);
+				req.Method = "POST";
+				req.ContentType = "application/x-www-form-urlencoded";
+				if (!string.IsNullOrEmpty (cookie))
+					req.Headers["Cookie"] = cookie;
+				byte[] data = Encoding.UTF8.GetBytes (form);
+				req.ContentLength = data.Length;
+				using (Stream s = req.GetRequestStream ())
+					s.Write (data, 0, data.Length);
+
+				using (HttpWebResponse resp = (HttpWebResponse)req.GetResponse ())
+				{
+					MemoryStream body = new MemoryStream ();
+					resp.GetResponseStream ().CopyTo (body);
+					bool isError = resp.Headers["X-Ret"] == "error";
+					string setCookie = resp.Headers["Set-Cookie"];
+					NetSurveyMgr.Instance.OnReciveMsg (NetSurveyItemType.Http, msg, (int)body.Length);
+					Loom.QueueOnMainThread (() =>
+					{
+						if (!string.IsNullOrEmpty (setCookie))
+							SelfCookie["Cookie"] = setCookie.Split (';')[0].Trim ();
+						onReply (body.ToArray (), isError);
+					});
+				}
+			}
+			catch (Exception e)
+			{
+				Debuger.LogError ("[HTTP] " + typeName + " request " + msg + " to " + url + " failed: " + e.Message);
+			}
+		}
+	}
+}

@@ -1,0 +1,317 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using UnityEngine;
+using UnityNetwork;
+using usercmd;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The transport against the server stand-in, started in-process on free loopback ports.</summary>
+    [Collection("Engine")]
+    public class NetworkTests : IClassFixture<NetworkTests.Server>
+    {
+        public class Server : IDisposable
+        {
+            public readonly GameServer S = new GameServer(0, 0, 0).Start();
+
+            public void Dispose()
+            {
+                NetManager.ClearAll();
+                NetManager.instance.Destory();
+                NetManager.instanceTeam.Destory();
+                S.Stop();
+            }
+        }
+
+        readonly GameServer server;
+        string Url { get { return "http://127.0.0.1:" + server.HttpPort + "/"; } }
+
+        public NetworkTests(Server fixture)
+        {
+            server = fixture.S;
+            EngineLoop.Reset();
+            new GameObject("Loom").AddComponent<Loom>();
+        }
+
+        /// <summary>Runs step until cond holds, for at most 5 s.</summary>
+        static bool Until(Func<bool> cond, Action step = null)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!cond())
+            {
+                if (sw.ElapsedMilliseconds > 5000)
+                    return false;
+                if (step != null)
+                    step();
+                Thread.Sleep(5);
+            }
+            return true;
+        }
+
+        int SessionCount { get { lock (server.Sessions) return server.Sessions.Count; } }
+
+        TcpSession Connect(NetManager nm)
+        {
+            nm.Disconnect(true);
+            int before = SessionCount;
+            Assert.True(nm.Connect("127.0.0.1", server.TcpPort));
+            Assert.True(Until(() => nm.isConnected && SessionCount > before));
+            return server.LastSession;
+        }
+
+        static MsgDeath Death(uint n) { return new MsgDeath { liveTime = n, killName = "" }; }
+
+        static List<uint> OnDeath(MessageData table)
+        {
+            List<uint> got = new List<uint>();
+            table.Register<MsgDeath>(MessageData.MsgDeath, m => got.Add(m.liveTime));
+            return got;
+        }
+
+        /// <summary>Frees the shared UDP client and puts a new one in its place.</summary>
+        static void FreshUdp()
+        {
+            FieldInfo f = typeof(NetManager).GetField("udpnet", BindingFlags.NonPublic | BindingFlags.Static);
+            ((NetUdpClient)f.GetValue(null))?.Free();
+            f.SetValue(null, new NetUdpClient());
+        }
+
+        static IEnumerable<Thread> Threads(object client)
+        {
+            return client.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                .Where(f => f.FieldType == typeof(Thread)).Select(f => (Thread)f.GetValue(client));
+        }
+
+        [Fact]
+        public void HeartbeatIsSentAndItsReplyHandledOnUpdate()
+        {
+            NetManager nm = NetManager.instance;
+            Connect(nm);
+            int replies = 0, sent = 0, counted = NetSurveyMgr.Instance.MsgCount(NetSurveyItemType.Tcp);
+            nm.getTcpMessageData.Register<ClientHeartBeat>(MessageData.ClientHeartBeat, m => replies++);
+            nm.ListenSendMsg(() => sent++);
+            float t0 = Time.realtimeSinceStartup;
+            Assert.True(nm.Send(MessageData.ClientHeartBeat, new ClientHeartBeat()));
+            Assert.InRange(nm.SendHeartTime, t0 + NetManager.HeartPackTime, Time.realtimeSinceStartup + NetManager.HeartPackTime);
+            Assert.Equal(1, sent);
+            Assert.True(Until(() => replies == 1, nm.Update));
+            Assert.True(NetSurveyMgr.Instance.MsgCount(NetSurveyItemType.Tcp) > counted);
+
+            nm.Disconnect(true);
+            Assert.False(nm.Send(MessageData.ClientHeartBeat, new ClientHeartBeat()));
+            Assert.False(nm.Send(MessageData.ClientHeartBeat, new ClientHeartBeat(), 5UL));
+            Assert.Equal(1, sent);
+            nm.ListenSendMsg(null);
+        }
+
+        [Fact]
+        public void SplitAndZippedFramesDecode()
+        {
+            NetManager nm = NetManager.instance;
+            TcpSession s = Connect(nm);
+            List<uint> got = OnDeath(nm.getTcpMessageData);
+            byte[] f = GameServer.Frame(MessageData.MsgDeath, Death(1));
+            foreach (byte[] part in new[] { f.Take(2), f.Skip(2).Take(5), f.Skip(7) }.Select(p => p.ToArray()))
+            {
+                s.SendRaw(part);
+                Thread.Sleep(50);
+                nm.Update();
+            }
+            s.SendRaw(GameServer.Frame(MessageData.MsgDeath, Death(2), zip: true));
+            Assert.True(Until(() => got.Count == 2, nm.Update));
+            Assert.Equal(new uint[] { 1, 2 }, got);
+        }
+
+        [Fact]
+        public void UpdateRunsEveryPacketUpdateByTeamOnePerFrameInOrder()
+        {
+            byte[] three = new uint[] { 1, 2, 3 }.SelectMany(n => GameServer.Frame(MessageData.MsgDeath, Death(n))).ToArray();
+
+            NetManager nm = NetManager.instance;
+            List<uint> got = OnDeath(nm.getTcpMessageData);
+            Connect(nm).SendRaw(three);
+            Thread.Sleep(200);
+            nm.Update();
+            Assert.Equal(new uint[] { 1, 2, 3 }, got);
+
+            NetManager team = NetManager.instanceTeam;
+            got = OnDeath(team.getTcpMessageData);
+            Connect(team).SendRaw(three);
+            Thread.Sleep(200);
+            for (int i = 1; i <= 3; i++)
+            {
+                team.UpdateByTeam();
+                Assert.Equal(new uint[] { 1, 2, 3 }.Take(i), got);
+            }
+            team.UpdateByTeam();
+            Assert.Equal(3, got.Count);
+            team.Disconnect(true);
+        }
+
+        [Fact]
+        public void FrameShorterThanItsIdClosesTheConnection()
+        {
+            NetManager nm = NetManager.instance;
+            TcpSession s = Connect(nm);
+            s.SendRaw(new byte[] { 0, 0, 1, 0, 7 });
+            Assert.True(Until(() => !nm.isConnected && s.Closed));
+        }
+
+        [Fact]
+        public void LostLoginConnectionReportedAfter50FramesButNotAfterManualDisconnect()
+        {
+            NetManager nm = NetManager.instance;
+            int closes = 0;
+            nm.listenClose(() => closes++);
+            TcpSession s = Connect(nm);
+            nm.LoginOk = true;
+            s.Close();
+            Assert.True(Until(() => !nm.isConnected));
+            for (int i = 0; i < 50; i++)
+                nm.Update();
+            Assert.Equal(0, closes);
+            nm.Update();
+            Assert.Equal(1, closes);
+
+            Connect(nm);
+            nm.LoginOk = true;
+            nm.Disconnect(true);
+            for (int i = 0; i < 100; i++)
+                nm.Update();
+            Assert.Equal(1, closes);
+            nm.listenClose(null);
+        }
+
+        [Fact]
+        public void UdpBindsFirstFreePortNumbersFrom1AndRunsOnlyNewest()
+        {
+            FreshUdp();
+            Func<int, int> firstFree = p =>
+            {
+                for (; ; p++)
+                    try { new UdpClient(p).Close(); return p; } catch (SocketException) { }
+            };
+            int taken = firstFree(6358);
+            List<uint> got = OnDeath(NetManager.getUdpMessageData);
+            // Mono's UdpClient shares a port with other UdpClients; an exclusive socket keeps it.
+            using (Socket hold = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp) { ExclusiveAddressUse = true })
+            {
+                hold.Bind(new IPEndPoint(IPAddress.Any, taken));
+                int expected = firstFree(taken + 1);
+                lock (server.UdpIndexes) server.UdpIndexes.Clear();
+                NetManager.UdpConnect("127.0.0.1", server.UdpPort);
+                // The send thread sends one queued packet per UdpSend.
+                for (uint n = 1; n <= 2; n++)
+                {
+                    NetManager.UdpSend(MessageData.MsgDeath, Death(n));
+                    Assert.True(Until(() => got.Contains(n), NetManager.UdpUpdate));
+                }
+                Assert.Equal(new[] { 1, 2 }, server.UdpIndexes);
+                Assert.Equal(expected, server.LastUdpPeer.Port);
+            }
+
+            got.Clear();
+            foreach (int idx in new[] { 5, 7, 6 })
+                server.SendUdp(server.LastUdpPeer, MessageData.MsgDeath, Death((uint)idx), idx);
+            Thread.Sleep(200);
+            NetManager.UdpUpdate();
+            NetManager.UdpUpdate();
+            Assert.Equal(new uint[] { 7 }, got);
+
+            lock (server.UdpIndexes) server.UdpIndexes.Clear();
+            NetManager.UdpConnect("127.0.0.1", server.UdpPort);
+            NetManager.UdpSend(MessageData.MsgDeath, Death(3));
+            Assert.True(Until(() => server.UdpIndexes.Count == 1));
+            Assert.Equal(1, server.UdpIndexes[0]);
+            FreshUdp();
+        }
+
+        [Fact]
+        public void HttpRequestCallsBackWithReplyOrError()
+        {
+            NetManager nm = NetManager.instance;
+            nm.RegHttpErrorType(typeof(RetErrorMsg));
+            HttpClient.SelfCookie["Cookie"] = "sid=t1";
+            RetVipInfo reply = null;
+            RetErrorMsg err = null;
+            int calls = 0;
+            Action<RetVipInfo, RetErrorMsg> cb = (r, e) => { reply = r; err = e; calls++; };
+
+            Assert.True(nm.httpRequest(Url, MessageData.ReqVipInfo, cb));
+            Assert.True(Until(() => calls == 1, EngineLoop.Frame));
+            Assert.Null(err);
+            Assert.Equal(new object[] { "player1", 2u, 30u }, new object[] { reply.Info.Account, reply.Info.VipLevel, reply.Info.VipExp });
+
+            Assert.True(nm.httpRequestNoLogin(Url, MessageData.ReqVipInfo, cb));
+            Assert.True(Until(() => calls == 2, EngineLoop.Frame));
+            Assert.Null(reply);
+            Assert.Equal(GameServer.ErrNotLoggedIn, err.RetCode);
+
+            RetErrorMsg only = null;
+            Assert.True(nm.httpRequestNoLogin<RetErrorMsg>(Url, MessageData.ReqVipInfo, e => only = e));
+            Assert.True(Until(() => only != null, EngineLoop.Frame));
+            Assert.Equal(GameServer.ErrNotLoggedIn, only.RetCode);
+            Assert.Empty(EngineLoop.Faults);
+        }
+
+        [Fact]
+        public void HttpRequestWithUnregisteredErrorTypeSendsNothing()
+        {
+            NetManager nm = NetManager.instance;
+            nm.RegHttpErrorType(typeof(RetErrorMsg));
+            int before = server.HttpRequests;
+            Assert.False(nm.httpRequest<RetVipInfo, RetErrorMsgCmd>(Url, MessageData.ReqVipInfo, (r, e) => { }));
+            Assert.False(nm.httpRequestNoLogin<RetVipInfo, RetErrorMsgCmd>(Url, MessageData.ReqVipInfo, (r, e) => { }));
+            Assert.False(nm.httpRequest<RetVipInfo>(Url, MessageData.ReqVipInfo, r => { }));
+            Assert.False(nm.httpRequestNoLogin<RetVipInfo>(Url, MessageData.ReqVipInfo, r => { }));
+            Thread.Sleep(100);
+            Assert.Equal(before, server.HttpRequests);
+
+            nm.NeedLoading = false;
+            nm.NeedReconect = false;
+            Assert.Equal(new[] { false, true, false, true }, new[] { nm.NeedLoading, nm.NeedLoading, nm.NeedReconect, nm.NeedReconect });
+        }
+
+        [Fact]
+        public void ClearAllClosesBothConnections()
+        {
+            TcpSession a = Connect(NetManager.instance), b = Connect(NetManager.instanceTeam);
+            NetManager.ClearAll();
+            Assert.True(Until(() => a.Closed && b.Closed));
+            Assert.False(NetManager.instance.isConnected || NetManager.instanceTeam.isConnected);
+        }
+
+        [Fact]
+        public void DestoryAbortsThreadsAndClosesSockets()
+        {
+            FreshUdp();
+            NetManager nm = new NetManager();
+            TcpSession s = Connect(nm);
+            lock (server.UdpIndexes) server.UdpIndexes.Clear();
+            NetManager.UdpConnect("127.0.0.1", server.UdpPort);
+            NetManager.UdpSend(MessageData.MsgDeath, Death(1));
+            Assert.True(Until(() => server.UdpIndexes.Count == 1));
+            object tcp = typeof(NetManager).GetField("tcpnet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(nm);
+            object udp = typeof(NetManager).GetField("udpnet", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Socket udpSocket = ((UdpClient)udp.GetType().GetField("_socket", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(udp)).Client;
+            try
+            {
+                nm.Destory();
+                Assert.True(Until(() => s.Closed));
+                Assert.True(Until(() => Threads(tcp).Concat(Threads(udp)).All(t => !t.IsAlive)));
+                Assert.Throws<ObjectDisposedException>(() => udpSocket.Available);
+            }
+            finally
+            {
+                FreshUdp();
+            }
+        }
+    }
+}
