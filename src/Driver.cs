@@ -13,6 +13,9 @@ public class Driver : MonoBehaviour
     {
         Instance = this;
         Loom.Initialize();
+        gameObject.AddComponent<GameLogTool>().EnabelTool = true;
+        GameObject uiRoot = ResManager.GetGameObj("UI Root");
+        LanguageManager.FilterUILable(uiRoot.transform);
     }
 
     void Update()

@@ -38,7 +38,7 @@ namespace Tests
             Directory.CreateDirectory(dir);
             File.WriteAllText(Path.Combine(dir, "Lobby.json"), @"{ ""name"": ""Lobby"", ""components"": [ { ""type"": ""Tests.ClickCounter"" } ],
                 ""children"": [ { ""name"": ""Start"", ""components"": [ { ""type"": ""UIButton"",
-                    ""onClick"": [ { ""target"": ""#Tests.ClickCounter"", ""methodName"": ""Count"" } ] } ] } ] }");
+                    ""onClick"": [ { ""target"": ""/#Tests.ClickCounter"", ""methodName"": ""Count"" } ] } ] } ] }");
             string old = EngineLoop.ResourcesPath;
             try
             {

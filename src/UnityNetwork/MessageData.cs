@@ -26,12 +26,20 @@ namespace UnityNetwork
 		public const int MsgDeath = Battle + 1;
 		// HTTP requests; the type is the reply's
 		public const int ReqVipInfo = Http + 1;
+		// lobby, login and social: team 10-99, battle 260-299, HTTP 1030-1099
+		// media: HTTP 1100-1119
+		// purchase and Facebook: HTTP 1120-1139
+		// album, ladder, shop, spectator: team 100-119, battle 300-319, HTTP 1140-1199
 
 		private static readonly Dictionary<int, Type> types = new Dictionary<int, Type>
 		{
 			{ ClientHeartBeat, typeof(usercmd.ClientHeartBeat) },
 			{ MsgDeath, typeof(usercmd.MsgDeath) },
 			{ ReqVipInfo, typeof(usercmd.RetVipInfo) },
+			// lobby, login and social
+			// media
+			// purchase and Facebook
+			// album, ladder, shop, spectator
 		};
 
 		/// <summary>

@@ -16,7 +16,7 @@ using System.Threading;
 using LitJson;
 using UnityNetwork;
 
-public class GameServer
+public partial class GameServer
 {
     public int HttpPort, TcpPort, UdpPort;
     public JsonData Store;
@@ -49,8 +49,18 @@ public class GameServer
         AddHandlers();
     }
 
+    // Each area of the game adds its handlers in its own file (Handlers.<Area>.cs).
+    partial void AddLobbyHandlers();
+    partial void AddMediaHandlers();
+    partial void AddPayHandlers();
+    partial void AddAlbumHandlers();
+
     void AddHandlers()
     {
+        AddLobbyHandlers();
+        AddMediaHandlers();
+        AddPayHandlers();
+        AddAlbumHandlers();
         TcpHandlers[MessageData.ClientHeartBeat] = (s, m) => s.Send(MessageData.ClientHeartBeat, new usercmd.ClientHeartBeat());
         UdpHandlers[MessageData.MsgDeath] = (peer, idx, m) => SendUdp(peer, MessageData.MsgDeath, m, idx);
         HttpHandlers[MessageData.ReqVipInfo] = c =>

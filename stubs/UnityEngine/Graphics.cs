@@ -29,6 +29,7 @@ namespace UnityEngine
         public Material(Shader shader) { this.shader = shader; }
         public Shader shader { get; set; }
         public Texture mainTexture { get; set; }
+        public int renderQueue { get; set; } = 2000;
     }
 
     public class Renderer : Component

@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+
+namespace Config.ConfigObj
+{
+    /// <summary>
+    /// Player levels: Name is the language key of the level's name.
+    /// </summary>
+    public class LevelConfig
+    {
+        public int Id;
+        public string Name;
+
+        private static Dictionary<int, LevelConfig> rows;
+
+        /// <summary>The language key of level's name, or "" for a level the table lacks.</summary>
+        public static string GetNameByID(int level)
+        {
+            if (rows == null)
+            {
+                rows = new Dictionary<int, LevelConfig>();
+                foreach (LevelConfig row in ConfigManager.Load<List<LevelConfig>>("LevelConfig"))
+                    rows[row.Id] = row;
+            }
+            LevelConfig r;
+            return rows.TryGetValue(level, out r) ? r.Name : string.Empty;
+        }
+    }
+}

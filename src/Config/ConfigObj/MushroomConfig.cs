@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+
+namespace Config.ConfigObj
+{
+    /// <summary>
+    /// Currency packs sold in the store: Price = whole yuan sent with the order, Product_id / Product_name =
+    /// the store product, Product_Price = list price, MoneyName = currency name.
+    /// </summary>
+    public class MushroomConfig
+    {
+        public int Id;
+        public int Price;
+        public string Product_id;
+        public string Product_name;
+        public int Product_Price;
+        public string MoneyName;
+
+        private static Dictionary<int, MushroomConfig> rows;
+
+        /// <summary>The pack with this id, or null.</summary>
+        public static MushroomConfig Get(int id)
+        {
+            if (rows == null)
+            {
+                rows = new Dictionary<int, MushroomConfig>();
+                foreach (MushroomConfig row in ConfigManager.Load<List<MushroomConfig>>("MushroomConfig"))
+                    rows[row.Id] = row;
+            }
+            MushroomConfig r;
+            rows.TryGetValue(id, out r);
+            return r;
+        }
+    }
+}
