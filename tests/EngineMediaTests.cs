@@ -11,6 +11,7 @@ using Color = UnityEngine.Color;
 
 namespace Tests
 {
+    [Collection("Engine")]
     public class EngineMediaTests
     {
         static string TempDir()
