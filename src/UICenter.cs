@@ -101,6 +101,14 @@ public class UICenter : MonoBehaviour
         return s == null ? string.Empty : System.Text.RegularExpressions.Regex.Replace(s, @"\s+", string.Empty);
     }
 
+    /// <summary>Saves the typed name as the lobby's submit does: trimmed, non-blank, allowed by the word check, at most 14 characters.</summary>
+    public static void CheckInputPlayerName(string name)
+    {
+        name = Trim(name);
+        if (TrimAll(name).Length > 0 && unsafeconfig.CheckTextSafe(name))
+            LocalDataManager.PlayerName = name.Substring(0, Mathf.Min(14, name.Length));
+    }
+
     /// <summary>Finds each material's shader again by name, as FindShader does.</summary>
     public static void ResetShader(GameObject go)
     {

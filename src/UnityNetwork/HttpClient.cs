@@ -95,7 +95,7 @@ namespace UnityNetwork
 
 			// Loom is made on the main thread, before the worker needs it.
 			Loom.Initialize ();
-			ThreadPool.QueueUserWorkItem (_ => Send (msg, form.ToString (), cookie, onReply));
+			new Thread (() => Send (msg, form.ToString (), cookie, onReply)) { IsBackground = true, Name = "HTTP" }.Start ();
 			return true;
 		}
 

@@ -26,6 +26,8 @@ public partial class GameServer
     public readonly Dictionary<int, Func<HttpCall, object>> HttpHandlers = new Dictionary<int, Func<HttpCall, object>>();
     public readonly Dictionary<int, Action<TcpSession, object>> TcpHandlers = new Dictionary<int, Action<TcpSession, object>>();
     public readonly Dictionary<int, Action<IPEndPoint, int, object>> UdpHandlers = new Dictionary<int, Action<IPEndPoint, int, object>>();
+    /// <summary>Plain requests without a message number, by path prefix (e.g. "/checkdelay"): the reply body.</summary>
+    public readonly Dictionary<string, Func<HttpCall, byte[]>> PathHandlers = new Dictionary<string, Func<HttpCall, byte[]>>();
 
     // What tests look at.
     public int HttpRequests;
@@ -166,7 +168,16 @@ public partial class GameServer
                 if (call.Form.TryGetValue("msg", out msg) && int.TryParse(msg, out msgNo))
                     HttpHandlers.TryGetValue(msgNo, out handler);
                 Log("http " + call.Method + " " + call.Path + " msg " + msg);
-                if (handler == null)
+                Func<HttpCall, byte[]> plain = null;
+                foreach (KeyValuePair<string, Func<HttpCall, byte[]>> p in PathHandlers)
+                    if (handler == null && call.Path.StartsWith(p.Key))
+                        plain = p.Value;
+                if (plain != null)
+                {
+                    lock (Lock)
+                        call.ReplyBody = plain(call);
+                }
+                else if (handler == null)
                 {
                     call.Status = 404;
                 }

@@ -1,0 +1,60 @@
+/// <summary>
+/// 好友界面: draws one page from the lists kept in UINetData: 0 follows (opened first), 1 fans, 2 black list, 3 bans.
+/// </summary>
+public class RelationPanel : BaseUIPanel
+{
+    public static RelationPanel Instance;
+
+    public int Page;
+
+    public override void Awake()
+    {
+        base.Awake();
+        Instance = this;
+        transform.Find("BackButton").gameObject.AddComponent<MyUIButtonListener>().onClick = go => UICenter.instance.ChangePanel(UIPanelType.GameName);
+    }
+
+    public override void Open()
+    {
+        base.Open();
+        InitAttention();
+    }
+
+    /// <summary>Asks the follow list again on page 0; the other pages are drawn again from what is kept.</summary>
+    public void ReQuestCurPage()
+    {
+        switch (Page)
+        {
+            case 0: NetworkUpdater.instance.HttpReqFriendOrFollowList(PlayerHandle.Instance.OnFollowList, 0, 100); break;
+            case 1: DrawFansList(true); break;
+            case 2: InitBlack(); break;
+            case 3: DrawBansList(true); break;
+        }
+    }
+
+    public void InitAttention()
+    {
+        Draw(0, UINetData.Instance.WorldRelationList);
+    }
+
+    public void DrawFansList(bool reset)
+    {
+        Draw(1, UINetData.Instance.FanList);
+    }
+
+    public void InitBlack()
+    {
+        Draw(2, UINetData.Instance.BlackList);
+    }
+
+    public void DrawBansList(bool reset)
+    {
+        Draw(3, UINetData.Instance.BansList);
+    }
+
+    void Draw(int page, object list)
+    {
+        Page = page;
+        transform.Find("List").GetComponent<UILabel>().text = RankPanel.ListText(list);
+    }
+}

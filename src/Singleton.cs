@@ -1,0 +1,17 @@
+/// <summary>
+/// 单例: the one T, made on first use.
+/// </summary>
+public class Singleton<T> where T : new()
+{
+    private static T instance;
+
+    public static T Instance
+    {
+        get
+        {
+            if (instance == null)
+                instance = new T();
+            return instance;
+        }
+    }
+}

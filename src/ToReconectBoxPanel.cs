@@ -1,0 +1,13 @@
+/// <summary>
+/// 断线重连: after login, when the server says the player left a game running, asks whether to go back to it.
+/// </summary>
+public class ToReconectBoxPanel
+{
+    public static void Show(usercmd.RetCheckConnect msg, usercmd.RetErrorMsg err)
+    {
+        if (err != null || msg == null || !msg.NeedConn)
+            return;
+        MessageBoxUIPanel.instance.Open(LanguageManager.GetLanguage("reconnect"),
+            () => NetworkUpdater.instance.Login(LocalDataManager.PlayerName), null, true);
+    }
+}

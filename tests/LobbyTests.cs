@@ -1,0 +1,655 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using Config.ConfigObj;
+using UnityEngine;
+using UnityNetwork;
+using usercmd;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The lobby as the user sees it, through the host in-process, against the server stand-in in-process.</summary>
+    [Collection("Engine")]
+    public class LobbyTests : IClassFixture<LobbyTests.Server>, IDisposable
+    {
+        public class Server : IDisposable
+        {
+            public readonly GameServer S = new GameServer(0, 0, 0).Start();
+
+            // The requests block pool threads; the start object's Loom sizes the pool the same way.
+            public Server()
+            {
+                ThreadPool.SetMinThreads(10, 10);
+            }
+
+            public void Dispose()
+            {
+                NetManager.ClearAll();
+                S.Stop();
+            }
+        }
+
+        readonly GameServer server;
+        readonly Host host = new Host(new StringWriter());
+        readonly Dictionary<ServerConfig, string[]> rows = new Dictionary<ServerConfig, string[]>();
+        readonly List<string> log = new List<string>();
+
+        public LobbyTests(Server fixture)
+        {
+            server = fixture.S;
+            EngineLoop.Reset();
+            new GameObject("Loom").AddComponent<Loom>();
+            PlayerPrefs.DeleteAll();
+            NetManager.instance.Disconnect(true);
+            NetManager.instanceTeam.Disconnect(true);
+            HttpClient.SelfCookie.Remove("Cookie");
+            PlayerManager.instance = null;
+            LocalDataManager.NetFirstGame = true;
+            UINetData.Instance.ReLogin();
+            foreach (ServerConfig row in ServerConfig.Get().Values)
+            {
+                rows[row] = new[] { row.game, row.account, row.team };
+                row.game = "127.0.0.1:" + server.HttpPort;
+                row.account = "http://" + row.game;
+                row.team = "127.0.0.1:" + server.TcpPort;
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (KeyValuePair<ServerConfig, string[]> r in rows)
+            {
+                r.Key.game = r.Value[0];
+                r.Key.account = r.Value[1];
+                r.Key.team = r.Value[2];
+            }
+            Assert.True(EngineLoop.Faults.Count == 0, string.Join("\n", EngineLoop.Faults));
+        }
+
+        /// <summary>Starts the program (Driver: the lobby opens) and catches its log.</summary>
+        void Start()
+        {
+#pragma warning disable 618
+            Application.RegisterLogCallback((text, stack, type) => log.Add(text));
+            host.Start();
+            Application.RegisterLogCallback((text, stack, type) => log.Add(text));
+#pragma warning restore 618
+        }
+
+        void Run(params string[] lines)
+        {
+            foreach (string line in lines)
+                host.Execute(line);
+        }
+
+        /// <summary>Runs frames, one a time step as the host does, until cond holds; fails after 8 s.</summary>
+        void Until(Func<bool> cond, [CallerLineNumber] int line = 0)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!cond())
+            {
+                Assert.True(sw.ElapsedMilliseconds < 8000, "waited in vain at line " + line + ": " + string.Join(" | ", log));
+                EngineLoop.Frame();
+                Thread.Sleep((int)(Time.deltaTime * 1000));
+            }
+        }
+
+        static GameObject Find(string path) { return Host.Find("UI Root/" + path); }
+        static string Text(string path) { return Find(path).GetComponent<UILabel>().text; }
+        static string Sprite(string path) { return Find(path).GetComponent<UISprite>().spriteName; }
+        static UIInput Input { get { return Find("GameName/NameInput").GetComponent<UIInput>(); } }
+        static UIPopupList Servers { get { return Find("GameName/ServerList").GetComponent<UIPopupList>(); } }
+        static BaseGameNameUIPanel Lobby { get { return BaseGameNameUIPanel.instance; } }
+
+        /// <summary>The texts of the short messages on screen.</summary>
+        static List<string> Popped()
+        {
+            return UICenter.instance.Root.Cast<Transform>().Where(t => t.name == "PopMessageUIItem")
+                .Select(t => t.GetComponentInChildren<UILabel>().text).ToList();
+        }
+
+        static List<Transform> Pushes()
+        {
+            return Find("GameName/Push").transform.Cast<Transform>().Where(t => t.gameObject.activeSelf).ToList();
+        }
+
+        /// <summary>A returning player (saved name, server and account) starts the program, which logs in as player1.</summary>
+        void StartLoggedIn()
+        {
+            PlayerPrefs.SetString("PlayerName", "Tester");
+            PlayerPrefs.SetString("Server", "server_1");
+            PlayerPrefs.SetString("PlayerAccount", "player1");
+            PlayerPrefs.SetString("Password", "pw1");
+            Start();
+            Until(() => UINetData.Instance.SelfCorpInfo != null && NetManager.instanceTeam.isConnectedLoginOK);
+        }
+
+        static RetPushMsgCmd Notice(uint type, uint ctype, uint count)
+        {
+            return new RetPushMsgCmd { MsgType = type, NComm = new RetPushMsgCmd.NewbieComm { CType = ctype, Flowers = count, Name = "" } };
+        }
+
+        [Fact]
+        public void LobbyOpensWithVersionNameServersNoticesThenPing()
+        {
+            PlayerPrefs.SetString("PlayerName", "Tester");
+            for (uint i = 1; i <= 6; i++)
+                NetworkUpdater.OnRetPushMsgCmd(Notice(2, 1, i));
+            Start();
+            Assert.Equal("1.0.0(1*)", Text("GameName/Version"));
+            Assert.Equal("Tester", Input.value);
+            Assert.Equal(new[] { "Local Server 1", "Local Server 2" }, Servers.items);
+            Assert.Equal("Local Server 1", Servers.value);
+            Assert.Contains(log, l => l.StartsWith("GameStep:7"));
+
+            Run("frames 14");
+            Assert.Empty(Pushes());
+            Run("frames 3");
+            Assert.Equal(5, Pushes().Count);
+            Assert.Single(UINetData.PushList);
+            Assert.Equal("1 new likes", Pushes()[0].GetComponentInChildren<UILabel>().text);
+            Run("frames 17");
+            Assert.Equal(new[] { 175f, 124f, 73f, 22f, -29f }, Pushes().Select(t => t.localPosition.y));
+            Assert.All(Pushes(), t => Assert.Equal(-510f, t.localPosition.x));
+
+            // A click closes a notice and the sixth comes into its slot.
+            UICamera.Click(Pushes()[0].gameObject);
+            Assert.Equal(new[] { "6", "2", "3", "4", "5" }, Pushes().OrderBy(t => -t.localPosition.y).Select(t => t.GetComponentInChildren<UILabel>().text.Substring(0, 1)));
+            Assert.Empty(UINetData.PushList);
+
+            // No saved server: the ping marks each row and the first that answers is saved and logged in.
+            Until(() => Servers.items.All(s => s.Contains("MS(")));
+            Assert.All(Servers.items, s => Assert.Matches(@"^Local Server \d\[(00FF00|FFFF00)\]●\[-\]\d+MS\((Fast|Normal)\)$", s));
+            Assert.Equal(Servers.items[0], Servers.value);
+            Assert.Equal("server_1", LocalDataManager.Server);
+            Until(() => LocalDataManager.ID != 0);
+            Assert.StartsWith("guest", LocalDataManager.PlayerAccount);
+        }
+
+        [Fact]
+        public void LoginStoresAccountConnectsTeamAndShowsSeasonReward()
+        {
+            lock (server.Lock)
+                server.Store["profiles"]["1"]["Season"] = JsonMapperSeason();
+            PlayerPrefs.SetString("Chat1", "hi\nthere");
+            StartLoggedIn();
+            Assert.Equal(new object[] { 1UL, "player1", "pw1" }, new object[] { LocalDataManager.ID, LocalDataManager.PlayerAccount, LocalDataManager.PlayerPassword });
+            Assert.Equal(new[] { "1,player1,pw1" }, LocalDataManager.GetAccountList());
+            Assert.Equal(string.Empty, NetworkUpdater.LogoPassword);
+            Assert.Equal(7UL, UINetData.Instance.SelfCorpInfo.CorpId);
+            Assert.Equal(new[] { "hi", "there" }, Singleton<chatspace.ChatData>.Instance.History);
+            Until(() => UINetData.Instance.WidgetShop != null && UINetData.Instance.SnsInfo != null);
+            Assert.Equal("Buddy", UINetData.Instance.RemarkDic[2]);
+            Assert.True(Find("SeaconRewoardPanel").activeSelf);
+            Assert.Equal("Season over: Forest -> Grove, reward 10", Text("SeaconRewoardPanel/Text"));
+            Run("click UI Root/SeaconRewoardPanel/CloseButton");
+            Assert.False(Find("SeaconRewoardPanel").activeSelf);
+
+            // The lobby shows the player from the detail info.
+            Until(() => Find("GameName/PlayerInfo").activeSelf);
+            Assert.Equal("player1", Text("GameName/PlayerInfo/NameRoot/PlayerNameItem/Name"));
+            Assert.Equal("Icon_2", Sprite("GameName/PlayerInfo/NameRoot/PlayerNameItem/Icon"));
+            Assert.Equal("Leaf 350", Text("GameName/PlayerInfo/Level/Label"));
+
+            // Another account drops the cached data of the first.
+            UINetData.Instance.RelationStat = new RetRelationStat();
+            NetworkUpdater.instance.HttpReqLogo(PlayerHandle.Instance.OnRecordIDAndAccount, "second", "pw2");
+            Until(() => LocalDataManager.ID != 1);
+            Assert.Null(UINetData.Instance.RelationStat);
+            Assert.Equal(2, LocalDataManager.GetAccountList().Length);
+        }
+
+        static LitJson.JsonData JsonMapperSeason()
+        {
+            return LitJson.JsonMapper.ToObject("{\"OldLevel\": 8, \"NewLevel\": 7, \"EMoney\": 10}");
+        }
+
+        [Fact]
+        public void LoginErrorElevenAsksForAnotherAccountNameOtherErrorsChangeNothing()
+        {
+            Start();
+            NetworkUpdater.instance.HttpReqLogo(PlayerHandle.Instance.OnRecordIDAndAccount, "player1", "wrong");
+            NetworkUpdater.instance.HttpReqLogo(PlayerHandle.Instance.OnRecordIDAndAccount, "bad name!", "pw");
+            Until(() => UICenter.instance.CurUIPopPanel == UIPopPanelType.ChangeName);
+            Assert.Equal(0UL, LocalDataManager.ID);
+            Assert.Equal(ChangeNamePopPanel.ChangeType.ChangeAccount, ChangeNamePopPanel.type);
+            Assert.Equal("Your account name must be changed", Text("ChangeName/Title"));
+            Assert.False(Find("ChangeName/CloseButton").activeSelf);
+
+            // Already open: a second error 11 leaves it as it is.
+            ChangeNamePopPanel.ForceOpen = false;
+            PlayerHandle.Instance.OnRecordIDAndAccount(null, new RetErrorMsg { RetCode = 11 });
+            Assert.False(ChangeNamePopPanel.ForceOpen);
+        }
+
+        [Fact]
+        public void NameIsTrimmedCheckedCutAndSaved()
+        {
+            PlayerPrefs.SetString("PlayerName", "Tester");
+            Start();
+            Run("type UI Root/GameName/NameInput   Bob  ", "submit UI Root/GameName/NameInput");
+            Assert.Equal(new[] { "Bob", "Bob" }, new[] { Input.value, LocalDataManager.PlayerName });
+            Run("type UI Root/GameName/NameInput Admin99", "submit UI Root/GameName/NameInput");
+            Assert.Equal("Bob", LocalDataManager.PlayerName);
+            Run("type UI Root/GameName/NameInput ABCDEFGHIJKLMNOPQ", "submit UI Root/GameName/NameInput");
+            Assert.Equal(new[] { "ABCDEFGHIJKLMN", "ABCDEFGHIJKLMN" }, new[] { Input.value, LocalDataManager.PlayerName });
+            PlayerPrefs.Reload();
+            Assert.Equal("ABCDEFGHIJKLMN", PlayerPrefs.GetString("PlayerName"));
+
+            Run("click UI Root/GameName/NameInput/RandomButton");
+            Assert.Matches("^(Happy|Swift|Brave|Big|Tiny)(Ball|Star|Fish|Bubble|Comet)$", Input.value);
+
+            // The key name of an avatar lights the skin button, which opens the skin popup.
+            Run("type UI Root/GameName/NameInput Dragon");
+            Assert.Equal("bg_yuanlv", Sprite("GameName/NameInput/KeyNameButton"));
+            Assert.Equal(1, KeySkinUIPanel.IconID);
+            Run("click UI Root/GameName/NameInput/KeyNameButton");
+            Until(() => UICenter.instance.CurUIPopPanel == UIPopPanelType.KeyNameSkinPop);
+            Assert.Equal("Dragon", Text("KeyNameSkinPop/Title"));
+            Run("type UI Root/GameName/NameInput Nobody");
+            Assert.False(Find("GameName/NameInput/KeyNameButton").activeSelf);
+        }
+
+        [Fact]
+        public void StartGameChecksNameGuidesFirstGameAndLogsInOrRelives()
+        {
+            Start();
+            Run("type UI Root/GameName/NameInput    ", "click UI Root/GameName/StartButton",
+                "type UI Root/GameName/NameInput xadminx", "click UI Root/GameName/StartButton");
+            Assert.Equal(new[] { "Please enter a name.", "This name is not allowed." }, Popped());
+            // The word check returns before the step report; a blank name is reported.
+            Assert.Single(log.Where(l => l.StartsWith("GameStep:9")));
+
+            Run("type UI Root/GameName/NameInput Newbie", "click UI Root/GameName/StartButton");
+            Assert.Equal(UIPanelType.NewGuidePanel, UICenter.instance.CurUIPanel);
+            Assert.Equal("Newbie", Text("NewGuidePanel/Name"));
+            Assert.False(Find("GameName").activeSelf);
+        }
+
+        [Fact]
+        public void StartGameInFreeRoomThenRelivesUnderNewName()
+        {
+            StartLoggedIn();
+            Run("type UI Root/GameName/NameInput Tester2", "click UI Root/GameName/StartButton");
+            Until(() => PlayerManager.instance != null);
+            Assert.Equal(RoomType.Free, PlayerManager.instance.curRoomType);
+            Assert.Contains("Tester2", server.RoomNames.Values);
+            Run("type UI Root/GameName/NameInput Tester3", "click UI Root/GameName/StartButton");
+            Until(() => server.RoomNames.Values.Contains("Tester3"));
+            Assert.Equal(2, log.Count(l => l.StartsWith("GameStep:9")));
+        }
+
+        [Fact]
+        public void StartGameInTeamRoomNeedsTheTeamServer()
+        {
+            StartLoggedIn();
+            typeof(BaseGameNameUIPanel).GetField("LoginType", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Lobby, RoomType.Team);
+            NetManager.instanceTeam.Disconnect(true);
+            Run("click UI Root/GameName/StartButton");
+            Assert.Equal(new[] { "Team mode is not open on this server." }, Popped());
+
+            NetworkUpdater.instance.ConnectTeamSever();
+            Until(() => NetManager.instanceTeam.isConnectedLoginOK);
+            Run("click UI Root/GameName/StartButton");
+            Until(() => PlayerManager.instance != null);
+            Assert.Equal(RoomType.Team, PlayerManager.instance.curRoomType);
+        }
+
+        [Fact]
+        public void ServerChangeSavesLogsInAndFollowsTheServerRes()
+        {
+            PlayerPrefs.SetString("PlayerName", "Tester");
+            PlayerPrefs.SetString("Server", "server_2");
+            Start();
+            Assert.Equal("Local Server 2", Servers.value);
+            Run("select UI Root/GameName/ServerList " + Servers.items[0]);
+            Assert.Equal("server_1", LocalDataManager.Server);
+            Assert.Equal(new[] { "bg_yuanlv", "bg_yuanlv" }, new[] { Sprite("GameName/Buttons/InviteButton"), Sprite("GameName/Buttons/FlashButton") });
+            Assert.True(Find("GameCenterPanel/Chat").activeSelf);
+            Until(() => LocalDataManager.ID != 0);
+
+            Run("select UI Root/GameName/ServerList " + Servers.items[1]);
+            Assert.Equal("server_2", LocalDataManager.Server);
+            Assert.Equal(new[] { "bg_yuanlvg", "bg_yuanlvg" }, new[] { Sprite("GameName/Buttons/InviteButton"), Sprite("GameName/Buttons/FlashButton") });
+            Assert.False(Find("GameCenterPanel/Chat").activeSelf);
+            Run("click UI Root/GameName/Buttons/FlashButton", "click UI Root/GameName/Buttons/InviteButton");
+            Assert.Equal(new[] { "Flash mode is not open on this server.", "Team mode is not open on this server." }, Popped());
+        }
+
+        [Fact]
+        public void LobbyButtonsOpenTheirPanels()
+        {
+            StartLoggedIn();
+            Run("click UI Root/GameName/Buttons/RelationButton");
+            Until(() => UICenter.instance.CurUIPanel == UIPanelType.Relation);
+            Assert.Equal("1. 1700000000,player2\n2. 1700000100,player3", Text("Relation/List"));
+
+            Run("click UI Root/Relation/BackButton");
+            Run("click UI Root/GameName/Buttons/RankButton");
+            Until(() => UICenter.instance.CurUIPanel == UIPanelType.Rank);
+            Assert.Equal(RankPanel.LevelPage, RankPanel.Instance.Page);
+
+            Run("click UI Root/Rank/BackButton");
+            Run("click UI Root/GameName/Buttons/ShopButton");
+            Assert.Equal(new[] { "ShopUIPanel", "1" }, new[] { UICenter.instance.CurUIPanel.ToString(), Text("ShopUIPanel/Tab") });
+
+            Run("click UI Root/ShopUIPanel/BackButton");
+            Assert.Equal(UIPanelType.GameName, UICenter.instance.CurUIPanel);
+            Run("click UI Root/GameName/Buttons/ClanButton");
+            Assert.Equal("7", Text("ZhanDuiMainPanel/CorpId"));
+            Run("click UI Root/GameName/PlayerInfo");
+            Assert.Equal(UIPopPanelType.lt_zhuyebt, UICenter.instance.CurUIPopPanel);
+            Assert.Equal("1", Text("lt_zhuyebt/Id"));
+            Until(() => Text("lt_zhuyebt/Stat") == "Following 2  Fans 2  Stars 0");
+        }
+
+        [Fact]
+        public void FlashModeChecksLevelThenTicket()
+        {
+            StartLoggedIn();
+            Run("click UI Root/GameName/Buttons/FlashButton");
+            Assert.Equal(new[] { "Reach Branch to unlock Flash mode." }, Popped());
+
+            UINetData.Instance.SelfPlayerDetailInfo.MaxLevel = 5;
+            Run("click UI Root/GameName/Buttons/FlashButton");
+            Until(() => UICenter.instance.CurUIPopPanel == UIPopPanelType.FlashStart);
+            Assert.Equal(new[] { "2", "0" }, new[] { UINetData.Instance.TicketCount.ToString(), Text("FlashStart/Code") });
+
+            lock (server.Lock)
+                server.Store["profiles"]["1"]["Tickets"]["OpenTime"] = 3725;
+            Run("click UI Root/GameName/Buttons/FlashButton");
+            Until(() => Popped().Contains("Flash mode opens at 01:02:05."));
+
+            lock (server.Lock)
+                server.Store["profiles"]["1"]["Tickets"]["Playing"] = true;
+            Run("click UI Root/GameName/Buttons/FlashButton");
+            Until(() => PlayerManager.instance != null);
+            Assert.Equal(RoomType.Flash, PlayerManager.instance.curRoomType);
+            lock (server.Lock)
+            {
+                server.Store["profiles"]["1"]["Tickets"]["OpenTime"] = 0;
+                server.Store["profiles"]["1"]["Tickets"]["Playing"] = false;
+            }
+        }
+
+        [Fact]
+        public void InviteAndCreateRoomFollowTheTeamServer()
+        {
+            StartLoggedIn();
+            InvidedPanel.curInvideType = InvideType.Team;
+            Run("click UI Root/GameName/Buttons/InviteButton");
+            Until(() => UICenter.instance.CurUIPopPanel == UIPopPanelType.InvidedPanel);
+            Assert.Equal("Team", Text("InvidedPanel/Type"));
+
+            UICenter.instance.OpenPopPanel(UIPopPanelType.None);
+            InvidedPanel.curInvideType = InvideType.Corp;
+            Run("click UI Root/GameName/Buttons/InviteButton");
+            Until(() => UICenter.instance.CurUIPopPanel == UIPopPanelType.InvidedPanel);
+            Assert.Equal("Corp", Text("InvidedPanel/Type"));
+
+            lock (server.Lock)
+                server.Store["teamServer"]["OpenTime"] = 3600;
+            InvidedPanel.curInvideType = InvideType.Team;
+            Run("click UI Root/GameName/Buttons/InviteButton");
+            Until(() => Popped().Any(p => p.StartsWith("Team battles open at 0")));
+            lock (server.Lock)
+                server.Store["teamServer"]["OpenTime"] = 0;
+
+            Run("type UI Root/GameName/NameInput Roomer", "click UI Root/GameName/Buttons/CreateRoomButton", "wait 0.3");
+            Assert.Equal("Roomer", LocalDataManager.PlayerName);
+            // (A close while the transport sends ends its send thread: the request above goes out first.)
+            NetManager.instanceTeam.Disconnect(true);
+            Run("click UI Root/GameName/Buttons/CreateRoomButton");
+            Assert.Contains("Connecting to the team server...", Popped());
+            Until(() => NetManager.instanceTeam.isConnectedLoginOK);
+        }
+
+        [Fact]
+        public void SocialRepliesAreStoredAndShown()
+        {
+            PlayerPrefs.SetString("PlayerName", "Tester");
+            Start();
+            UINetData.PushList.Clear();
+            LocalDataManager.AttentionNum = 10;
+            RetRelationStat stat = new RetRelationStat { FollowAddNum = 1, FansAddNum = 2, BlackAddNum = 3, BansAddNum = 4,
+                SnsMsg = new SnsDynamicMsg { LoveNum = 5, FollowNum = 0, LeaveMsgNum = 2, StarPhoneNum = 1 },
+                CorpMsg = new CorpDynamicMsg { CorpInvitNum = 3 } };
+            PlayerHandle.Instance.RequestRelationInGameName(stat, null);
+            PlayerHandle.Instance.RequestRelationStarGame(stat);
+            Assert.Equal(new[] { 2, 4, 6, 8 }, new[] { LocalDataManager.AttentionNum, LocalDataManager.FansNum, LocalDataManager.EnemyNum, LocalDataManager.BansNum });
+            Assert.Equal(new uint[] { 1, 3, 4, 1, 3, 4 }, UINetData.PushList.Select(p => p.NComm.CType));
+            Assert.All(UINetData.PushList, p => Assert.Equal(2u, p.MsgType));
+            Assert.Equal(new uint[] { 5, 2, 1 }, UINetData.PushList.Take(3).Select(p => p.NComm.Flowers));
+            Assert.Equal("3", Text("GameName/Buttons/ClanButton/Red/UILabel"));
+            Assert.Equal("20", Text("GameCenterPanel/Red"));
+            PlayerHandle.Instance.RequestRelationInGameName(null, new RetErrorMsg { RetCode = 1 });
+            Assert.Equal(2, LocalDataManager.AttentionNum);
+
+            UINetData.ShopRedCount = 2;
+            UINetData.Instance.CorpCreateOKInfo = new CorpInfo();
+            Lobby.CheckRedNum();
+            Assert.Equal("2", Text("GameName/Buttons/ShopButton/Red"));
+            Assert.True(Find("ZhanDuiCreateOKPop").activeSelf);
+            Assert.Null(UINetData.Instance.CorpCreateOKInfo);
+
+            UICenter.instance.ChangePanel(UIPanelType.Relation);
+            RetFansList fans = new RetFansList();
+            fans.players.Add(new RetFansList.FanUser { Account = "fan1" });
+            PlayerHandle.Instance.OnFansList(fans, null);
+            Assert.Equal(new object[] { fans, "1. fan1" }, new object[] { UINetData.Instance.FanList, Text("Relation/List") });
+            RetBlackList black = new RetBlackList();
+            black.players.Add(new RetBlackList.BlackUser { Account = "bad1" });
+            PlayerHandle.Instance.OnBackList(black, null);
+            Assert.Equal("1. bad1", Text("Relation/List"));
+            PlayerHandle.Instance.OnBansList(new RetBanInfoList(), null);
+            Assert.Equal(string.Empty, Text("Relation/List"));
+            PlayerHandle.Instance.OnFansList(null, new RetErrorMsg());
+            Assert.Same(fans, UINetData.Instance.FanList);
+
+            PlayerHandle.Instance.OnRetQuickTicket(new RetQuickTicket { TicketNum = 4 }, null);
+            Assert.Equal(4, UINetData.Instance.TicketCount);
+            PlayerHandle.Instance.OnCheckSeason(new RetCheckSeason { OldLevel = 2, NewLevel = 1 }, null);
+            Assert.Equal("Season over: Sprout -> Seed, reward 0", Text("SeaconRewoardPanel/Text"));
+            UICenter.instance.OpenPopPanel(UIPopPanelType.lt_zhuyebt);
+            PlayerHandle.Instance.PersonalHome(new RetRelationStat { FollowNum = 3, FansNum = 4, StarNum = 5 }, null);
+            Assert.Equal("Following 3  Fans 4  Stars 5", Text("lt_zhuyebt/Stat"));
+        }
+
+        [Fact]
+        public void EachRankReplyIsStoredAndItsPageRedrawn()
+        {
+            PlayerPrefs.SetString("PlayerName", "Tester");
+            Start();
+            UICenter.instance.ChangePanel(UIPanelType.Rank);
+            PlayerHandle h = PlayerHandle.Instance;
+            var eat = new RetEatNumRankList();
+            eat.Players.Add(new RetEatNumRankList.EatUser { Account = "a" });
+            eat.Players.Add(new RetEatNumRankList.EatUser { Account = "b" });
+            var level = new RetGLevelRankList();
+            var cups = new CorpList();
+            cups.CorpInfoList.Add(new CorpInfo { Name = "Clan7" });
+            var replies = new List<Action>
+            {
+                () => h.RequestEatNumRankList(eat, null), () => h.RequestMvpNumRankList(new RetMvpNumRankList(), null),
+                () => h.RequestFanNumRankList(new RetFansNumRankList(), null), () => h.RequestHuaNumRankList(new RetFlowersRankList(), null),
+                () => h.RequestStarNumRankList(new RetStarsNumRankList(), null), () => h.RequestLevelRankList(level, null),
+                () => h.RequestChuanQiRankList(new RetMedalRankList(), null), () => h.RequestLoveRankList(new RetLoveNumRankList(), null),
+                () => h.RequestCorpCupRankList(cups, null), () => h.RequestCorpFansRankList(new CorpList(), null),
+            };
+            for (int page = 0; page < replies.Count; page++)
+            {
+                RankPanel.Instance.Page = page;
+                Find("Rank/List").GetComponent<UILabel>().text = "old";
+                replies[page]();
+                Assert.NotEqual("old", Text("Rank/List"));
+            }
+            UINetData d = UINetData.Instance;
+            Assert.Equal(new object[] { eat, level, cups }, new object[] { d.EatNumList, d.LevelRankList, d.CorpCupRankList });
+            Assert.All(new object[] { d.MVPNumList, d.FanNumList, d.HuaNumList, d.StarNumList, d.ChuanQiRankList, d.LoveRankList, d.CorpFansRankList }, Assert.NotNull);
+            RankPanel.Instance.Page = 0;
+            RankPanel.Instance.UpdatePage();
+            Assert.Equal("1. a\n2. b", Text("Rank/List"));
+            RankPanel.Instance.Page = 8;
+            RankPanel.Instance.UpdatePage();
+            Assert.Equal("1. Clan7", Text("Rank/List"));
+
+            h.RequestLevelRankListGameName(level, null);
+            Assert.Equal(RankPanel.LevelPage, RankPanel.Instance.Page);
+        }
+
+        [Fact]
+        public void SettingsPersistThroughPlayerPrefs()
+        {
+            LocalDataManager.Init();
+            Assert.Equal(new object[] { 0UL, true, true, 1, "" }, new object[] { LocalDataManager.ID, LocalDataManager.IsSoundON, LocalDataManager.IsMusicON, LocalDataManager.BallQuality, LocalDataManager.Server });
+            Assert.True(LocalDataManager.IsFirstGame);
+            Assert.NotEmpty(LocalDataManager.PlayerName);
+            Assert.False(PlayerPrefs.HasKey("PlayerName"));
+            Assert.Empty(LocalDataManager.GetAccountList());
+
+            LocalDataManager.ID = 42;
+            LocalDataManager.PlayerName = "Saved";
+            LocalDataManager.PlayerName = "";
+            LocalDataManager.IsMusicON = false;
+            LocalDataManager.BallQuality = 2;
+            LocalDataManager.Server = "server_2";
+            LocalDataManager.FansNum = 9;
+            PlayerPrefs.Save();
+            PlayerPrefs.Reload();
+            LocalDataManager.Init();
+            Assert.Equal(new object[] { 42UL, "Saved", false, 2, "server_2", 0 }, new object[] { LocalDataManager.ID, LocalDataManager.PlayerName, LocalDataManager.IsMusicON, LocalDataManager.BallQuality, LocalDataManager.Server, LocalDataManager.FansNum });
+            Assert.Equal(new object[] { 42UL }, new object[] { ReportTool.LocalDataManagerID });
+            Assert.False(LocalDataManager.IsFirstGame);
+        }
+
+        [Fact]
+        public void AccountListAddsReplacesAndDeletes()
+        {
+            LocalDataManager.Init();
+            LocalDataManager.AddAccount("5", "", "p");
+            Assert.Empty(LocalDataManager.GetAccountList());
+            LocalDataManager.AddAccount("3", "b", "q");
+            LocalDataManager.AddAccount("5", "a", "p");
+            LocalDataManager.AddAccount("3", "b2", "q2");
+            Assert.Equal(new[] { "3,b2,q2", "5,a,p" }, LocalDataManager.GetAccountList());
+
+            LocalDataManager.ID = 3;
+            LocalDataManager.DeletAccouont("3", "b2", "q2");
+            LocalDataManager.DeletAccouont("5", "a", "");
+            Assert.Equal(2, LocalDataManager.GetAccountList().Length);
+            LocalDataManager.DeletAccouont("5", "a", "p");
+            Assert.Equal(new[] { "3,b2,q2" }, LocalDataManager.GetAccountList());
+        }
+
+        [Theory]
+        [InlineData(-1, 0, false)]
+        [InlineData(1, 1, true)]
+        [InlineData(2, 2, true)]
+        [InlineData(5, 2, true)]
+        public void TalkSettingIsClamped(int set, int stored, bool on)
+        {
+            LocalDataManager.SetTalk(set);
+            Assert.Equal(new object[] { stored, on }, new object[] { LocalDataManager.GetTalk(), LocalDataManager.IsTalkON });
+        }
+
+        [Fact]
+        public void OnceOnlyFlagsAreTrueOnce()
+        {
+            Assert.True(LocalDataManager.FirstInvite);
+            LocalDataManager.FirstInvite = true;
+            Assert.False(LocalDataManager.FirstInvite);
+            foreach (Func<bool> flag in new Func<bool>[] { () => LocalDataManager.FlashHowShow, () => LocalDataManager.isFirstOpenMic, () => LocalDataManager.IsOnIosComment })
+                Assert.Equal(new[] { true, false }, new[] { flag(), flag() });
+        }
+
+        [Fact]
+        public void BallPlayerDataFollowsRoomAndTeamRules()
+        {
+            LanguageManager.GetLanguage(0);
+            PlayerManager.instance = new PlayerManager { curRoomType = RoomType.Team, TeamID = 2, SelfPlayerID = 1 };
+            var msg = new MsgPlayer { id = 5, name = "Bob", local = 0x00030015, tname = 2, LifeNum = 3, NameSkin = 1 };
+            msg.Objects.AddRange(new uint[] { 11, 21, 31, 41, 51 });
+            PlayerBase own = new PlayerBase(msg);
+            Assert.Equal(new object[] { 3u, 21u, "[Blue Team]", 0, 11, 21, 31, 41, 0, 0, 3 },
+                new object[] { own.Contry, own.City, own.TName, own.IconID, own.BallEffectID, own.FoodIconID, own.BallTouWeiID, own.BallFenLieID, own.BallShengYiID, own.BallKeySkinID, own.LifeNum });
+            Assert.Equal(NGUIText.EncodeColor("[Blue Team]", PlayerManager.TeamColor) + "Bob", own.Name);
+
+            LocalDataManager.ShengYIOnTeam = true;
+            Assert.Equal(51, new PlayerBase(msg).BallShengYiID);
+            msg.tname = 1;
+            msg.Corp = new UCorpInfo { CorpName = "Clan7" };
+            PlayerBase other = new PlayerBase(msg);
+            Assert.Equal(new object[] { "[Clan7]Bob", 0 }, new object[] { other.Name, other.BallShengYiID });
+            LocalDataManager.ShengYIOnTeam = false;
+
+            // No team: the key name gives the avatar, unless a name skin clears it.
+            PlayerManager.instance.curRoomType = RoomType.Free;
+            msg.tname = 0;
+            msg.name = "Dragon";
+            msg.NameSkin = 0;
+            Assert.Equal(new[] { 1, 51 }, new[] { new PlayerBase(msg).IconID, new PlayerBase(msg).BallShengYiID });
+            msg.NameSkin = 2;
+            Assert.Equal(new[] { 0, 2 }, new[] { new PlayerBase(msg).IconID, new PlayerBase(msg).BallKeySkinID });
+
+            // Flash rooms hide everyone but the local player when FlashShowName is "0".
+            msg.NameSkin = 0;
+            GameConfig show = GameConfig.Get("FlashShowName");
+            show.Key = "0";
+            PlayerManager.instance.curRoomType = RoomType.Flash;
+            PlayerBase hidden = new PlayerBase(msg);
+            msg.id = 1;
+            PlayerBase self = new PlayerBase(msg);
+            show.Key = "1";
+            Assert.Equal(new object[] { "", 0u, 0u, 0, 0 }, new object[] { hidden.Name, hidden.Contry, hidden.City, hidden.BallShengYiID, hidden.BallKeySkinID });
+            Assert.InRange(hidden.IconID, 0, 80);
+            Assert.Equal("Dragon", self.Name);
+            PlayerManager.instance = null;
+        }
+
+        [Fact]
+        public void BallPositionExtrapolatesAndRenameReachesLabels()
+        {
+            PlayerManager.instance = new PlayerManager();
+            PlayerBase p = new PlayerBase(7, "Ann");
+            p.Pos = new Vector3(2, 0, 0);
+            Assert.Equal(new Vector3(2, 0, 0), p.DeltaPos);
+            Assert.Equal(2f + 2f / 32, p.Pos.x, 4);
+
+            GameObject go = new GameObject("Label");
+            go.AddComponent<UILabel>();
+            TargetNameScale label = go.AddComponent<TargetNameScale>();
+            p.AddLable(label);
+            p.Rename("Eve");
+            Assert.Equal(new object[] { "Eve", 7UL, "Eve" }, new object[] { label.Name, label.ID, go.GetComponent<UILabel>().text });
+            p.RemoveLabel(label);
+            p.Rename("Zed");
+            Assert.Equal("Eve", label.Name);
+            PlayerManager.instance = null;
+        }
+
+        [Theory]
+        [InlineData(75, "01:15", "00:01:15")]
+        [InlineData(3725, "62:05", "01:02:05")]
+        [InlineData(-3, "00:00", "00:00:00")]
+        public void TimesAreFormatted(int seconds, string two, string full)
+        {
+            Assert.Equal(new[] { two, full }, new[] { QQMath.GetTwoTime(seconds), QQMath.GetDefualtTime(seconds) });
+        }
+
+        [Theory]
+        [InlineData("Dragon", 1)]
+        [InlineData(" Dragon ", 1)]
+        [InlineData("Dragonfly", 0)]
+        [InlineData("Red Team", 0)]
+        public void KeyNamesGiveAvatars(string name, int icon)
+        {
+            Assert.Equal(icon, CheckIcon.Instance.CheckIconWithName(name));
+        }
+    }
+}
