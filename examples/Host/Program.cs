@@ -38,6 +38,7 @@ public class Host
     /// <summary>Loads the start object, as the scene does, and runs the first frame.</summary>
     public void Start()
     {
+        AndroidDevice.OnCall += (method, args) => output.WriteLine("device: " + method + "(" + string.Join(", ", args.Select(Show)) + ")");
         new GameObject("Driver").AddComponent<Driver>();
         EngineLoop.Frame();
     }
@@ -243,17 +244,31 @@ public class Host
             DumpTree(child.gameObject, depth + 1, sb);
     }
 
-    /// <summary>Calls a public static method; arguments are parsed to the parameter types.</summary>
+    /// <summary>
+    /// Calls a public static method, or TYPE.MEMBER.METHOD: a method of the object in a static field
+    /// or property (e.g. DXLoad.instance.SelectPhoto); arguments are parsed to the parameter types.
+    /// </summary>
     void Call(string rest)
     {
         string[] words = rest.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
         int dot = words[0].LastIndexOf('.');
         string typeName = words[0].Substring(0, dot), methodName = words[0].Substring(dot + 1);
-        Type type = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(typeName)).FirstOrDefault(t => t != null);
+        Type type = FindType(typeName);
+        object target = null;
+        if (type == null && typeName.Contains("."))
+        {
+            Type owner = FindType(typeName.Substring(0, typeName.LastIndexOf('.')));
+            string member = typeName.Substring(typeName.LastIndexOf('.') + 1);
+            PropertyInfo p = owner == null ? null : owner.GetProperty(member, BindingFlags.Public | BindingFlags.Static);
+            FieldInfo f = owner == null ? null : owner.GetField(member, BindingFlags.Public | BindingFlags.Static);
+            target = p != null ? p.GetValue(null) : f != null ? f.GetValue(null) : null;
+            if (target != null)
+                type = target.GetType();
+        }
         if (type == null)
             throw new Exception("no type " + typeName);
         string[] args = words.Skip(1).ToArray();
-        MethodInfo method = type.GetMethods(BindingFlags.Public | BindingFlags.Static)
+        MethodInfo method = type.GetMethods(BindingFlags.Public | (target == null ? BindingFlags.Static : BindingFlags.Instance))
             .FirstOrDefault(m => m.Name == methodName && m.GetParameters().Count(p => !p.IsOptional) <= args.Length && m.GetParameters().Length >= args.Length);
         if (method == null)
             throw new Exception("no method " + rest);
@@ -261,16 +276,31 @@ public class Host
         var values = new object[ps.Length];
         for (int i = 0; i < ps.Length; i++)
             values[i] = i < args.Length ? Parse(args[i], ps[i].ParameterType) : ps[i].DefaultValue;
-        object result = method.Invoke(null, values);
+        object result = method.Invoke(target, values);
         if (method.ReturnType != typeof(void))
             output.WriteLine("= " + result);
     }
 
-    /// <summary>A text as a parameter type; a config-table row is given by its id (the table's static Get).</summary>
-    static object Parse(string text, Type type)
+    static Type FindType(string name)
+    {
+        return AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name)).FirstOrDefault(t => t != null);
+    }
+
+    /// <summary>
+    /// A text as a parameter type; a config-table row is given by its id (the table's static Get);
+    /// a callback (any text) prints what it is called with.
+    /// </summary>
+    object Parse(string text, Type type)
     {
         if (text == "null" && !type.IsValueType)
             return null;
+        if (typeof(Delegate).IsAssignableFrom(type))
+        {
+            Type[] ps = type.GetMethod("Invoke").GetParameters().Select(p => p.ParameterType).ToArray();
+            MethodInfo print = typeof(Host).GetMethods(BindingFlags.NonPublic | BindingFlags.Instance)
+                .First(m => m.Name == "Print" && m.GetParameters().Length == ps.Length);
+            return Delegate.CreateDelegate(type, this, ps.Length == 0 ? print : print.MakeGenericMethod(ps));
+        }
         if (type == typeof(string))
             return text;
         if (type.IsEnum)
@@ -282,5 +312,21 @@ public class Host
         if (get != null)
             return get.Invoke(null, new object[] { get.GetParameters()[0].ParameterType == typeof(int) ? (object)int.Parse(text) : text });
         throw new Exception("cannot pass " + text + " as " + type.Name);
+    }
+
+    void Print() { output.WriteLine("callback"); }
+    void Print<A>(A a) { output.WriteLine("callback: " + Show(a)); }
+    void Print<A, B>(A a, B b) { output.WriteLine("callback: " + Show(a) + ", " + Show(b)); }
+
+    /// <summary>A value as text: a texture by name and size, bytes by count.</summary>
+    static string Show(object o)
+    {
+        Texture t = o as Texture;
+        if (t != null)
+            return "texture " + t.name + " " + t.width + "x" + t.height;
+        byte[] b = o as byte[];
+        if (b != null)
+            return b.Length + " bytes";
+        return o == null ? "null" : Convert.ToString(o, System.Globalization.CultureInfo.InvariantCulture);
     }
 }
