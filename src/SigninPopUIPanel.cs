@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using Config.ConfigObj;
+using UnityEngine;
+
+/// <summary>
+/// Sign-in calendar of one month: a day cell (SigninBoxItem) per day, copied from the template
+/// cell. The state the cells read is static: today, the month shown, the selected day, the first
+/// sign-in and the days of the month already signed.
+/// </summary>
+public class SigninPopUIPanel : MonoBehaviour
+{
+    public static SigninPopUIPanel instance;
+
+    public static DateTime curTime;
+    public static int Today;
+    public static int SelectMonth;
+    public static int SelectDay;
+    public static DateTime SelectTime;
+    public static DateTime FirstCheckTime;
+    public static List<int> CurDays = new List<int>();
+
+    /// <summary>The cell of each day: OnShowList[day - 1].</summary>
+    public List<SigninBoxItem> OnShowList = new List<SigninBoxItem>();
+
+    private UILabel text;
+
+    /// <summary>Opens this month's calendar on the server's today, which is selected.</summary>
+    public static void Show()
+    {
+        curTime = UINetData.SeverTime.Date;
+        Today = curTime.Day;
+        SelectMonth = curTime.Month;
+        SelectDay = Today;
+        SelectTime = curTime;
+        GameUtils.GetUIItem<SigninPopUIPanel>(UICenter.instance.Root);
+    }
+
+    void Awake()
+    {
+        instance = this;
+        text = transform.Find("Text").GetComponent<UILabel>();
+        transform.Find("Close").gameObject.AddComponent<MyUIButtonListener>().onClick = go => Destroy(gameObject);
+        GameObject template = transform.Find("Cell").gameObject;
+        for (int day = 1; day <= DateTime.DaysInMonth(curTime.Year, SelectMonth); day++)
+        {
+            GameObject go = Instantiate(template);
+            go.transform.parent = transform;
+            go.transform.localScale = Vector3.one;
+            // Seven days a row, 80 units apart.
+            go.transform.localPosition = new Vector3(-240 + 80 * ((day - 1) % 7), 160 - 80 * ((day - 1) / 7), 0);
+            go.name = "Day" + day;
+            go.SetActive(true);
+            SigninBoxItem cell = go.AddComponent<SigninBoxItem>();
+            cell.SetInfo(day);
+            OnShowList.Add(cell);
+        }
+        RefrashText(false);
+    }
+
+    void OnDestroy()
+    {
+        if (instance == this)
+            instance = null;
+    }
+
+    /// <summary>Shows the selected day and its reward. The argument is passed by callers with no visible effect.</summary>
+    public void RefrashText(bool arg)
+    {
+        int id = CheckinConfig.CheckinYearDic[curTime.Year][SelectMonth - 1].Days[SelectDay - 1].Normal.ID;
+        text.text = SelectTime.ToString("yyyy-MM-dd") + " " + LanguageManager.GetLanguage(ShopConfig.getEquip(id).Name);
+    }
+}
