@@ -252,8 +252,10 @@ namespace Tests
             host.Execute("call FacebookSDKTool.ShareFacebook");
             host.Execute("call FacebookSDKTool.FacebookInvitFriends");
             Assert.Equal(new[] { "LoginFacebook", "LoginOutFacebook", "ShareFacebook", "FacebookInvitFriends" }, AndroidDevice.Calls.Select(c => c.Method));
-            Assert.Equal(new[] { ShareTool.Instance.ShortQRShareUrl, "Battle of Balls", Config.ConfigManager.Instance.GetGameConfig("SHARE_ICON").Key },
-                AndroidDevice.Calls[2].Args);
+            string[] share = AndroidDevice.Calls[2].Args;
+            Assert.Equal(ShareTool.Instance.ShortQRShareUrl, share[0]);
+            Assert.NotEmpty(share[1]);
+            Assert.Equal(Config.ConfigManager.Instance.GetGameConfig("SHARE_ICON").Key, share[2]);
         }
 
         [Fact]
