@@ -15,7 +15,7 @@ using UnityEngine;
 public class Host
 {
     readonly TextWriter output;
-    public bool Quit;
+    bool quit;
 
     public Host(TextWriter output)
     {
@@ -29,7 +29,7 @@ public class Host
         var host = new Host(Console.Out);
         host.Start();
         string line;
-        while (!host.Quit && (line = input.ReadLine()) != null)
+        while (!host.quit && (line = input.ReadLine()) != null)
             host.Execute(line);
         host.Stop();
         return 0;
@@ -47,9 +47,9 @@ public class Host
     public void Stop()
     {
         foreach (GameObject root in EngineLoop.Roots.ToArray())
-            foreach (MonoBehaviour mb in root.GetComponentsInChildren<MonoBehaviour>(true))
-                mb.SendMessage("OnApplicationQuit");
-        Quit = true;
+            foreach (Transform t in root.GetComponentsInChildren<Transform>(true))
+                t.gameObject.SendMessage("OnApplicationQuit");
+        quit = true;
     }
 
     public void Execute(string line)
@@ -94,7 +94,7 @@ public class Host
                     GameObject go = Find(p[0]);
                     UICamera.Drag(go, new Vector2(float.Parse(p[1]), float.Parse(p[2])));
                     EngineLoop.Frame();
-                    UICamera.Release(go);
+                    UICamera.Release();
                     EngineLoop.Frame();
                     break;
                 }

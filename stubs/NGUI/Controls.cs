@@ -1,16 +1,13 @@
 // Replacement for the NGUI UI plug-in's controls (UIInput, UIPopupList, UIButton, UISlider,
 // UIScrollView, UIGrid) and its event camera (UICamera), written for this project. The host types,
-// selects and clicks through these classes; UICamera sends NGUI's messages (OnClick, OnPress,
-// OnDrag) to the components of the target object as NGUI does.
+// selects and clicks through these classes; UICamera sends NGUI's messages (OnClick, OnDrag) to
+// the components of the target object as NGUI does.
 using System.Collections.Generic;
 using UnityEngine;
 
 public class UIInput : MonoBehaviour
 {
-    public enum OnReturnKey { Default, Submit, NewLine }
-
-    /// <summary>The input whose onChange or onSubmit list is running.</summary>
-    public static UIInput current;
+    public enum OnReturnKey { Default, Submit }
 
     public OnReturnKey onReturnKey = OnReturnKey.Default;
     public List<EventDelegate> onSubmit = new List<EventDelegate>();
@@ -18,6 +15,7 @@ public class UIInput : MonoBehaviour
 
     [SerializeField] string mValue = "";
     [SerializeField] string mDefaultText = "";
+    [System.NonSerialized] bool mFiring;
 
     public string defaultText { get { return mDefaultText; } set { mDefaultText = value; } }
 
@@ -42,27 +40,25 @@ public class UIInput : MonoBehaviour
             Fire(onSubmit);
     }
 
+    // A list that sets the value again does not fire itself again.
     void Fire(List<EventDelegate> list)
     {
-        if (current != null)
+        if (mFiring)
             return;
-        current = this;
+        mFiring = true;
         try
         {
             EventDelegate.Execute(list);
         }
         finally
         {
-            current = null;
+            mFiring = false;
         }
     }
 }
 
 public class UIPopupList : MonoBehaviour
 {
-    /// <summary>The list whose onChange is running.</summary>
-    public static UIPopupList current;
-
     public List<string> items = new List<string>();
     public List<object> itemData = new List<object>();
     public List<EventDelegate> onChange = new List<EventDelegate>();
@@ -86,15 +82,12 @@ public class UIPopupList : MonoBehaviour
             if (value == null || mExecuting)
                 return;
             mExecuting = true;
-            UIPopupList old = current;
-            current = this;
             try
             {
                 EventDelegate.Execute(onChange);
             }
             finally
             {
-                current = old;
                 mExecuting = false;
             }
         }
@@ -138,15 +131,13 @@ public class UIScrollView : MonoBehaviour
     public void ResetPosition() { }
 }
 
-/// <summary>Lays out its children in cells, left to right, then row by row downwards.</summary>
+/// <summary>Lays out its active children in cells, left to right, then row by row downwards.</summary>
 public class UIGrid : MonoBehaviour
 {
     public float cellWidth = 200f;
     public float cellHeight = 200f;
     /// <summary>Cells per row; 0 is one row.</summary>
     public int maxPerLine;
-    /// <summary>Inactive children take no cell.</summary>
-    public bool hideInactive = true;
 
     void Start() { Reposition(); }
 
@@ -155,7 +146,7 @@ public class UIGrid : MonoBehaviour
         int x = 0, y = 0;
         foreach (Transform t in transform)
         {
-            if (hideInactive && !t.gameObject.activeSelf)
+            if (!t.gameObject.activeSelf)
                 continue;
             t.localPosition = new Vector3(cellWidth * x, -cellHeight * y, t.localPosition.z);
             if (++x >= maxPerLine && maxPerLine > 0)
@@ -187,15 +178,12 @@ public class UICamera : MonoBehaviour
         if (target == null || !target.activeInHierarchy)
             return;
         Input.SetMouseButton(0, true);
-        target.SendMessage("OnPress", true);
         target.SendMessage("OnDrag", delta);
     }
 
-    /// <summary>Releases mouse button 0 over the target.</summary>
-    public static void Release(GameObject target)
+    /// <summary>Releases mouse button 0.</summary>
+    public static void Release()
     {
         Input.SetMouseButton(0, false);
-        if (target != null && target.activeInHierarchy)
-            target.SendMessage("OnPress", false);
     }
 }

@@ -18,27 +18,22 @@ public class EventDelegate
 
     public EventDelegate() { }
     public EventDelegate(Callback call) { this.call = call; }
-    public EventDelegate(MonoBehaviour target, string methodName)
-    {
-        this.target = target;
-        this.methodName = methodName;
-    }
 
-    /// <summary>Calls the delegate; false when there is nothing to call.</summary>
-    public bool Execute()
+    /// <summary>Calls the delegate, or the target's method when there is one.</summary>
+    void Execute()
     {
         if (call != null)
         {
             call();
-            return true;
+            return;
         }
         if (target == null || string.IsNullOrEmpty(methodName))
-            return false;
+            return;
         MethodInfo m = target.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public, null, Type.EmptyTypes, null);
         if (m == null)
         {
             Debug.LogError("EventDelegate: " + target.GetType().Name + " has no public method " + methodName + "()");
-            return false;
+            return;
         }
         try
         {
@@ -48,7 +43,6 @@ public class EventDelegate
         {
             ExceptionDispatchInfo.Capture(e.InnerException).Throw();
         }
-        return true;
     }
 
     /// <summary>Calls every entry of the list (a copy, so entries may add or remove others).</summary>

@@ -7,29 +7,15 @@ public static class NGUITools
     public static GameObject AddChild(GameObject parent, GameObject prefab)
     {
         GameObject go = Object.Instantiate(prefab, parent == null ? null : parent.transform);
-        Place(parent, go);
-        return go;
-    }
-
-    /// <summary>An empty child of parent.</summary>
-    public static GameObject AddChild(GameObject parent)
-    {
-        var go = new GameObject();
         if (parent != null)
-            go.transform.SetParent(parent.transform, false);
-        Place(parent, go);
+        {
+            Transform t = go.transform;
+            t.localPosition = Vector3.zero;
+            t.localEulerAngles = Vector3.zero;
+            t.localScale = Vector3.one;
+            go.layer = parent.layer;
+        }
         return go;
-    }
-
-    static void Place(GameObject parent, GameObject go)
-    {
-        if (parent == null)
-            return;
-        Transform t = go.transform;
-        t.localPosition = Vector3.zero;
-        t.localEulerAngles = Vector3.zero;
-        t.localScale = Vector3.one;
-        go.layer = parent.layer;
     }
 
     /// <summary>The first T on go or on one of its parents.</summary>

@@ -44,13 +44,13 @@ public class UIWidget : MonoBehaviour
         }
     }
 
-    /// <summary>Sizes the widget to its content; a plain widget has none.</summary>
+    /// <summary>Sizes the widget to its content; nothing is drawn here, so the size stays.</summary>
     public virtual void MakePixelPerfect() { }
 }
 
 public class UILabel : UIWidget
 {
-    public enum Effect { None, Shadow, Outline }
+    public enum Effect { None, Outline }
 
     [SerializeField] string mText = "";
     [SerializeField] bool mApplyGradient;
@@ -83,15 +83,6 @@ public class UITexture : UIWidget
 
     public Texture mainTexture { get { return mTexture; } set { mTexture = value; } }
     public Shader shader { get { return mShader; } set { mShader = value; } }
-
-    /// <summary>Takes the texture's size.</summary>
-    public override void MakePixelPerfect()
-    {
-        if (mTexture == null)
-            return;
-        width = mTexture.width;
-        height = mTexture.height;
-    }
 }
 
 public class UIPanel : MonoBehaviour
@@ -106,10 +97,8 @@ public class UIRoot : MonoBehaviour
     /// <summary>The enabled roots.</summary>
     public static List<UIRoot> list = new List<UIRoot>();
 
-    public int manualHeight = 720;
-
     /// <summary>The height of the screen in UI units (a fixed-size root).</summary>
-    public int activeHeight { get { return manualHeight; } }
+    public int activeHeight { get { return 720; } }
 
     void OnEnable() { list.Add(this); }
     void OnDisable() { list.Remove(this); }

@@ -7,7 +7,6 @@ namespace MoPhoGames.USpeak.Codec
     {
         Narrow,
         Wide,
-        UltraWide,
     }
 
     public interface ICodec

@@ -7,13 +7,11 @@ using System.Globalization;
 
 namespace UnityEngine
 {
-    public class AndroidJavaObject : IDisposable
+    public class AndroidJavaObject
     {
-        internal readonly string className;
+        internal AndroidJavaObject() { }
 
-        internal AndroidJavaObject(string className) { this.className = className; }
-
-        public void Call(string methodName, params object[] args) { AndroidDevice.Record(className, methodName, args); }
+        public void Call(string methodName, params object[] args) { AndroidDevice.Record(methodName, args); }
 
         /// <summary>Only UnityPlayer.currentActivity has a value (the activity object); anything else is default.</summary>
         public FieldType GetStatic<FieldType>(string fieldName)
@@ -22,27 +20,24 @@ namespace UnityEngine
                 return (FieldType)(object)AndroidDevice.Activity;
             return default(FieldType);
         }
-
-        public void Dispose() { }
     }
 
     public class AndroidJavaClass : AndroidJavaObject
     {
-        public AndroidJavaClass(string className) : base(className) { }
+        public AndroidJavaClass(string className) { }
     }
 
     /// <summary>One recorded Java call.</summary>
     public class AndroidCall
     {
-        public string ClassName, Method;
+        public string Method;
         public string[] Args;
-        public override string ToString() { return ClassName + "." + Method + "(" + string.Join(", ", Args) + ")"; }
     }
 
     /// <summary>Stand-in only: the device side of the bridge.</summary>
     public static class AndroidDevice
     {
-        public static readonly AndroidJavaObject Activity = new AndroidJavaObject("com.unity3d.player.UnityPlayerActivity");
+        internal static readonly AndroidJavaObject Activity = new AndroidJavaObject();
         public static readonly List<AndroidCall> Calls = new List<AndroidCall>();
 
         /// <summary>Raised after each call is recorded, with the method name and the arguments.</summary>
@@ -50,12 +45,11 @@ namespace UnityEngine
 
         public static void Clear() { lock (Calls) Calls.Clear(); }
 
-        internal static void Record(string className, string method, object[] args)
+        internal static void Record(string method, object[] args)
         {
             args = args ?? new object[0];
             var call = new AndroidCall
             {
-                ClassName = className,
                 Method = method,
                 Args = Array.ConvertAll(args, a => a == null ? "null" : Convert.ToString(a, CultureInfo.InvariantCulture)),
             };

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's object model, written for this project: objects with fake
-// null, the component lifecycle (Awake, OnEnable, Start, Update, LateUpdate, OnGUI, OnDisable,
+// null, the component lifecycle (Awake, OnEnable, Start, Update, OnGUI, OnDisable,
 // OnDestroy called by name), coroutines, Instantiate, and the frame loop the host calls.
 using System;
 using System.Collections;
@@ -51,13 +51,10 @@ namespace UnityEngine
                 obj.destroyed = true;
         }
         public static void Destroy(Object obj, float t) { EngineLoop.Later(t, () => Destroy(obj)); }
-        public static void DestroyImmediate(Object obj) { Destroy(obj); }
-        public static void DontDestroyOnLoad(Object obj) { }
 
-        public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original, null); }
-        public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Instantiate((Object)original, parent); }
-        public static Object Instantiate(Object original) { return Instantiate(original, null); }
-        public static Object Instantiate(Object original, Transform parent)
+        public static T Instantiate<T>(T original) where T : Object { return (T)Clone(original, null); }
+        public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Clone(original, parent); }
+        static Object Clone(Object original, Transform parent)
         {
             GameObject src = original as GameObject ?? ((Component)original).gameObject;
             var map = new Dictionary<Object, Object>();
@@ -75,24 +72,10 @@ namespace UnityEngine
         public GameObject gameObject { get { return go; } }
         public Transform transform { get { return go == null ? null : go.transform; } }
         public override string name { get { return go.name; } set { go.name = value; } }
-        public string tag { get { return go.tag; } set { go.tag = value; } }
 
         public T GetComponent<T>() { return go.GetComponent<T>(); }
-        public Component GetComponent(Type t) { return go.GetComponent(t); }
-        public T[] GetComponents<T>() { return go.GetComponents<T>(); }
         public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(); }
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return go.GetComponentsInChildren<T>(includeInactive); }
-        public T GetComponentInParent<T>()
-        {
-            for (Transform t = transform; t != null; t = t.parent)
-            {
-                T c = t.gameObject.GetComponent<T>();
-                if (c != null)
-                    return c;
-            }
-            return default(T);
-        }
-        public void SendMessage(string methodName, object value = null) { go.SendMessage(methodName, value); }
     }
 
     public class Behaviour : Component
@@ -117,7 +100,6 @@ namespace UnityEngine
                 }
             }
         }
-        public bool isActiveAndEnabled { get { return m_Enabled && go != null && go.activeInHierarchy; } }
     }
 
     public class MonoBehaviour : Behaviour
@@ -136,13 +118,6 @@ namespace UnityEngine
             co.Step();
             return co;
         }
-        public void StopCoroutine(Coroutine co) { if (co != null) co.done = true; }
-        public void StopAllCoroutines()
-        {
-            foreach (Coroutine co in EngineLoop.coroutines)
-                if (co.owner == this)
-                    co.done = true;
-        }
     }
 
     public sealed class GameObject : Object
@@ -153,9 +128,7 @@ namespace UnityEngine
         [NonSerialized] bool active = true;
         [NonSerialized] Transform tf;
         public int layer;
-        public string tag = "Untagged";
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, false)
         {
             EngineLoop.roots.Add(this);
@@ -170,7 +143,6 @@ namespace UnityEngine
         }
 
         public Transform transform { get { return tf; } }
-        public GameObject gameObject { get { return this; } }
         public bool activeSelf { get { return active; } }
         public bool activeInHierarchy
         {
@@ -310,19 +282,11 @@ namespace UnityEngine
             {
                 if (!root.activeInHierarchy)
                     continue;
-                GameObject found = name.Contains("/") ? FindPath(root, name.TrimStart('/')) : FindName(root, name);
+                GameObject found = FindName(root, name);
                 if (found != null)
                     return found;
             }
             return null;
-        }
-        static GameObject FindPath(GameObject root, string path)
-        {
-            int slash = path.IndexOf('/');
-            if (path.Substring(0, slash) != root.name)
-                return null;
-            Transform t = root.tf.Find(path.Substring(slash + 1));
-            return t != null && t.gameObject.activeInHierarchy ? t.gameObject : null;
         }
         static GameObject FindName(GameObject g, string name)
         {
@@ -395,13 +359,6 @@ namespace UnityEngine
         }
 
         public Transform GetChild(int index) { return children[index]; }
-        public int GetSiblingIndex() { return parentT == null ? EngineLoop.roots.IndexOf(gameObject) : parentT.children.IndexOf(this); }
-        public void SetAsLastSibling()
-        {
-            if (parentT == null) return;
-            parentT.children.Remove(this);
-            parentT.children.Add(this);
-        }
 
         /// <summary>Finds a child by name or by a slash path, inactive children included.</summary>
         public Transform Find(string path)
@@ -428,10 +385,9 @@ namespace UnityEngine
     {
         static readonly Stopwatch clock = Stopwatch.StartNew();
         public static float time { get; internal set; }
-        /// <summary>A fixed step: 1/32 s (exact in binary) unless a test sets another.</summary>
-        public static float deltaTime { get; set; } = 1f / 32f;
-        public static float timeScale = 1f;
-        public static int frameCount { get; internal set; }
+        /// <summary>A fixed step: 1/32 s (exact in binary).</summary>
+        public static float deltaTime { get { return 1f / 32f; } }
+        internal static int frameCount;
         public static float realtimeSinceStartup { get { return (float)clock.Elapsed.TotalSeconds; } }
     }
 
@@ -445,27 +401,24 @@ namespace UnityEngine
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
 
-    public abstract class CustomYieldInstruction : IEnumerator
+    public abstract class CustomYieldInstruction
     {
         public abstract bool keepWaiting { get; }
-        public object Current { get { return null; } }
-        public bool MoveNext() { return keepWaiting; }
-        public void Reset() { }
     }
 
     public sealed class Coroutine : YieldInstruction
     {
         internal readonly MonoBehaviour owner;
-        internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
+        readonly IEnumerator routine;
         internal bool done, endOfFrame;
-        internal object waitOn;
-        internal float waitUntil = -1;
-        internal int lastStep;
+        CustomYieldInstruction waitOn;
+        float waitUntil = -1;
+        int lastStep;
 
         internal Coroutine(MonoBehaviour owner, IEnumerator routine)
         {
             this.owner = owner;
-            stack.Push(routine);
+            this.routine = routine;
         }
 
         /// <summary>Runs the routine up to its next yield and notes what it waits for.</summary>
@@ -475,51 +428,32 @@ namespace UnityEngine
             waitOn = null;
             waitUntil = -1;
             endOfFrame = false;
-            while (!done)
+            try
             {
-                IEnumerator top = stack.Peek();
-                bool moved;
-                try
-                {
-                    moved = top.MoveNext();
-                }
-                catch (Exception e)
-                {
-                    Debug.LogException(e);
-                    done = true;
-                    return;
-                }
-                if (!moved)
-                {
-                    stack.Pop();
-                    if (stack.Count == 0)
-                        done = true;
-                    continue;
-                }
-                object y = top.Current;
-                if (y is CustomYieldInstruction || y is Coroutine)
-                    waitOn = y;
-                else if (y is IEnumerator)
-                {
-                    stack.Push((IEnumerator)y);
-                    continue;
-                }
-                else if (y is WaitForSeconds)
-                    waitUntil = Time.time + ((WaitForSeconds)y).seconds;
-                else if (y is WaitForEndOfFrame)
-                    endOfFrame = true;
-                return;
+                done = !routine.MoveNext();
             }
+            catch (Exception e)
+            {
+                Debug.LogException(e);
+                done = true;
+            }
+            if (done)
+                return;
+            object y = routine.Current;
+            if (y is CustomYieldInstruction)
+                waitOn = (CustomYieldInstruction)y;
+            else if (y is WaitForSeconds)
+                waitUntil = Time.time + ((WaitForSeconds)y).seconds;
+            else if (y is WaitForEndOfFrame)
+                endOfFrame = true;
         }
 
         internal bool Ready()
         {
             if (endOfFrame || lastStep >= Time.frameCount)
                 return false;
-            if (waitOn is Coroutine)
-                return ((Coroutine)waitOn).done;
-            if (waitOn is CustomYieldInstruction)
-                return !((CustomYieldInstruction)waitOn).keepWaiting;
+            if (waitOn != null)
+                return !waitOn.keepWaiting;
             return Time.time >= waitUntil;
         }
     }
@@ -557,7 +491,7 @@ namespace UnityEngine
         }
 
         /// <summary>Calls a method with no argument, or with one when value is given (or one that the method takes as null).</summary>
-        internal static object Call(MonoBehaviour mb, string name, object value = null)
+        internal static void Call(MonoBehaviour mb, string name, object value = null)
         {
             MethodInfo m = Find(mb.GetType(), name, value == null ? null : value.GetType());
             object[] args = null;
@@ -569,17 +503,16 @@ namespace UnityEngine
             else if (value != null)
                 args = new[] { value };
             if (m == null)
-                return null;
+                return;
             try
             {
-                return m.Invoke(mb, args);
+                m.Invoke(mb, args);
             }
             catch (TargetInvocationException e)
             {
                 Debug.LogException(e.InnerException);
                 EngineLoop.Fault(e.InnerException);
             }
-            return null;
         }
 
         internal static void Awaken(MonoBehaviour mb)
@@ -646,7 +579,6 @@ namespace UnityEngine
         {
             var dst = new GameObject(src.name, true);
             dst.layer = src.layer;
-            dst.tag = src.tag;
             if (!src.activeSelf)
                 dst.SetActive(false);
             dst.transform.localPosition = src.transform.localPosition;
@@ -812,9 +744,7 @@ namespace UnityEngine
                 if (!mb.started && Alive(mb))
                 {
                     mb.started = true;
-                    object r = Lifecycle.Call(mb, "Start");
-                    if (r is IEnumerator)
-                        mb.StartCoroutine((IEnumerator)r);
+                    Lifecycle.Call(mb, "Start");
                 }
             Pass(live, "Update");
 
@@ -826,7 +756,6 @@ namespace UnityEngine
                 }
 
             Resume(false);
-            Pass(live, "LateUpdate");
             Pass(live, "OnGUI");
             Resume(true);
             coroutines.RemoveAll(c => c.done);

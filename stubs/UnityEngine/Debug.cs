@@ -6,10 +6,10 @@ using System.IO;
 
 namespace UnityEngine
 {
-    public enum LogType { Error = 0, Assert = 1, Warning = 2, Log = 3, Exception = 4 }
-    public enum RuntimePlatform { OSXEditor = 0, WindowsEditor = 7, IPhonePlayer = 8, Android = 11 }
-    public enum NetworkReachability { NotReachable = 0, ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
-    public enum SystemLanguage { Chinese = 6, English = 10, ChineseSimplified = 40, Unknown = 42 }
+    public enum LogType { Error = 0, Warning = 2, Log = 3, Exception = 4 }
+    public enum RuntimePlatform { Android = 11 }
+    public enum NetworkReachability { ReachableViaLocalAreaNetwork = 2 }
+    public enum SystemLanguage { English = 10 }
 
     public class Debug
     {
@@ -42,7 +42,6 @@ namespace UnityEngine
         public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
         public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
         public static SystemLanguage systemLanguage { get { return SystemLanguage.English; } }
-        public static string version { get { return "1.0.0"; } }
 
         /// <summary>The data folder: GAME_DATA_DIR, else ./data.</summary>
         public static string persistentDataPath
@@ -66,8 +65,6 @@ namespace UnityEngine
                 return dir;
             }
         }
-
-        public static string dataPath { get { return EngineLoop.ResourcesPath; } }
 
         [Obsolete("Use Application.logMessageReceived")]
         public static void RegisterLogCallback(LogCallback handler) { logCallback = handler; }

@@ -21,7 +21,7 @@ namespace UnityEngine
         public static readonly List<string> Drawn = new List<string>();
 
         /// <summary>Stand-in only: called by the frame loop before OnGUI runs.</summary>
-        public static void BeginFrame() { Drawn.Clear(); }
+        internal static void BeginFrame() { Drawn.Clear(); }
 
         public static string TextField(string text, params GUILayoutOption[] options) { Drawn.Add("TextField: " + text); return text; }
         public static void Label(string text, params GUILayoutOption[] options) { Drawn.Add("Label: " + text); }

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's graphics objects (Shader, Material, Renderer, Texture, Texture2D,
 // ImageConversion), written for this project. Nothing is drawn: textures keep their pixels in
-// memory (bottom row first, as in Unity) and decode/encode PNG and JPG with System.Drawing.
+// memory (bottom row first, as in Unity), decode PNG and JPG and encode JPG with System.Drawing.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -61,20 +61,15 @@ namespace UnityEngine
         public virtual int height { get; set; }
     }
 
-    public enum TextureFormat { RGB24 = 3, RGBA32 = 4, ARGB32 = 5 }
+    public enum TextureFormat { RGB24 = 3 }
 
     public class Texture2D : Texture
     {
         Color[] pixels;
-        public TextureFormat format { get; private set; }
 
-        public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true) { }
+        public Texture2D(int width, int height) { Resize(width, height); }
 
-        public Texture2D(int width, int height, TextureFormat format, bool mipChain)
-        {
-            this.format = format;
-            Resize(width, height);
-        }
+        public Texture2D(int width, int height, TextureFormat format, bool mipChain) { Resize(width, height); }
 
         internal void Resize(int w, int h)
         {
@@ -92,8 +87,8 @@ namespace UnityEngine
             Array.Copy(colors, pixels, pixels.Length);
         }
 
-        public Color32[] GetPixels32() { return Array.ConvertAll(pixels, c => (Color32)c); }
-        public void SetPixels32(Color32[] colors) { SetPixels(Array.ConvertAll(colors ?? new Color32[0], c => (Color)c)); }
+        internal Color32[] GetPixels32() { return Array.ConvertAll(pixels, c => (Color32)c); }
+        internal void SetPixels32(Color32[] colors) { SetPixels(Array.ConvertAll(colors, c => (Color)c)); }
 
         public void Apply() { }
         public void Apply(bool updateMipmaps) { }
@@ -135,13 +130,6 @@ namespace UnityEngine
             ImageCodecInfo codec = Array.Find(ImageCodecInfo.GetImageEncoders(), c => c.FormatID == ImageFormat.Jpeg.Guid);
             var args = new EncoderParameters(1);
             args.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)Mathf.Clamp(quality, 1, 100));
-            return Encode(tex, (bmp, s) => bmp.Save(s, codec, args));
-        }
-
-        public static byte[] EncodeToPNG(this Texture2D tex) { return Encode(tex, (bmp, s) => bmp.Save(s, ImageFormat.Png)); }
-
-        static byte[] Encode(Texture2D tex, Action<Bitmap, Stream> save)
-        {
             int w = tex.width, h = tex.height;
             Color32[] px = tex.GetPixels32();
             var raw = new byte[w * h * 4];
@@ -159,7 +147,7 @@ namespace UnityEngine
                 for (int y = 0; y < h; y++)
                     Marshal.Copy(raw, y * w * 4, bd.Scan0 + y * bd.Stride, w * 4);
                 bmp.UnlockBits(bd);
-                save(bmp, ms);
+                bmp.Save(ms, codec, args);
                 return ms.ToArray();
             }
         }

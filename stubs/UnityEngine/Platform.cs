@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's platform classes (PlayerPrefs, Screen, Input, SystemInfo,
 // QualitySettings, LayerMask, Random), written for this project. PlayerPrefs persist to
-// PlayerPrefs.txt in Application.persistentDataPath; the host sets touches and mouse buttons.
+// PlayerPrefs.txt in Application.persistentDataPath; the host sets the touch count and UICamera
+// presses the mouse button for a drag.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -17,12 +18,11 @@ namespace UnityEngine
         public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue) { return Get(key, defaultValue); }
         public static void SetString(string key, string value) { Set(key, value ?? ""); }
-        public static int GetInt(string key, int defaultValue = 0) { return Get(key, defaultValue); }
+        public static int GetInt(string key, int defaultValue) { return Get(key, defaultValue); }
         public static void SetInt(string key, int value) { Set(key, value); }
-        public static float GetFloat(string key, float defaultValue = 0f) { return Get(key, defaultValue); }
+        public static float GetFloat(string key, float defaultValue) { return Get(key, defaultValue); }
         public static void SetFloat(string key, float value) { Set(key, value); }
         public static bool HasKey(string key) { lock (gate) return Prefs.ContainsKey(key); }
-        public static void DeleteKey(string key) { lock (gate) { Prefs.Remove(key); Write(); } }
         public static void DeleteAll() { lock (gate) { Prefs.Clear(); Write(); } }
         public static void Save() { lock (gate) Write(); }
 
@@ -101,13 +101,13 @@ namespace UnityEngine
         public static int height { get { return 720; } }
     }
 
-    /// <summary>Touches and mouse buttons are set by the host.</summary>
+    /// <summary>The touch count is set by the host, mouse button 0 by UICamera's drag.</summary>
     public class Input
     {
         static readonly bool[] mouse = new bool[3];
         public static int touchCount { get; set; }
         public static bool GetMouseButton(int button) { return button >= 0 && button < mouse.Length && mouse[button]; }
-        public static void SetMouseButton(int button, bool down) { mouse[button] = down; }
+        internal static void SetMouseButton(int button, bool down) { mouse[button] = down; }
     }
 
     public class SystemInfo
@@ -133,7 +133,7 @@ namespace UnityEngine
     {
         static readonly System.Random rng = new System.Random();
 
-        /// <summary>A float in [min, max] (both ends included).</summary>
+        /// <summary>A float in [min, max).</summary>
         public static float Range(float min, float max) { lock (rng) return min + (float)rng.NextDouble() * (max - min); }
 
         /// <summary>An int in [min, max) (max excluded); min when the range is empty.</summary>

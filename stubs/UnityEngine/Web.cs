@@ -11,15 +11,14 @@ using System.Threading;
 namespace UnityEngine
 {
     [Obsolete("Use UnityWebRequest")]
-    public class WWW : CustomYieldInstruction, IDisposable
+    public class WWW : CustomYieldInstruction
     {
         readonly string _url;
         volatile bool done;
-        volatile float _progress, _uploadProgress;
+        volatile float _uploadProgress;
         byte[] _bytes;
         string _error, _text;
         Texture2D _texture;
-        volatile HttpWebRequest request;
 
         public WWW(string url) : this(url, null) { }
 
@@ -32,8 +31,6 @@ namespace UnityEngine
         }
 
         public string url { get { return _url; } }
-        public bool isDone { get { return done; } }
-        public float progress { get { return _progress; } }
         public float uploadProgress { get { return _uploadProgress; } }
         public override bool keepWaiting { get { return !done; } }
 
@@ -68,12 +65,6 @@ namespace UnityEngine
             }
         }
 
-        public void Dispose()
-        {
-            HttpWebRequest r = request;
-            if (r != null) r.Abort();
-        }
-
         void Run(byte[] body, string contentType)
         {
             try
@@ -88,14 +79,12 @@ namespace UnityEngine
                 _error = e.Message;
             }
             _uploadProgress = 1;
-            _progress = 1;
             done = true;
         }
 
         void Fetch(byte[] body, string contentType)
         {
             var req = (HttpWebRequest)WebRequest.Create(_url);
-            request = req;
             req.Proxy = ProxyFor(req.RequestUri);
             req.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             if (body != null)
@@ -119,14 +108,7 @@ namespace UnityEngine
             using (Stream s = resp.GetResponseStream())
             {
                 var ms = new MemoryStream();
-                var buf = new byte[16384];
-                long total = resp.ContentLength;
-                int n;
-                while ((n = s.Read(buf, 0, buf.Length)) > 0)
-                {
-                    ms.Write(buf, 0, n);
-                    if (total > 0) _progress = Math.Min(0.99f, (float)ms.Length / total);
-                }
+                s.CopyTo(ms);
                 _bytes = ms.ToArray();
                 int code = (int)resp.StatusCode;
                 if (code >= 400) _error = code + " " + resp.StatusDescription;
@@ -174,10 +156,10 @@ namespace UnityEngine
 
         public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
 
-        public void AddBinaryData(string fieldName, byte[] contents, string fileName = null, string mimeType = null)
+        public void AddBinaryData(string fieldName, byte[] contents, string fileName, string mimeType = "application/octet-stream")
         {
             hasBinary = true;
-            fields.Add(new Field { name = fieldName, value = contents ?? new byte[0], fileName = fileName ?? fieldName + ".dat", mimeType = mimeType ?? "application/octet-stream" });
+            fields.Add(new Field { name = fieldName, value = contents ?? new byte[0], fileName = fileName, mimeType = mimeType });
         }
 
         public Dictionary<string, string> headers

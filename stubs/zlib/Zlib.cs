@@ -8,9 +8,6 @@ namespace zlib
 {
     public sealed class zlibConst
     {
-        public const int Z_NO_COMPRESSION = 0;
-        public const int Z_BEST_SPEED = 1;
-        public const int Z_BEST_COMPRESSION = 9;
         public const int Z_DEFAULT_COMPRESSION = -1;
     }
 
