@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 
 /// <summary>
@@ -116,5 +117,36 @@ public class BaseInGameUIPanel : BaseUIPanel
 
     public virtual void AddScript()
     {
+    }
+}
+
+/// <summary>
+/// 静态 Show 打开的弹窗基类: Open builds the popup once from its prefab (named after T) under UI Root and
+/// shows it; a "CloseButton" child, where the prefab has one, hides it and runs the onClose given to Open.
+/// </summary>
+public class BaseShowPopPanel<T> : MonoBehaviour where T : BaseShowPopPanel<T>
+{
+    static T instance;
+    Action onClose;
+
+    protected static T Open(Action onClose = null)
+    {
+        if (instance == null)
+            instance = GameUtils.GetUIItem<T>(UICenter.instance.Root);
+        instance.onClose = onClose;
+        instance.gameObject.SetActive(true);
+        return instance;
+    }
+
+    void Awake()
+    {
+        Transform close = transform.Find("CloseButton");
+        if (close != null)
+            close.gameObject.AddComponent<MyUIButtonListener>().onClick = go =>
+            {
+                gameObject.SetActive(false);
+                if (onClose != null)
+                    onClose();
+            };
     }
 }

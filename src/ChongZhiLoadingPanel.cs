@@ -10,17 +10,8 @@ public class ChongZhiLoadingPanel : MonoBehaviour
     /// <summary>Shows the mask under UI Root, made on first use; the argument is passed with no visible effect.</summary>
     public static void Show(int arg)
     {
-        if (UICenter.instance == null)
-            return;
         if (instance == null)
-        {
-            GameObject go = ResManager.GetGameObj("ChongZhiLoadingPanel");
-            go.transform.parent = UICenter.instance.Root;
-            go.transform.localPosition = Vector3.zero;
-            go.transform.localScale = Vector3.one;
-            LanguageManager.FilterUILable(go.transform);
-            instance = go.AddComponent<ChongZhiLoadingPanel>();
-        }
+            instance = GameUtils.GetUIItem<ChongZhiLoadingPanel>(UICenter.instance.Root);
         instance.gameObject.SetActive(true);
     }
 

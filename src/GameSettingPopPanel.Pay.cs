@@ -3,12 +3,8 @@
 /// </summary>
 public partial class GameSettingPopPanel
 {
-    /// <summary>The tab shown, from 1.</summary>
-    public int CurTitle = 1;
-
-    /// <summary>Shows the first tab (the account page).</summary>
+    /// <summary>Shows the first tab (the account page); this popup has that page only, so nothing changes.</summary>
     public void TitleClick1()
     {
-        CurTitle = 1;
     }
 }

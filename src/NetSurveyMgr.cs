@@ -4,13 +4,11 @@
 public enum NetSurveyItemType
 {
     Tcp,
-    Udp,
-    Http,
 }
 
 /// <summary>
 /// Network statistics: how many messages and bytes each channel received. Called from the
-/// network threads, so every count is taken under a lock.
+/// receive threads, so every count is taken under a lock.
 /// </summary>
 public class NetSurveyMgr
 {
@@ -20,8 +18,9 @@ public class NetSurveyMgr
         get { return instance; }
     }
 
-    private readonly int[] msgCount = new int[3];
-    private readonly long[] byteCount = new long[3];
+    // One slot per NetSurveyItemType value.
+    private readonly int[] msgCount = new int[1];
+    private readonly long[] byteCount = new long[1];
 
     public void OnReciveMsg(NetSurveyItemType type, int msg, int len)
     {

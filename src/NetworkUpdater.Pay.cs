@@ -37,7 +37,7 @@ public partial class NetworkUpdater
     /// <summary>Binds the logged-in account to a Facebook id and sets its password; RetCode 0 is success.</summary>
     public void RetBindFB(Action<RetErrorMsg> callback, string fbId, string fbToken, string account, string passwordMd5)
     {
-        NetManager.instance.httpRequest(GameServerURL, MessageData.ReqBindFB, callback ?? (e => { }), fbId, fbToken, account, passwordMd5);
+        HttpDo(MessageData.ReqBindFB, callback, fbId, fbToken, account, passwordMd5);
     }
 
     /// <summary>Sets a new password on the account bound to the Facebook id (no login needed); the reply names the account.</summary>

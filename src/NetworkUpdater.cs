@@ -74,7 +74,6 @@ public partial class NetworkUpdater
     private static string SavedAccount { get { return LocalDataManager.PlayerAccount ?? string.Empty; } }
     private static string SavedPassword { get { return LocalDataManager.PlayerPassword ?? string.Empty; } }
     private static string SavedName { get { return LocalDataManager.PlayerName ?? string.Empty; } }
-    private static ulong SavedID { get { return LocalDataManager.ID; } }
 
     private static void Done(ref Action pending, bool ok)
     {
@@ -87,9 +86,9 @@ public partial class NetworkUpdater
     /// <summary>
     /// Sends one HTTP request to the game server; a null callback ignores the reply.
     /// </summary>
-    public bool HttpReq<T>(int msg, Action<T, RetErrorMsg> callback, params object[] args)
+    private void HttpReq<T>(int msg, Action<T, RetErrorMsg> callback, params object[] args)
     {
-        return NetManager.instance.httpRequest(GameServerURL, msg, callback ?? ((r, e) => { }), args);
+        NetManager.instance.httpRequest(GameServerURL, msg, callback ?? ((r, e) => { }), args);
     }
 
     #region server and URLs
@@ -419,7 +418,7 @@ public partial class NetworkUpdater
     public void ToCreateRoom(Action callback)
     {
         createRoomDone = callback;
-        NetManager.instanceTeam.Send(MessageData.ReqCreateRoom, new ReqJoinTRoom { UserId = SavedID, Passwd = "", QrCode = "" });
+        NetManager.instanceTeam.Send(MessageData.ReqCreateRoom, new ReqJoinTRoom { UserId = LocalDataManager.ID, Passwd = "", QrCode = "" });
     }
     #endregion
 }

@@ -13,7 +13,6 @@ public partial class UINetData
     public static Dictionary<ulong, RLadderInfo> FriendLadderInfoDic = new Dictionary<ulong, RLadderInfo>();
     /// <summary>Runs when the friends' ladder rows have arrived after the friends list.</summary>
     public static Action OnFriendLadderOk;
-    public static RetFriendList FriendList;
 
     /// <summary>Ids of the photos reported by this account.</summary>
     private HashSet<string> reported = new HashSet<string>();
@@ -25,14 +24,13 @@ public partial class UINetData
     }
 
     /// <summary>
-    /// Keeps the friends list, then asks for the ladder rows of the player and the friends (the
+    /// Once the friends list has come, asks for the ladder rows of the player and the friends (the
     /// player's row comes first) and runs OnFriendLadderOk when they arrive.
     /// </summary>
     public static void OnFriendList(RetFriendList list, RetErrorMsg err)
     {
         if (list == null)
             return;
-        FriendList = list;
         NetworkUpdater.instance.RetLadderInfo((info, e) =>
         {
             if (info == null || info.Users.Count == 0)

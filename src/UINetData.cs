@@ -81,7 +81,6 @@ public partial class UINetData
     public RetWidgetShop WidgetShop;
     /// <summary>Owned shop items by id, from the shop list reply.</summary>
     public Dictionary<int, RetWidgetShop.WidNode> MyWidgetDic = new Dictionary<int, RetWidgetShop.WidNode>();
-    public RetNewBoxList NewBoxList;
 
     /// <summary>Another account logged in: the cached data is dropped (the UI's detail-info listener stays).</summary>
     public void ReLogin()
@@ -118,10 +117,9 @@ public partial class UINetData
             MyWidgetDic[(int)n.Id] = n;
     }
 
-    /// <summary>The chest slots; back from a game, the lobby shows the box won.</summary>
+    /// <summary>The chest slots arrived: back from a game, the lobby shows the box won.</summary>
     public void OnChsetsInfo(RetNewBoxList list)
     {
-        NewBoxList = list;
         if (PlayerManager.instance != null && BaseGameNameUIPanel.instance != null)
             BaseGameNameUIPanel.instance.ShowChestsReward(list);
     }

@@ -24,16 +24,16 @@ namespace UnityNetwork
 
 		public string url;
 		public string typeName;
-		public bool needLoading;
-		public bool needReconnect;
 
+		/// <summary>
+		/// needLoading (show the waiting mark) and needReconnect (retry) change nothing here: a
+		/// request is sent once and a failure is only logged.
+		/// </summary>
 		public static HttpClient New (string url, string typeName, bool needLoading, bool needReconnect)
 		{
 			HttpClient client = new HttpClient ();
 			client.url = url;
 			client.typeName = typeName;
-			client.needLoading = needLoading;
-			client.needReconnect = needReconnect;
 			return client;
 		}
 
@@ -119,7 +119,6 @@ namespace UnityNetwork
 					resp.GetResponseStream ().CopyTo (body);
 					bool isError = resp.Headers["X-Ret"] == "error";
 					string setCookie = resp.Headers["Set-Cookie"];
-					NetSurveyMgr.Instance.OnReciveMsg (NetSurveyItemType.Http, msg, (int)body.Length);
 					Loom.QueueOnMainThread (() =>
 					{
 						if (!string.IsNullOrEmpty (setCookie))

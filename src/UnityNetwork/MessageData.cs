@@ -16,8 +16,6 @@ namespace UnityNetwork
 	{
 		public const int Team = 0;
 		public const int Battle = 1 << 8;
-		public const int Chat = 2 << 8;
-		public const int ChatForward = 3 << 8;
 		public const int Http = 4 << 8;
 
 		// team server (TCP)
@@ -58,22 +56,7 @@ namespace UnityNetwork
 		public const int ReqTeamAddr = Http + 17;
 		public const int ReqTeamOpenTime = Http + 18;
 		public const int ReqRoomAddr = Http + 19;
-		public const int ReqFansList = Http + 20;
-		public const int ReqBlackList = Http + 21;
-		public const int ReqBansList = Http + 22;
-		public const int ReqCheckSeason = Http + 23;
-		// the ten rank lists
-		public const int ReqGLevelRankList = Http + 30;
-		public const int ReqEatNumRankList = Http + 31;
-		public const int ReqMvpNumRankList = Http + 32;
-		public const int ReqFansNumRankList = Http + 33;
-		public const int ReqFlowersRankList = Http + 34;
-		public const int ReqStarsNumRankList = Http + 35;
-		public const int ReqMedalRankList = Http + 36;
-		public const int ReqLoveNumRankList = Http + 37;
-		public const int ReqCorpCupRankList = Http + 38;
-		public const int ReqCorpFansRankList = Http + 39;
-		// media: HTTP 1100-1119
+		public const int ReqGLevelRankList = Http + 20;
 		// purchase and Facebook: HTTP 1120-1139
 		public const int PayGetOrder = Http + 96;
 		public const int ReqBindFB = Http + 97;
@@ -130,21 +113,7 @@ namespace UnityNetwork
 			{ ReqTeamAddr, typeof(usercmd.RetTeamAddr) },
 			{ ReqTeamOpenTime, typeof(usercmd.ReqCheckTeam) },
 			{ ReqRoomAddr, typeof(usercmd.RetTeamAddr) },
-			{ ReqFansList, typeof(usercmd.RetFansList) },
-			{ ReqBlackList, typeof(usercmd.RetBlackList) },
-			{ ReqBansList, typeof(usercmd.RetBanInfoList) },
-			{ ReqCheckSeason, typeof(usercmd.RetCheckSeason) },
 			{ ReqGLevelRankList, typeof(usercmd.RetGLevelRankList) },
-			{ ReqEatNumRankList, typeof(usercmd.RetEatNumRankList) },
-			{ ReqMvpNumRankList, typeof(usercmd.RetMvpNumRankList) },
-			{ ReqFansNumRankList, typeof(usercmd.RetFansNumRankList) },
-			{ ReqFlowersRankList, typeof(usercmd.RetFlowersRankList) },
-			{ ReqStarsNumRankList, typeof(usercmd.RetStarsNumRankList) },
-			{ ReqMedalRankList, typeof(usercmd.RetMedalRankList) },
-			{ ReqLoveNumRankList, typeof(usercmd.RetLoveNumRankList) },
-			{ ReqCorpCupRankList, typeof(usercmd.CorpList) },
-			{ ReqCorpFansRankList, typeof(usercmd.CorpList) },
-			// media
 			// purchase and Facebook
 			{ PayGetOrder, typeof(usercmd.ReqGetOrder) },
 			{ ReqBindFB, typeof(usercmd.RetErrorMsg) },
