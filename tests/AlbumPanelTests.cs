@@ -185,16 +185,15 @@ namespace Tests
             Assert.Null(SigninPopUIPanel.instance);
         }
 
-        // Today is April 2nd, the first sign-in was on March 2nd, and the 5th is signed (rewards cycle 1002, 1010, 11).
+        // Today is April 2nd, the first sign-in was on March 4th, and the 5th is signed (rewards cycle 1002, 1010, 11):
+        // March 1st is more than 30 days back, March 3rd before the first sign-in.
         [Theory]
         [InlineData(3, 1, "grey")]
-        [InlineData(3, 2, "grey")]
-        [InlineData(3, 3, "bu")]
+        [InlineData(3, 3, "grey")]
         [InlineData(3, 4, "bu money")]
         [InlineData(3, 5, "sign")]
         [InlineData(4, 2, "today money")]
         [InlineData(4, 3, "")]
-        [InlineData(4, 7, "money")]
         public void SigninCellShowsItsDay(int month, int day, string shows)
         {
             int year = DateTime.Now.Year;
@@ -203,7 +202,7 @@ namespace Tests
             SigninPopUIPanel.SelectMonth = month;
             SigninPopUIPanel.SelectDay = 1;
             SigninPopUIPanel.SelectTime = new DateTime(year, month, 1);
-            SigninPopUIPanel.FirstCheckTime = new DateTime(year, 3, 2);
+            SigninPopUIPanel.FirstCheckTime = new DateTime(year, 3, 4);
             SigninPopUIPanel.CurDays = new List<int> { 5 };
             SigninPopUIPanel panel = GameUtils.GetUIItem<SigninPopUIPanel>(UICenter.instance.Root);
             SigninBoxItem cell = panel.OnShowList[day - 1];
@@ -211,7 +210,7 @@ namespace Tests
             if (cell.TodayGO.activeSelf) got.Add("today");
             if (cell.SignGO.activeSelf) got.Add("sign");
             if (cell.BuTexture.gameObject.activeSelf && cell.BuLable.activeSelf) got.Add("bu");
-            if (cell.BackSprite.color != Color.white) got.Add("grey");
+            if (!cell.BackSprite.color.Equals(Color.white)) got.Add("grey");
             if (cell.Money.enabled) got.Add("money");
             Assert.Equal(shows, string.Join(" ", got));
             Assert.Equal(shows.Contains("bu") || shows.Contains("today"), cell.CanCheck);

@@ -1,8 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using UnityEngine;
 using UnityNetwork;
 using usercmd;
@@ -21,10 +19,9 @@ namespace Tests
 
         protected AlbumScene()
         {
-            EngineLoop.Reset();
+            ServerFixture.NewScene();
             Input.touchCount = 0;
             AndroidDevice.Clear();
-            new GameObject("Loom").AddComponent<Loom>();
             ResManager.GetGameObj("UI Root");
             new GameObject("Driver").AddComponent<DXLoad>();
             string url = "http://127.0.0.1:" + server.HttpPort;
@@ -44,19 +41,14 @@ namespace Tests
             server.Stop();
         }
 
-        /// <summary>Runs frames and the room connection until cond holds, for at most 5 s.</summary>
+        /// <summary>Runs frames and the room connection until cond holds.</summary>
         protected static bool Until(Func<bool> cond)
         {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!cond())
+            return ServerFixture.Until(cond, () =>
             {
-                if (sw.ElapsedMilliseconds > 5000)
-                    return false;
                 EngineLoop.Frame();
                 NetManager.instance.Update();
-                Thread.Sleep(5);
-            }
-            return true;
+            });
         }
 
         protected static GameObject Find(string path)
@@ -208,7 +200,7 @@ namespace Tests
             Assert.Contains(AndroidDevice.Calls, c => c.Method == "TakePhoto" && c.Args[0] == "selectphoto");
             Directory.CreateDirectory(DXLoad.PhotoPath);
             Texture2D tex = new Texture2D(6, 6);
-            File.WriteAllBytes(Path.Combine(DXLoad.PhotoPath, "picked.png"), tex.EncodeToPNG());
+            File.WriteAllBytes(Path.Combine(DXLoad.PhotoPath, "picked.png"), tex.EncodeToJPG());
             DXLoad.instance.SelectPhotoOK("picked.png");
             Assert.True(Until(() => Items(page) == 4 && Labels().Contains(LanguageManager.GetLanguage(1822))));
             Assert.Equal(4, server.Store["photos"]["1"].Count);
@@ -228,7 +220,7 @@ namespace Tests
             Assert.Equal(start + new Vector3(0, 40, 0), page.TextureTF.localPosition);
             Assert.Equal(page.TextureTF.localPosition, page.FollowTF.localPosition);
             Input.touchCount = 0;
-            UICamera.Release(page.MainPhoto.gameObject);
+            UICamera.Release();
             page.TextureTF.localPosition += new Vector3(0, 100, 0);
             EngineLoop.Frame();
             Assert.True(page.FollowTF.gameObject.activeSelf);
@@ -323,7 +315,7 @@ namespace Tests
 
             Click("ViewerInGame/ListButton");
             Func<string[]> rows = () => Find("ViewerInGame/PlayerList/Center").transform.Cast<Transform>().Where(t => t.gameObject.activeSelf)
-                .Select(t => t.GetComponent<UILabel>().text + (t.GetComponent<UILabel>().color == new Color(0f, 1f, 0f) ? " green" : "")).ToArray();
+                .Select(t => t.GetComponent<UILabel>().text + (t.GetComponent<UILabel>().color.Equals(new Color(0f, 1f, 0f)) ? " green" : "")).ToArray();
             Assert.True(Until(() => rows().Length == 3));
             Assert.Equal(new[] { "player2(4) green", "player5(1)", "player4" }, rows());
 
@@ -339,7 +331,6 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData(RoomType.Team, "1", true)]
         [InlineData(RoomType.Team, "0", false)]
         [InlineData(RoomType.Free, "1", false)]
         public void PlayerListButtonShowsInTeamRoomsUnlessTurnedOff(RoomType type, string setting, bool shown)

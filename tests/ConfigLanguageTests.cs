@@ -55,7 +55,7 @@ namespace Tests
             LanguageManager.FilterUILable(root.transform);
             Assert.Equal("Enter your name", keyed.text);
             Assert.Equal("236", plain.text);
-            UnityEngine.Object.DestroyImmediate(root);
+            UnityEngine.Object.Destroy(root);
         }
 
         [Fact]

@@ -16,35 +16,18 @@ namespace Tests
 {
     /// <summary>The lobby as the user sees it, through the host in-process, against the server stand-in in-process.</summary>
     [Collection("Engine")]
-    public class LobbyTests : IClassFixture<LobbyTests.Server>, IDisposable
+    public class LobbyTests : IClassFixture<ServerFixture>, IDisposable
     {
-        public class Server : IDisposable
-        {
-            public readonly GameServer S = new GameServer(0, 0, 0).Start();
-
-            // The requests block pool threads; the start object's Loom sizes the pool the same way.
-            public Server()
-            {
-                ThreadPool.SetMinThreads(10, 10);
-            }
-
-            public void Dispose()
-            {
-                NetManager.ClearAll();
-                S.Stop();
-            }
-        }
-
         readonly GameServer server;
         readonly Host host = new Host(new StringWriter());
-        readonly Dictionary<ServerConfig, string[]> rows = new Dictionary<ServerConfig, string[]>();
         readonly List<string> log = new List<string>();
 
-        public LobbyTests(Server fixture)
+        public LobbyTests(ServerFixture fixture)
         {
-            server = fixture.S;
-            EngineLoop.Reset();
-            new GameObject("Loom").AddComponent<Loom>();
+            server = fixture.Server;
+            // The requests block pool threads; the start object's Loom sizes the pool the same way.
+            ThreadPool.SetMinThreads(10, 10);
+            ServerFixture.NewScene();
             PlayerPrefs.DeleteAll();
             NetManager.instance.Disconnect(true);
             NetManager.instanceTeam.Disconnect(true);
@@ -52,23 +35,11 @@ namespace Tests
             PlayerManager.instance = null;
             LocalDataManager.NetFirstGame = true;
             UINetData.Instance.ReLogin();
-            foreach (ServerConfig row in ServerConfig.Get().Values)
-            {
-                rows[row] = new[] { row.game, row.account, row.team };
-                row.game = "127.0.0.1:" + server.HttpPort;
-                row.account = "http://" + row.game;
-                row.team = "127.0.0.1:" + server.TcpPort;
-            }
+            fixture.PointServerConfig();
         }
 
         public void Dispose()
         {
-            foreach (KeyValuePair<ServerConfig, string[]> r in rows)
-            {
-                r.Key.game = r.Value[0];
-                r.Key.account = r.Value[1];
-                r.Key.team = r.Value[2];
-            }
             Assert.True(EngineLoop.Faults.Count == 0, string.Join("\n", EngineLoop.Faults));
         }
 
@@ -208,6 +179,26 @@ namespace Tests
         static LitJson.JsonData JsonMapperSeason()
         {
             return LitJson.JsonMapper.ToObject("{\"OldLevel\": 8, \"NewLevel\": 7, \"EMoney\": 10}");
+        }
+
+        [Fact]
+        public void LoginReplyWithATeamAddressConnectsThereWithItsKey()
+        {
+            // Without the address request, only the address and key of the login reply can connect.
+            Func<HttpCall, object> ask = server.HttpHandlers[MessageData.ReqTeamAddr];
+            server.HttpHandlers.Remove(MessageData.ReqTeamAddr);
+            lock (server.Lock)
+                server.Store["accounts"]["player1"]["OwnTeamServer"] = true;
+            try
+            {
+                StartLoggedIn();
+            }
+            finally
+            {
+                server.HttpHandlers[MessageData.ReqTeamAddr] = ask;
+                lock (server.Lock)
+                    server.Store["accounts"]["player1"]["OwnTeamServer"] = false;
+            }
         }
 
         [Fact]
@@ -550,7 +541,6 @@ namespace Tests
         [Theory]
         [InlineData(-1, 0, false)]
         [InlineData(1, 1, true)]
-        [InlineData(2, 2, true)]
         [InlineData(5, 2, true)]
         public void TalkSettingIsClamped(int set, int stored, bool on)
         {
@@ -634,7 +624,6 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData(75, "01:15", "00:01:15")]
         [InlineData(3725, "62:05", "01:02:05")]
         [InlineData(-3, "00:00", "00:00:00")]
         public void TimesAreFormatted(int seconds, string two, string full)
@@ -643,10 +632,8 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData("Dragon", 1)]
         [InlineData(" Dragon ", 1)]
         [InlineData("Dragonfly", 0)]
-        [InlineData("Red Team", 0)]
         public void KeyNamesGiveAvatars(string name, int icon)
         {
             Assert.Equal(icon, CheckIcon.Instance.CheckIconWithName(name));

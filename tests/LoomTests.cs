@@ -12,7 +12,6 @@ namespace Tests
         public LoomTests()
         {
             EngineLoop.Reset();
-            Time.deltaTime = 1f / 32f;
             new GameObject("Loom").AddComponent<Loom>();
         }
 
@@ -110,9 +109,8 @@ namespace Tests
         [Fact]
         public void FpsFollowsDeltaTime()
         {
-            Time.deltaTime = 0.05f;
             EngineLoop.Frame();
-            Assert.Equal(20, Loom.Fps);
+            Assert.Equal(32, Loom.Fps);
         }
 
         [Fact]

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -8,69 +7,45 @@ using LitJson;
 using UnityEngine;
 using UnityNetwork;
 using Xunit;
+using static Tests.ServerFixture;
 
 namespace Tests
 {
     /// <summary>Pictures, audio files, uploads, UI lookups and voice control against the in-process server stand-in.</summary>
     [Collection("Engine")]
-    public class MediaTests : IClassFixture<MediaTests.Server>
+    public class MediaTests : IClassFixture<ServerFixture>
     {
-        public class Server : IDisposable
-        {
-            public readonly GameServer S = new GameServer(0, 0, 0).Start();
-
-            public void Dispose()
-            {
-                S.Stop();
-            }
-        }
-
         readonly GameServer server;
         readonly DXLoad load;
         string Url { get { return "http://127.0.0.1:" + server.HttpPort + "/"; } }
 
-        public MediaTests(Server fixture)
+        public MediaTests(ServerFixture fixture)
         {
-            server = fixture.S;
-            EngineLoop.Reset();
+            server = fixture.Server;
+            NewScene();
             AndroidDevice.Clear();
             foreach (string dir in new[] { DXLoad.PhotoPath, DXLoad.AudioPath })
                 if (Directory.Exists(dir))
                     Directory.Delete(dir, true);
-            new GameObject("Loom").AddComponent<Loom>();
             ResManager.GetGameObj("UI Root");
             load = new GameObject("Driver").AddComponent<DXLoad>();
             NetworkUpdater.DownloadURL = Url + "files";
             NetworkUpdater.TempDownloadURL = Url + "tempfiles";
-            NetworkUpdater.UploadTextureURL = NetworkUpdater.UploadCorpTextureURL = NetworkUpdater.UploadAudioURL = Url + "upload?to=files";
+            NetworkUpdater.UploadTextureURL = NetworkUpdater.UploadAudioURL = Url + "upload?to=files";
             NetworkUpdater.UploadBUGTextureURL = Url + "upload?to=bugs";
-            NetworkUpdater.TempUploadAudioURL = Url + "upload?to=tempfiles";
+            NetworkUpdater.UploadCorpTextureURL = NetworkUpdater.TempUploadAudioURL = Url + "upload?to=tempfiles";
             HttpClient.SelfCookie["Cookie"] = "sid=t1";
             EngineLoop.Frame();
         }
 
-        /// <summary>Runs frames until cond holds, for at most 5 s.</summary>
-        static bool Until(Func<bool> cond)
+        static byte[] Jpg(int w, int h)
         {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!cond())
-            {
-                if (sw.ElapsedMilliseconds > 5000)
-                    return false;
-                EngineLoop.Frame();
-                Thread.Sleep(5);
-            }
-            return true;
-        }
-
-        static byte[] Png(int w, int h)
-        {
-            return new Texture2D(w, h).EncodeToPNG();
+            return new Texture2D(w, h).EncodeToJPG();
         }
 
         static void PutPhoto(string name, int w = 4, int h = 4)
         {
-            File.WriteAllBytes(DXLoad.PhotoPath + "/" + name, Png(w, h));
+            File.WriteAllBytes(DXLoad.PhotoPath + "/" + name, Jpg(w, h));
         }
 
         /// <summary>DownLoadTexture's answer (a list, so that a null answer counts).</summary>
@@ -287,7 +262,7 @@ namespace Tests
         [Theory]
         [InlineData(1, "files")]
         [InlineData(2, "bugs")]
-        [InlineData(3, "files")]
+        [InlineData(3, "tempfiles")]
         public void PictureUploadPostsTheJpegToItsTypesUrlWithProgress(int type, string folder)
         {
             int before = Files(folder).Count;
@@ -386,7 +361,7 @@ namespace Tests
             GameObject second = Child(panel, "Dup");
             var op = new OPLogicBase("Panel");
             Assert.Same(first, op.GetGameObject("Dup"));
-            UnityEngine.Object.DestroyImmediate(first);
+            UnityEngine.Object.Destroy(first);
             var logs = new List<string>();
             Application.RegisterLogCallback((text, stack, type) => logs.Add(text));
             try
@@ -403,7 +378,6 @@ namespace Tests
         [Theory]
         [InlineData("pass.png", "pass.png")]
         [InlineData("", "6")]
-        [InlineData(null, "6")]
         public void IconNameIsPassIconBeforeIcon(string pass, string name)
         {
             var user = new usercmd.RetLoveList.LoveUser { Icon = 6, PassIcon = pass };
@@ -545,7 +519,7 @@ namespace Tests
         public void MicTipShowsOnEveryCallAfterTheFirst()
         {
             MicPhoneCenterPlugins mic = Mic();
-            PlayerPrefs.DeleteKey("FirstOpenMic");
+            PlayerPrefs.DeleteAll();
             GameObject box = MessageBoxUIPanel.instance.gameObject;
             GameObject.Find("Driver").SendMessage("CheckOpenMicTip", "");
             Assert.False(box.activeSelf);

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -10,49 +9,21 @@ using UnityEngine;
 using UnityNetwork;
 using usercmd;
 using Xunit;
+using static Tests.ServerFixture;
 
 namespace Tests
 {
     /// <summary>The transport against the server stand-in, started in-process on free loopback ports.</summary>
     [Collection("Engine")]
-    public class NetworkTests : IClassFixture<NetworkTests.Server>
+    public class NetworkTests : IClassFixture<ServerFixture>
     {
-        public class Server : IDisposable
-        {
-            public readonly GameServer S = new GameServer(0, 0, 0).Start();
-
-            public void Dispose()
-            {
-                NetManager.ClearAll();
-                NetManager.instance.Destory();
-                NetManager.instanceTeam.Destory();
-                S.Stop();
-            }
-        }
-
         readonly GameServer server;
         string Url { get { return "http://127.0.0.1:" + server.HttpPort + "/"; } }
 
-        public NetworkTests(Server fixture)
+        public NetworkTests(ServerFixture fixture)
         {
-            server = fixture.S;
-            EngineLoop.Reset();
-            new GameObject("Loom").AddComponent<Loom>();
-        }
-
-        /// <summary>Runs step until cond holds, for at most 5 s.</summary>
-        static bool Until(Func<bool> cond, Action step = null)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!cond())
-            {
-                if (sw.ElapsedMilliseconds > 5000)
-                    return false;
-                if (step != null)
-                    step();
-                Thread.Sleep(5);
-            }
-            return true;
+            server = fixture.Server;
+            NewScene();
         }
 
         int SessionCount { get { lock (server.Sessions) return server.Sessions.Count; } }

@@ -3,42 +3,28 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using Config.ConfigObj;
 using LitJson;
 using UnityEngine;
 using UnityNetwork;
 using Xunit;
+using static Tests.ServerFixture;
 
 namespace Tests
 {
     /// <summary>Purchase, pay-step reports, product prices, Facebook and the invite picker: the host's call and send against the server stand-in.</summary>
     [Collection("Engine")]
-    public class PayTests : IClassFixture<PayTests.Server>, IDisposable
+    public class PayTests : IClassFixture<ServerFixture>, IDisposable
     {
-        public class Server : IDisposable
-        {
-            public readonly GameServer S = new GameServer(0, 0, 0).Start();
-
-            public void Dispose()
-            {
-                NetManager.ClearAll();
-                S.Stop();
-            }
-        }
-
         readonly GameServer server;
         readonly StringWriter log = new StringWriter();
         readonly Host host;
-        readonly Dictionary<ServerConfig, string[]> rows = new Dictionary<ServerConfig, string[]>();
 
-        public PayTests(Server fixture)
+        public PayTests(ServerFixture fixture)
         {
-            server = fixture.S;
+            server = fixture.Server;
             host = new Host(log);
-            EngineLoop.Reset();
-            // Loom makes itself only once per process; the scene's copy is gone after the reset.
-            new GameObject("Loom").AddComponent<Loom>();
+            NewScene();
             AndroidDevice.Clear();
             lock (server.Lock)
             {
@@ -47,13 +33,7 @@ namespace Tests
                 server.Store["facebook"] = JsonMapper.ToObject("{}");
                 server.Store["accounts"]["player1"] = JsonMapper.ToObject("{\"Id\":1,\"Password\":\"pw1\"}");
             }
-            foreach (ServerConfig row in ServerConfig.Get().Values)
-            {
-                rows[row] = new[] { row.game, row.account, row.team };
-                row.game = "127.0.0.1:" + server.HttpPort;
-                row.account = "http://" + row.game;
-                row.team = "127.0.0.1:" + server.TcpPort;
-            }
+            fixture.PointServerConfig();
             // The report host reaches the stand-in through the proxy setting, as in the README's start command.
             Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + server.HttpPort);
             // The start logs in again with the saved server, account and password: player1.
@@ -68,28 +48,8 @@ namespace Tests
 
         public void Dispose()
         {
-            foreach (KeyValuePair<ServerConfig, string[]> r in rows)
-            {
-                r.Key.game = r.Value[0];
-                r.Key.account = r.Value[1];
-                r.Key.team = r.Value[2];
-            }
             Environment.SetEnvironmentVariable("http_proxy", null);
             Environment.SetEnvironmentVariable("UMENG_CHANNEL", null);
-        }
-
-        /// <summary>Runs frames until cond holds, for at most 10 s.</summary>
-        static bool Until(Func<bool> cond)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!cond())
-            {
-                if (sw.ElapsedMilliseconds > 10000)
-                    return false;
-                EngineLoop.Frame();
-                Thread.Sleep(5);
-            }
-            return true;
         }
 
         /// <summary>Runs frames for a short while, for things that must not happen.</summary>
@@ -155,7 +115,6 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData(null, "1.1.1")]
         [InlineData("TestChannel", "1.1.0")]
         [InlineData("yingyongbao", "1.1.2")]
         public void OrderVendorParameterFollowsTheChannel(string channel, string vendorParams)

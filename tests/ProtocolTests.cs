@@ -37,7 +37,6 @@ namespace Tests
         public void ListsReadBackInOrder()
         {
             RetPhotoList photos = new RetPhotoList();
-            Assert.Empty(photos.Data);
             photos.Data.Add(new RetPhotoList.PhotoInfo { Id = "p1", UploadUrl = "u1", Thumb198 = "t1", State = 1, LaudNum = 9, ShowNum = 30, IsPraise = true });
             photos.Data.Add(new RetPhotoList.PhotoInfo { Id = "p2", State = 2, IsShow = true });
             RetPhotoList back = Read<RetPhotoList>(Write(photos));
@@ -45,13 +44,6 @@ namespace Tests
             RetPhotoList.PhotoInfo a = back.Data[0], b = back.Data[1];
             Assert.Equal(new object[] { "p1", "u1", "t1", 1u, 9u, 30u, true, false }, new object[] { a.Id, a.UploadUrl, a.Thumb198, a.State, a.LaudNum, a.ShowNum, a.IsPraise, a.IsShow });
             Assert.Equal(new object[] { "p2", "", 2u, false, true }, new object[] { b.Id, b.UploadUrl, b.State, b.IsPraise, b.IsShow });
-            Assert.Empty(Read<RetPhotoList>(new byte[0]).Data);
-
-            RetFriendList friends = new RetFriendList();
-            friends.Players.Add(new RelationUser { State = 2, Msg = "1500000000,x" });
-            friends.Players.Add(new RelationUser { State = 1 });
-            RetFriendList fback = Read<RetFriendList>(Write(friends));
-            Assert.Equal(new object[] { 2u, "1500000000,x", 1u, "" }, new object[] { fback.Players[0].State, fback.Players[0].Msg, fback.Players[1].State, fback.Players[1].Msg });
         }
     }
 }

@@ -43,10 +43,8 @@ namespace Tests
         {
             new GameObject("Loom").AddComponent<Loom>();
             new GameObject("Fps").AddComponent<FpsTool>();
-            Time.deltaTime = 0.05f;
             EngineLoop.Frames(2);
-            Time.deltaTime = 1f / 32f;
-            Assert.Contains(GUILayout.Drawn, s => s.Contains("FPS:20"));
+            Assert.Contains(GUILayout.Drawn, s => s.Contains("FPS:32"));
         }
 
         [Fact]

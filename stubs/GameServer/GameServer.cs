@@ -65,15 +65,13 @@ public partial class GameServer
         AddAlbumHandlers();
         TcpHandlers[MessageData.ClientHeartBeat] = (s, m) => s.Send(MessageData.ClientHeartBeat, new usercmd.ClientHeartBeat());
         UdpHandlers[MessageData.MsgDeath] = (peer, idx, m) => SendUdp(peer, MessageData.MsgDeath, m, idx);
-        HttpHandlers[MessageData.ReqVipInfo] = c =>
+        LoggedIn(MessageData.ReqVipInfo, (c, me) =>
         {
-            JsonData user = UserOf(c);
-            if (user == null)
-                return Error(ErrNotLoggedIn);
+            JsonData user = Store["users"][me];
             return new usercmd.RetVipInfo { Info = new usercmd.VipInfo {
-                Id = ulong.Parse(c.UserId), Account = (string)user["Account"],
+                Id = ulong.Parse(me), Account = (string)user["Account"],
                 VipLevel = (uint)(int)user["VipLevel"], VipExp = (uint)(int)user["VipExp"] } };
-        };
+        });
     }
 
     public static usercmd.RetErrorMsg Error(uint code)
@@ -97,6 +95,12 @@ public partial class GameServer
             }
         }
         return null;
+    }
+
+    /// <summary>An HTTP handler for a logged-in user: f(call, user id); without a session the reply is ErrNotLoggedIn.</summary>
+    void LoggedIn(int msg, Func<HttpCall, string, object> f)
+    {
+        HttpHandlers[msg] = c => UserOf(c) == null ? Error(ErrNotLoggedIn) : f(c, c.UserId);
     }
 
     public GameServer Start()

@@ -28,7 +28,7 @@ public partial class GameServer
 
     partial void AddAlbumHandlers()
     {
-        Album(MessageData.ReqPhotoList, (c, me) =>
+        LoggedIn(MessageData.ReqPhotoList, (c, me) =>
         {
             usercmd.RetPhotoList list = new usercmd.RetPhotoList();
             string owner = c.Arg(0) ?? me;
@@ -60,10 +60,10 @@ public partial class GameServer
                 }
                 return reply;
             };
-        Album(MessageData.ReqPraisePhoto, (c, me) => Count(c, me, "Laud", "LaudNum", true));
-        Album(MessageData.ReqDelPraisePhoto, (c, me) => Count(c, me, "Laud", "LaudNum", false));
-        Album(MessageData.ReqShowPhoto, (c, me) => Count(c, me, "Show", "ShowNum", true));
-        Album(MessageData.ReqDelPhoto, (c, me) =>
+        LoggedIn(MessageData.ReqPraisePhoto, (c, me) => Count(c, me, "Laud", "LaudNum", true));
+        LoggedIn(MessageData.ReqDelPraisePhoto, (c, me) => Count(c, me, "Laud", "LaudNum", false));
+        LoggedIn(MessageData.ReqShowPhoto, (c, me) => Count(c, me, "Show", "ShowNum", true));
+        LoggedIn(MessageData.ReqDelPhoto, (c, me) =>
         {
             JsonData mine = Store["photos"].Keys.Contains(me) ? Store["photos"][me] : null;
             for (int i = 0; mine != null && i < mine.Count; i++)
@@ -74,11 +74,11 @@ public partial class GameServer
                 }
             return Error(ErrNoPhoto);
         });
-        Album(MessageData.ReqCheckReported, (c, me) => new usercmd.IsReportMsg
+        LoggedIn(MessageData.ReqCheckReported, (c, me) => new usercmd.IsReportMsg
         {
             Ret = Store["reported"].Keys.Contains(me) && Has(Store["reported"][me], c.Arg(1)),
         });
-        Album(MessageData.ReqLadderInfo, (c, me) =>
+        LoggedIn(MessageData.ReqLadderInfo, (c, me) =>
         {
             // The player's row first, then the rows of the player's friends.
             string id = c.Arg(0) ?? me;
@@ -97,7 +97,7 @@ public partial class GameServer
                     list.Users.Add(Ladder(f));
             return list;
         });
-        Album(MessageData.ReqUseGuardBar, (c, me) =>
+        LoggedIn(MessageData.ReqUseGuardBar, (c, me) =>
         {
             JsonData row = Store["ladder"].Keys.Contains(me) ? Store["ladder"][me] : null;
             if (row == null || (int)row["GuardBar"] <= 0)
@@ -106,14 +106,14 @@ public partial class GameServer
             row["FState"] = (int)row["FState"] | 2;
             return Error(0);
         });
-        Album(MessageData.ReqFriendsList, (c, me) =>
+        LoggedIn(MessageData.ReqFriendsList, (c, me) =>
         {
             usercmd.RetFriendList list = new usercmd.RetFriendList();
             foreach (string f in FriendsOf(me))
                 list.Players.Add(new usercmd.RelationUser { State = 1, Msg = "0," + (Store["ladder"].Keys.Contains(f) ? (string)Store["ladder"][f]["Account"] : f) });
             return list;
         });
-        Album(MessageData.ReqWatchFriend, (c, me) =>
+        LoggedIn(MessageData.ReqWatchFriend, (c, me) =>
         {
             foreach (string room in Store["rooms"].Keys)
                 foreach (JsonData p in Store["rooms"][room]["Players"])
@@ -154,12 +154,6 @@ public partial class GameServer
                 list.Player.Add(new usercmd.PlayerInRoom.User { UID = ulong.Parse(p["UID"].ToString()), Account = (string)p["Account"], WNum = (int)p["WNum"] });
             s.Send(MessageData.RetPlayerList, list);
         };
-    }
-
-    /// <summary>An HTTP handler for a logged-in user: f(call, user id).</summary>
-    void Album(int msg, Func<HttpCall, string, object> f)
-    {
-        HttpHandlers[msg] = c => UserOf(c) == null ? Error(ErrNotLoggedIn) : f(c, c.UserId);
     }
 
     /// <summary>Adds (or removes) the user in a photo's list and counts it: a like, an unlike, a view.</summary>

@@ -1,7 +1,7 @@
 // Stand-in for the game's lobby, login and social servers, written for this project: the HTTP
 // requests of NetworkUpdater's lobby part, the team server (login, team and room creation, pushed
-// notices) and the room login, answered from the store's "accounts", "profiles", "corps", "ranks"
-// and "teamServer" keys. Replies are built from the store's JSON by property name (Proto).
+// notices) and the room login, answered from the store's "accounts", "profiles", "corps" and
+// "teamServer" keys. Replies are built from the store's JSON by property name (Proto).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -44,15 +44,8 @@ public partial class GameServer
                         p["Stat"][k] = 0;
             return s;
         });
-        Lobby(MessageData.ReqFollowList, (c, id, p) =>
-        {
-            usercmd.RetFriendList list = Proto<usercmd.RetFriendList>(p["Follows"]);
-            int start = Math.Min(int.Parse(c.Arg(0) ?? "0"), list.Players.Count);
-            List<usercmd.RelationUser> page = list.Players.GetRange(start, Math.Min(int.Parse(c.Arg(1) ?? "100"), list.Players.Count - start));
-            list.Players.Clear();
-            list.Players.AddRange(page);
-            return list;
-        });
+        // The whole list: the game asks for the first 100 only.
+        Lobby(MessageData.ReqFollowList, (c, id, p) => Proto<usercmd.RetFriendList>(p["Follows"]));
         Lobby(MessageData.ReqRemarkList, (c, id, p) =>
         {
             usercmd.RetRemarkList list = new usercmd.RetRemarkList();
@@ -85,24 +78,8 @@ public partial class GameServer
         Lobby(MessageData.ReqTeamAddr, (c, id, p) => new usercmd.RetTeamAddr { Address = "127.0.0.1:" + TcpPort, Key = NewKey(id) });
         Lobby(MessageData.ReqTeamOpenTime, (c, id, p) => new usercmd.ReqCheckTeam { OpenTime = (uint)(int)Store["teamServer"]["OpenTime"] });
         Lobby(MessageData.ReqRoomAddr, (c, id, p) => new usercmd.RetTeamAddr { Address = "127.0.0.1:" + TcpPort, Key = NewKey(id) });
-        Lobby(MessageData.ReqFansList, (c, id, p) => Proto<usercmd.RetFansList>(p["Fans"]));
-        Lobby(MessageData.ReqBlackList, (c, id, p) => Proto<usercmd.RetBlackList>(p["Black"]));
-        Lobby(MessageData.ReqBansList, (c, id, p) => new usercmd.RetBanInfoList());
-        Lobby(MessageData.ReqCheckSeason, (c, id, p) =>
-        {
-            // A season reward is given once.
-            object reward = p["Season"] == null ? (object)Error(ErrNotFound) : Proto<usercmd.RetCheckSeason>(p["Season"]);
-            p["Season"] = null;
-            return reward;
-        });
-        // The ten rank lists, numbered from ReqGLevelRankList in this order, under "ranks".
-        string[] rankNames = { "GLevel", "EatNum", "MvpNum", "FansNum", "Flowers", "StarsNum", "Medal", "LoveNum", "CorpCup", "CorpFans" };
-        for (int i = 0; i < rankNames.Length; i++)
-        {
-            string key = rankNames[i];
-            Type type = MessageData.TypeOf(MessageData.ReqGLevelRankList + i);
-            Lobby(MessageData.ReqGLevelRankList + i, (c, id, p) => FromJson(Store["ranks"].Keys.Contains(key) ? Store["ranks"][key] : new JsonData(), type));
-        }
+        // Of the rank lists the game asks only for the level list, which is empty here.
+        Lobby(MessageData.ReqGLevelRankList, (c, id, p) => new usercmd.RetGLevelRankList());
 
         TcpHandlers[MessageData.TeamLogin] = (s, m) =>
         {
@@ -147,12 +124,7 @@ public partial class GameServer
     /// <summary>A handler for a logged-in user: f(call, user id, the user's profile).</summary>
     void Lobby(int msg, Func<HttpCall, string, JsonData, object> f)
     {
-        HttpHandlers[msg] = c =>
-        {
-            if (UserOf(c) == null)
-                return Error(ErrNotLoggedIn);
-            return f(c, c.UserId, Store["profiles"][c.UserId]);
-        };
+        LoggedIn(msg, (c, id) => f(c, id, Store["profiles"][id]));
     }
 
     /// <summary>
@@ -212,7 +184,7 @@ public partial class GameServer
     }
 
     const string NewProfile = "{\"Newbie\":true,\"Detail\":{\"Level\":1,\"MaxLevel\":1},\"Stat\":{},\"Follows\":{\"Players\":[]},"
-        + "\"Fans\":{\"players\":[]},\"Black\":{\"players\":[]},\"Remarks\":{},\"Sns\":{},\"Shop\":{},\"CheckConnect\":{},"
+        + "\"Remarks\":{},\"Sns\":{},\"Shop\":{},\"CheckConnect\":{},"
         + "\"Boxes\":{},\"Tickets\":{},\"Season\":null,\"Push\":[]}";
 
     string NewKey(string id)

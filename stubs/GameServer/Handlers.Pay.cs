@@ -20,8 +20,8 @@ public partial class GameServer
 
     partial void AddPayHandlers()
     {
-        HttpHandlers[MessageData.PayGetOrder] = PayGetOrder;
-        HttpHandlers[MessageData.ReqBindFB] = BindFB;
+        LoggedIn(MessageData.PayGetOrder, PayGetOrder);
+        LoggedIn(MessageData.ReqBindFB, BindFB);
         HttpHandlers[MessageData.ReqChangePasswdFB] = ChangePasswdFB;
         PathHandlers["/report"] = Report;
 
@@ -48,11 +48,8 @@ public partial class GameServer
     /// name, device, trace, keychain id, extra2, vendor parameters. Answers the order id and the
     /// store's data (Extra, JSON).
     /// </summary>
-    object PayGetOrder(HttpCall c)
+    object PayGetOrder(HttpCall c, string me)
     {
-        JsonData user = UserOf(c);
-        if (user == null)
-            return Error(ErrNotLoggedIn);
         int amount;
         if (!int.TryParse(c.Arg(2), out amount) || amount <= 0 || string.IsNullOrEmpty(c.Arg(4)))
             return Error(ErrBadOrder);
@@ -60,7 +57,7 @@ public partial class GameServer
         string id = "ORD" + (orders.Count + 1).ToString("D6");
         JsonData order = new JsonData();
         order["OrderId"] = id;
-        order["UserId"] = c.UserId;
+        order["UserId"] = me;
         string[] names = { "Vendor", "Vendor_Lang", "Amount", "PayCode", "Product_id", "Product_name", "Device_id", "Trace", "Extra", "Extra2", "Vendor_params" };
         for (int i = 0; i < names.Length; i++)
             order[names[i]] = c.Arg(i) ?? "";
@@ -74,19 +71,17 @@ public partial class GameServer
     }
 
     /// <summary>Binds the logged-in user to a0 (Facebook id, a1 its token) and sets the password MD5 a3; RetCode 0 on success.</summary>
-    object BindFB(HttpCall c)
+    object BindFB(HttpCall c, string me)
     {
-        if (UserOf(c) == null)
-            return Error(ErrNotLoggedIn);
         string fbId = c.Arg(0) ?? "";
         // The stand-in has no Facebook to ask: any token that is there is taken as valid.
         if (fbId.Length == 0 || string.IsNullOrEmpty(c.Arg(1)))
             return Error(ErrFacebookToken);
         JsonData fb = Store["facebook"];
-        if (fb.Keys.Contains(fbId) && fb[fbId].ToString() != c.UserId)
+        if (fb.Keys.Contains(fbId) && fb[fbId].ToString() != me)
             return Error(ErrFacebookTaken);
-        fb[fbId] = int.Parse(c.UserId);
-        AccountOf((string)Store["users"][c.UserId]["Account"])["PasswordMd5"] = c.Arg(3) ?? "";
+        fb[fbId] = int.Parse(me);
+        AccountOf((string)Store["users"][me]["Account"])["PasswordMd5"] = c.Arg(3) ?? "";
         return Error(0);
     }
 

@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Threading;
+using Config.ConfigObj;
+using UnityEngine;
+
+namespace Tests
+{
+    /// <summary>
+    /// The server stand-in, started in-process on free loopback ports for one test class; at the end
+    /// the client's connections are closed, the server stopped and the ServerConfig rows put back.
+    /// </summary>
+    public class ServerFixture : IDisposable
+    {
+        public readonly GameServer Server = new GameServer(0, 0, 0).Start();
+        readonly Dictionary<ServerConfig, string[]> rows = new Dictionary<ServerConfig, string[]>();
+
+        /// <summary>Points every ServerConfig row at the server, so that the program's start uses it.</summary>
+        public void PointServerConfig()
+        {
+            foreach (ServerConfig row in ServerConfig.Get().Values)
+            {
+                if (!rows.ContainsKey(row))
+                    rows[row] = new[] { row.game, row.account, row.team };
+                row.game = "127.0.0.1:" + Server.HttpPort;
+                row.account = "http://" + row.game;
+                row.team = "127.0.0.1:" + Server.TcpPort;
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (KeyValuePair<ServerConfig, string[]> r in rows)
+            {
+                r.Key.game = r.Value[0];
+                r.Key.account = r.Value[1];
+                r.Key.team = r.Value[2];
+            }
+            NetManager.ClearAll();
+            Server.Stop();
+        }
+
+        /// <summary>A new scene with the main-thread dispatcher: Loom makes itself only once per process, and the reset takes the scene's copy.</summary>
+        public static void NewScene()
+        {
+            EngineLoop.Reset();
+            new GameObject("Loom").AddComponent<Loom>();
+        }
+
+        /// <summary>Runs step (by default one frame) until cond holds; false after 10 s.</summary>
+        public static bool Until(Func<bool> cond, Action step = null)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!cond())
+            {
+                if (sw.ElapsedMilliseconds > 10000)
+                    return false;
+                if (step != null)
+                    step();
+                else
+                    EngineLoop.Frame();
+                Thread.Sleep(5);
+            }
+            return true;
+        }
+    }
+}
