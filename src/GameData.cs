@@ -1,9 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// Static game data. Other areas add their members in partial files.
+/// Static game data.
 /// </summary>
-public partial class GameData
+public class GameData
 {
     private static Renderer back;
 
@@ -19,5 +19,23 @@ public partial class GameData
             }
             return back;
         }
+    }
+
+    public static Color[] ZhanDuiFrontColor =
+    {
+        new Color(1, 1, 1), new Color(1, 0, 0), new Color(0, 1, 0), new Color(0, 0, 1),
+        new Color(1, 1, 0), new Color(0, 1, 1), new Color(1, 0, 1), new Color(0, 0, 0),
+    };
+
+    public static Color[] ZhanDuiBackColor =
+    {
+        new Color(0, 0, 0), new Color(1, 1, 1), new Color(0.5f, 0.5f, 0.5f), new Color(0.5f, 0, 0),
+        new Color(0, 0.5f, 0), new Color(0, 0, 0.5f), new Color(0.5f, 0.5f, 0), new Color(0, 0.5f, 0.5f),
+    };
+
+    /// <summary>Whether the build's channel (Umeng's channel id, the UMENG_CHANNEL setting) is channel.</summary>
+    public static bool IsSelectChannel(string channel)
+    {
+        return Umeng.Analytics.ChannelId == channel;
     }
 }

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// 设置弹窗: Instant is the open one, null while none is open.
 /// </summary>
-public partial class GameSettingPopPanel : MonoBehaviour
+public class GameSettingPopPanel : MonoBehaviour
 {
     public static GameSettingPopPanel Instant;
 
@@ -16,5 +16,10 @@ public partial class GameSettingPopPanel : MonoBehaviour
     {
         if (Instant == this)
             Instant = null;
+    }
+
+    /// <summary>Shows the first tab (the account page); this popup has that page only, so nothing changes.</summary>
+    public void TitleClick1()
+    {
     }
 }

@@ -8,9 +8,9 @@ using usercmd;
 /// Front end of all server traffic. The server URLs come from a ServerConfig row (RefreshSeverUrl).
 /// Each request is one message: HTTP ones through NetManager.instance (their callbacks run on the
 /// main thread, as (reply, null) or (null, error)), room messages over NetManager.instance and team
-/// messages over NetManager.instanceTeam. Other areas add their requests in partial files.
+/// messages over NetManager.instanceTeam.
 /// </summary>
-public partial class NetworkUpdater
+public class NetworkUpdater
 {
     private static NetworkUpdater _instance;
     public static NetworkUpdater instance
@@ -421,4 +421,195 @@ public partial class NetworkUpdater
         NetManager.instanceTeam.Send(MessageData.ReqCreateRoom, new ReqJoinTRoom { UserId = LocalDataManager.ID, Passwd = "", QrCode = "" });
     }
     #endregion
+
+    /// <summary>The player a watch login is for.</summary>
+    private ulong watchTarget;
+
+    /// <summary>Drops the queued relation notices of a type (4 = photo) once the player looks at them.</summary>
+    public static void OnCleanPush(int type)
+    {
+        RetPushMsgCmd[] queued = UINetData.PushList.ToArray();
+        UINetData.PushList.Clear();
+        foreach (RetPushMsgCmd cmd in queued)
+            if (cmd.MsgType != 2 || cmd.NComm == null || cmd.NComm.CType != type)
+                UINetData.PushList.Enqueue(cmd);
+    }
+
+    /// <summary>A request answered with RetErrorMsg only (RetCode 0 = done).</summary>
+    private void HttpDo(int msg, Action<RetErrorMsg> callback, params object[] args)
+    {
+        NetManager.instance.httpRequest<RetErrorMsg>(GameServerURL, msg, callback ?? (e => { }), args);
+    }
+
+    public void RetPhotoList(Action<RetPhotoList, RetErrorMsg> callback, ulong playerId)
+    {
+        HttpReq(MessageData.ReqPhotoList, callback, playerId);
+    }
+
+    public void DelPhoto(Action<RetErrorMsg> callback, string photoId)
+    {
+        HttpDo(MessageData.ReqDelPhoto, callback, photoId);
+    }
+
+    public void PraisePhoto(Action<RetErrorMsg> callback, string photoId)
+    {
+        HttpDo(MessageData.ReqPraisePhoto, callback, photoId);
+    }
+
+    public void DelPraisePhoto(Action<RetErrorMsg> callback, string photoId)
+    {
+        HttpDo(MessageData.ReqDelPraisePhoto, callback, photoId);
+    }
+
+    /// <summary>Counts a view of the photo.</summary>
+    public void ShowPhoto(Action<RetErrorMsg> callback, string photoId)
+    {
+        HttpDo(MessageData.ReqShowPhoto, callback, photoId);
+    }
+
+    /// <summary>Whether the player has reported the target (type 1 = a photo).</summary>
+    public void CheckReported(Action<IsReportMsg, RetErrorMsg> callback, int type, string id)
+    {
+        HttpReq(MessageData.ReqCheckReported, callback, type, id);
+    }
+
+    public void HttpRetFriendsList(Action<RetFriendList, RetErrorMsg> callback)
+    {
+        HttpReq(MessageData.ReqFriendsList, callback);
+    }
+
+    /// <summary>The ladder row of a player (first), then the rows of the player's friends.</summary>
+    public void RetLadderInfo(Action<RetLadderInfoList, RetErrorMsg> callback, ulong id)
+    {
+        HttpReq(MessageData.ReqLadderInfo, callback, id);
+    }
+
+    /// <summary>Spends one protection item (GuardBar) of the player.</summary>
+    public void UseGuardBar(Action<RetErrorMsg> callback)
+    {
+        HttpDo(MessageData.ReqUseGuardBar, callback);
+    }
+
+    /// <summary>Asks the watched room for its players; the spectator panel shows the reply.</summary>
+    public void SendGetPlayerList()
+    {
+        RegisterWatch();
+        NetManager.instance.Send(MessageData.ReqPlayerList, new PlayerInRoom());
+    }
+
+    /// <summary>
+    /// Watches a player: the game server gives the room's address and a key, the room connection
+    /// logs in with it, and the spectator panel follows the player.
+    /// </summary>
+    public void LoginWatchFriend(ulong playerId)
+    {
+        RegisterWatch();
+        HttpReq<RetTeamAddr>(MessageData.ReqWatchFriend, (addr, err) =>
+        {
+            if (addr == null)
+                return;
+            watchTarget = playerId;
+            ConnectAndLogin(NetManager.instance, addr.Address, MessageData.WatchLogin, new MsgLogin { name = string.Empty, key = addr.Key });
+        }, playerId);
+    }
+
+    private void RegisterWatch()
+    {
+        MessageData room = NetManager.instance.getTcpMessageData;
+        room.Register<RetTReConnect>(MessageData.WatchLoginResult, OnWatchLogin);
+        room.Register<PlayerInRoom>(MessageData.RetPlayerList, m =>
+        {
+            if (ViewerInGameUIPanel.instance != null)
+                ViewerInGameUIPanel.instance.OnGetPlayerList(m);
+        });
+    }
+
+    /// <summary>
+    /// In the room as a watcher of watchTarget: popups close and the spectator panel shows (its open
+    /// player list is asked again).
+    /// </summary>
+    private void OnWatchLogin(RetTReConnect m)
+    {
+        NetManager.instance.LoginOk = true;
+        PlayerManager pm = new PlayerManager();
+        pm.curRoomType = (RoomType)m.Model;
+        pm.SelfPlayerID = watchTarget;
+        pm.SetLastTime(m.EndTime);
+        uint.TryParse(m.RoomName, out pm.RoomID);
+        PlayerManager.instance = pm;
+        ViewerInGameUIPanel panel = ViewerInGameUIPanel.instance;
+        UICenter.instance.OpenPopPanel(UIPopPanelType.None);
+        if (UICenter.instance.CurUIPanel != UIPanelType.ViewerInGame || panel == null)
+            UICenter.instance.ChangePanel(UIPanelType.ViewerInGame);
+        else if (panel.r.ObjectList[20].activeInHierarchy)
+            SendGetPlayerList();
+    }
+
+    /// <summary>Base of picture and world-chat audio downloads; DXLoad appends "/" + name.</summary>
+    public static string DownloadURL = "http://127.0.0.1:7000/files";
+    /// <summary>Base of team-chat audio downloads.</summary>
+    public static string TempDownloadURL = "http://127.0.0.1:7000/tempfiles";
+
+    // Each upload URL already has its '?': DXUpload appends '&' + the session cookie (name=value).
+    // "to" is the folder of the server that keeps the file.
+    public static string UploadTextureURL = "http://127.0.0.1:7000/upload?to=files";
+    public static string UploadBUGTextureURL = "http://127.0.0.1:7000/upload?to=bugs";
+    public static string UploadCorpTextureURL = "http://127.0.0.1:7000/upload?to=files";
+    public static string UploadAudioURL = "http://127.0.0.1:7000/upload?to=files";
+    public static string TempUploadAudioURL = "http://127.0.0.1:7000/upload?to=tempfiles";
+
+    /// <summary>False while the device's photo picker is open, so a lost connection is not reported then.</summary>
+    public static bool ShowLostCheck = true;
+    /// <summary>When the lost-connection check last counted from (reset when the picker returns).</summary>
+    public static DateTime cutTime = DateTime.Now;
+
+    /// <summary>Host and port of the game server (only printed in voice reports).</summary>
+    public string ServerIP { get { return new Uri(GameServerURL).Host; } }
+    public int ServerPort { get { return new Uri(GameServerURL).Port; } }
+
+    /// <summary>Shows the tip of a server error code ("ErrCode_N" in the language table, else the general one).</summary>
+    public static void ErrCodeTips(uint errCode)
+    {
+        string key = "ErrCode_" + errCode;
+        string text = LanguageManager.GetLanguage(key);
+        PopMessageUIItem.Show(text == key ? LanguageManager.GetLanguage("ErrCode", errCode) : text);
+    }
+
+    /// <summary>Asks the game server for an order; the reply holds the order id and the store's extra data.</summary>
+    public void PayGetOrder(Action<ReqGetOrder, RetErrorMsg> callback, string Vendor, string Vendor_Lang, int Amount, int payCode,
+        string Product_id, string Product_name, string Device_id, string Trace, string Extra, string Extra2, string Vendor_params)
+    {
+        HttpReq(MessageData.PayGetOrder, callback, Vendor, Vendor_Lang, Amount, payCode, Product_id, Product_name,
+            Device_id, Trace, Extra, Extra2, Vendor_params);
+    }
+
+    /// <summary>The device model and memory, sent as the order's trace.</summary>
+    public string GetDeviceInfo()
+    {
+        return SystemInfo.deviceModel + "/" + SystemInfo.systemMemorySize + "MB";
+    }
+
+    /// <summary>The device's own id: made once and kept in the settings (the keychain on a phone).</summary>
+    public string GetKeyChainID()
+    {
+        string id = PlayerPrefs.GetString("KeyChainID", string.Empty);
+        if (id.Length == 0)
+        {
+            id = Guid.NewGuid().ToString("N");
+            PlayerPrefs.SetString("KeyChainID", id);
+        }
+        return id;
+    }
+
+    /// <summary>Binds the logged-in account to a Facebook id and sets its password; RetCode 0 is success.</summary>
+    public void RetBindFB(Action<RetErrorMsg> callback, string fbId, string fbToken, string account, string passwordMd5)
+    {
+        HttpDo(MessageData.ReqBindFB, callback, fbId, fbToken, account, passwordMd5);
+    }
+
+    /// <summary>Sets a new password on the account bound to the Facebook id (no login needed); the reply names the account.</summary>
+    public void RetChangePasswdFB(Action<RetResetPassword, RetErrorMsg> callback, string fbId, string fbToken, string passwordMd5)
+    {
+        NetManager.instance.httpRequestNoLogin(AccountServer, MessageData.ReqChangePasswdFB, callback ?? ((r, e) => { }), fbId, fbToken, passwordMd5);
+    }
 }

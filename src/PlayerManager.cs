@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// 游戏内数据: instance exists only while a game runs (made by the room login).
 /// </summary>
-public partial class PlayerManager
+public class PlayerManager
 {
     public static PlayerManager instance;
 

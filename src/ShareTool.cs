@@ -1,7 +1,9 @@
+using UnityEngine;
+
 /// <summary>
 /// 分享: after login QRInit takes the player's saved short share link.
 /// </summary>
-public partial class ShareTool
+public class ShareTool
 {
     private static ShareTool instance;
 
@@ -21,4 +23,6 @@ public partial class ShareTool
     {
         ShortQRShareUrl = LocalDataManager.GetShortLink(LocalDataManager.PlayerAccount);
     }
+
+    public Texture2D CurrTexture2D;
 }
