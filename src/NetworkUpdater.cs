@@ -183,6 +183,24 @@ public class NetworkUpdater
         HttpReq(MessageData.ReqShopItems, callback);
     }
 
+    /// <summary>Buys a shop item with in-game currency; the reply is the player's shop after the purchase.</summary>
+    public void BuyWidget(Action<RetWidgetShop, RetErrorMsg> callback, int id)
+    {
+        HttpReq(MessageData.ReqBuyWidget, callback, id);
+    }
+
+    /// <summary>The player's sign-ins: the signed days of a month, the first sign-in and the counts.</summary>
+    public void GetSigninInfo(Action<SigninInfo, RetErrorMsg> callback, int year, int month)
+    {
+        HttpReq(MessageData.ReqSigninInfo, callback, year, month);
+    }
+
+    /// <summary>Signs a day, today or a past day made up; the reply holds the reward.</summary>
+    public void AddSignin(Action<RetAddSignin, RetErrorMsg> callback, int year, int month, int day)
+    {
+        HttpReq(MessageData.ReqAddSignin, callback, year, month, day);
+    }
+
     public void HttpReqNewBoxList(Action<RetNewBoxList, RetErrorMsg> callback)
     {
         HttpReq(MessageData.ReqNewBoxList, callback);

@@ -55,6 +55,7 @@ public class ShopUIPanel : BaseUIPanel
             BuyTips.transform.localPosition = Vector3.zero;
             BuyTips.transform.localScale = Vector3.one;
             BuyTips.transform.Find("Close").gameObject.AddComponent<MyUIButtonListener>().onClick = CloseBuyTips;
+            BuyTips.transform.Find("Buy").gameObject.AddComponent<MyUIButtonListener>().onClick = Buy;
             BuyTips.SetActive(false);
         }
         NetworkUpdater.instance.RequestShopItemsInfo((info, err) =>
@@ -132,7 +133,7 @@ public class ShopUIPanel : BaseUIPanel
         return false;
     }
 
-    /// <summary>Shows an item's name and what it takes: mode 0/1/2 is its owned state, 4 locked.</summary>
+    /// <summary>Shows an item's name and what it takes, with the buy button when it is sold for currency: mode 0/1/2 is its owned state, 4 locked.</summary>
     public void SHowBuyTips(ShopItem item, ShopConfig sc, int state)
     {
         curconfig = sc;
@@ -146,6 +147,23 @@ public class ShopUIPanel : BaseUIPanel
         else
             text = sc.MoneyType == 0 ? LanguageManager.GetLanguage(sc.HowtoGet) : sc.Money + (sc.MoneyType == 1 ? " caidou" : " bbtang");
         BuyTips.transform.Find("Text").GetComponent<UILabel>().text = text;
+        BuyTips.transform.Find("Buy").gameObject.SetActive(state == 0 && sc.MoneyType > 0);
+    }
+
+    /// <summary>Buys the item of the tips with in-game currency; the tiles then show it owned.</summary>
+    void Buy(GameObject go)
+    {
+        NetworkUpdater.instance.BuyWidget((info, err) =>
+        {
+            if (err != null)
+                NetworkUpdater.ErrCodeTips(err.RetCode);
+            UINetData.Instance.OnRetShopList(info, err);
+            if (info != null && this != null)
+            {
+                CloseBuyTips(null);
+                RefreshSkin();
+            }
+        }, curconfig.Id);
     }
 
     public void CloseBuyTips(GameObject go)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Config.ConfigObj;
 using UnityEngine;
+using usercmd;
 
 /// <summary>
 /// Sign-in calendar of one month: a day cell (SigninBoxItem) per day, copied from the template
@@ -24,8 +25,9 @@ public class SigninPopUIPanel : MonoBehaviour
     public List<SigninBoxItem> OnShowList = new List<SigninBoxItem>();
 
     private UILabel text;
+    private GameObject sign;
 
-    /// <summary>Opens this month's calendar on the server's today, which is selected.</summary>
+    /// <summary>Opens this month's calendar on the server's today, which is selected, and asks for the player's sign-ins.</summary>
     public static void Show()
     {
         curTime = UINetData.SeverTime.Date;
@@ -34,6 +36,43 @@ public class SigninPopUIPanel : MonoBehaviour
         SelectDay = Today;
         SelectTime = curTime;
         GameUtils.GetUIItem<SigninPopUIPanel>(UICenter.instance.Root);
+        instance.LoadSignin();
+    }
+
+    /// <summary>The signed days of the month shown and the first sign-in (none yet: no day before today), then the cells redraw.</summary>
+    void LoadSignin()
+    {
+        NetworkUpdater.instance.GetSigninInfo((info, err) =>
+        {
+            if (info == null || this == null)
+                return;
+            CurDays = info.CurDays;
+            FirstCheckTime = info.FirstTime == 0 ? curTime : DateTimeOffset.FromUnixTimeSeconds(info.FirstTime).LocalDateTime;
+            for (int day = 1; day <= OnShowList.Count; day++)
+                OnShowList[day - 1].SetInfo(day);
+            RefrashText(false);
+        }, curTime.Year, SelectMonth);
+    }
+
+    /// <summary>Signs the selected day (today, or a past day made up): the reward shows and the cells redraw.</summary>
+    void Sign(GameObject go)
+    {
+        NetworkUpdater.instance.AddSignin((ret, err) =>
+        {
+            if (err != null)
+                NetworkUpdater.ErrCodeTips(err.RetCode);
+            if (ret == null || this == null)
+                return;
+            ShowReward(ret.Objs, 0);
+            LoadSignin();
+        }, SelectTime.Year, SelectTime.Month, SelectTime.Day);
+    }
+
+    /// <summary>The reward objects one after another, each when the one before closes.</summary>
+    static void ShowReward(List<ObjNode> objs, int index)
+    {
+        if (index < objs.Count)
+            RewardLittlePop.Show(new NewBoxInfo { ObjId = objs[index].Id }, () => ShowReward(objs, index + 1));
     }
 
     void Awake()
@@ -41,6 +80,8 @@ public class SigninPopUIPanel : MonoBehaviour
         instance = this;
         text = transform.Find("Text").GetComponent<UILabel>();
         transform.Find("Close").gameObject.AddComponent<MyUIButtonListener>().onClick = go => Destroy(gameObject);
+        sign = transform.Find("SignButton").gameObject;
+        sign.AddComponent<MyUIButtonListener>().onClick = Sign;
         GameObject template = transform.Find("Cell").gameObject;
         for (int day = 1; day <= DateTime.DaysInMonth(curTime.Year, SelectMonth); day++)
         {
@@ -64,10 +105,11 @@ public class SigninPopUIPanel : MonoBehaviour
             instance = null;
     }
 
-    /// <summary>Shows the selected day and its reward. The argument is passed by callers with no visible effect.</summary>
+    /// <summary>Shows the selected day and its reward, and the sign button when its cell can be signed. The argument is passed by callers with no visible effect.</summary>
     public void RefrashText(bool arg)
     {
         int id = CheckinConfig.CheckinYearDic[curTime.Year][SelectMonth - 1].Days[SelectDay - 1].Normal.ID;
         text.text = SelectTime.ToString("yyyy-MM-dd") + " " + LanguageManager.GetLanguage(ShopConfig.getEquip(id).Name);
+        sign.SetActive(OnShowList[SelectDay - 1].CanCheck);
     }
 }

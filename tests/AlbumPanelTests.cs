@@ -66,6 +66,7 @@ namespace Tests
             Assert.False(shop.BuyTips.activeSelf);
             UICamera.Click(greyed.gameObject);
             Assert.Equal(LanguageManager.GetLanguage(4966, 3), Text("ShopUIPanel/ShopBuyTips/Text"));
+            Assert.False(Shown("ShopUIPanel/ShopBuyTips/Buy"));
             UICamera.Click(hidden.gameObject);
             Assert.Contains(LanguageManager.GetLanguage(4966, 5), Labels());
             UICamera.Click(inUse.xingjiGO);
@@ -214,6 +215,57 @@ namespace Tests
             if (cell.Money.enabled) got.Add("money");
             Assert.Equal(shows, string.Join(" ", got));
             Assert.Equal(shows.Contains("bu") || shows.Contains("today"), cell.CanCheck);
+        }
+
+        [Fact]
+        public void ShopBuyTakesThePriceOrRefusesTooLittle()
+        {
+            ShopUIPanel shop = OpenShop();
+            LitJson.JsonData stored = server.Store["profiles"]["1"]["Shop"];
+            // 20 bbtang for the 50 bbtang skin: refused, nothing changes.
+            UICamera.Click(Tile(shop, 21).gameObject);
+            Click("ShopUIPanel/ShopBuyTips/Buy");
+            Assert.True(Until(() => Labels().Contains(LanguageManager.GetLanguage("ErrCode_131"))));
+            Assert.True(Tile(shop, 21).BuyGO.activeSelf && shop.BuyTips.activeSelf);
+            Assert.Equal(20, (int)stored["EMoney"]);
+            stored["EMoney"] = 70;
+            Click("ShopUIPanel/ShopBuyTips/Buy");
+            Assert.True(Until(() => !shop.BuyTips.activeSelf));
+            Assert.Equal(LanguageManager.GetLanguage("764"), Tile(shop, 21).State.text);
+            Assert.Equal(20u, UINetData.Instance.WidgetShop.EMoney);
+            Assert.Equal(20, (int)stored["EMoney"]);
+        }
+
+        [Fact]
+        public void SigninSignsTodayAndAMadeUpDayOnceEach()
+        {
+            // Today is the 15th, so that past days of the month can be made up.
+            DateTime now = DateTime.Now;
+            UINetData.SetSeverTime((uint)new DateTimeOffset(new DateTime(now.Year, now.Month, 15, 12, 0, 0)).ToUnixTimeSeconds());
+            SigninPopUIPanel.Show();
+            SigninPopUIPanel panel = SigninPopUIPanel.instance;
+            // The first sign-in in the store is in 2023.
+            Assert.True(Until(() => SigninPopUIPanel.FirstCheckTime.Year == 2023));
+
+            // A double tap: one sign-in shows the reward, the second is refused.
+            GameObject sign = Find("SigninPopUIPanel/SignButton");
+            UICamera.Click(sign);
+            UICamera.Click(sign);
+            Assert.True(Until(() => panel.OnShowList[14].SignGO.activeSelf && Labels().Contains(LanguageManager.GetLanguage("ErrCode_130"))));
+            int reward = CheckinConfig.CheckinYearDic[now.Year][now.Month - 1].Days[14].Normal.ID;
+            Assert.Equal(LanguageManager.GetLanguage(ShopConfig.getEquip(reward).Name), Text("RewardLittlePop/Item"));
+            Assert.False(sign.activeSelf);
+
+            // The 10th made up.
+            UICamera.Click(panel.OnShowList[9].BackSprite.gameObject);
+            Click("SigninPopUIPanel/SignButton");
+            Assert.True(Until(() => panel.OnShowList[9].SignGO.activeSelf));
+
+            // A second start shows both from the server.
+            Click("SigninPopUIPanel/Close");
+            SigninPopUIPanel.CurDays = new List<int>();
+            SigninPopUIPanel.Show();
+            Assert.True(Until(() => SigninPopUIPanel.instance.OnShowList[9].SignGO.activeSelf && SigninPopUIPanel.instance.OnShowList[14].SignGO.activeSelf));
         }
 
         [Fact]

@@ -78,6 +78,10 @@ namespace UnityNetwork
 		public const int ReqUseGuardBar = Http + 123;
 		public const int ReqFriendsList = Http + 124;
 		public const int ReqWatchFriend = Http + 125;
+		// sign-in and shop purchase: HTTP 1154-1163
+		public const int ReqSigninInfo = Http + 130;
+		public const int ReqAddSignin = Http + 131;
+		public const int ReqBuyWidget = Http + 132;
 
 		private static readonly Dictionary<int, Type> types = new Dictionary<int, Type>
 		{
@@ -133,6 +137,10 @@ namespace UnityNetwork
 			{ ReqUseGuardBar, typeof(usercmd.RetErrorMsg) },
 			{ ReqFriendsList, typeof(usercmd.RetFriendList) },
 			{ ReqWatchFriend, typeof(usercmd.RetTeamAddr) },
+			// sign-in and shop purchase
+			{ ReqSigninInfo, typeof(usercmd.SigninInfo) },
+			{ ReqAddSignin, typeof(usercmd.RetAddSignin) },
+			{ ReqBuyWidget, typeof(usercmd.RetWidgetShop) },
 		};
 
 		/// <summary>
