@@ -199,6 +199,20 @@ public class NetworkUpdater
         HttpReq(MessageData.ReqGLevelRankList, callback, type);
     }
 
+    // The other rank lists and the relation lists, each whole, in the server's order.
+    public void RetEatNumRankList(Action<RetEatNumRankList, RetErrorMsg> callback) { HttpReq(MessageData.ReqEatNumRankList, callback); }
+    public void RetMvpNumRankList(Action<RetMvpNumRankList, RetErrorMsg> callback) { HttpReq(MessageData.ReqMvpNumRankList, callback); }
+    public void RetFansNumRankList(Action<RetFansNumRankList, RetErrorMsg> callback) { HttpReq(MessageData.ReqFansNumRankList, callback); }
+    public void RetFlowersRankList(Action<RetFlowersRankList, RetErrorMsg> callback) { HttpReq(MessageData.ReqFlowersRankList, callback); }
+    public void RetStarsNumRankList(Action<RetStarsNumRankList, RetErrorMsg> callback) { HttpReq(MessageData.ReqStarsNumRankList, callback); }
+    public void RetMedalRankList(Action<RetMedalRankList, RetErrorMsg> callback) { HttpReq(MessageData.ReqMedalRankList, callback); }
+    public void RetLoveNumRankList(Action<RetLoveNumRankList, RetErrorMsg> callback) { HttpReq(MessageData.ReqLoveNumRankList, callback); }
+    public void RetCorpCupRankList(Action<CorpList, RetErrorMsg> callback) { HttpReq(MessageData.ReqCorpCupRankList, callback); }
+    public void RetCorpFansRankList(Action<CorpList, RetErrorMsg> callback) { HttpReq(MessageData.ReqCorpFansRankList, callback); }
+    public void RetFansList(Action<RetFansList, RetErrorMsg> callback) { HttpReq(MessageData.ReqFansList, callback); }
+    public void RetBlackList(Action<RetBlackList, RetErrorMsg> callback) { HttpReq(MessageData.ReqBlackList, callback); }
+    public void RetBansList(Action<RetBanInfoList, RetErrorMsg> callback) { HttpReq(MessageData.ReqBansList, callback); }
+
     /// <summary>Queues a push notice; the lobby shows the queue (at most five at once).</summary>
     public static void OnRetPushMsgCmd(RetPushMsgCmd cmd)
     {

@@ -18,6 +18,34 @@ public class RankPanel : BaseUIPanel
         base.Awake();
         Instance = this;
         transform.Find("BackButton").gameObject.AddComponent<MyUIButtonListener>().onClick = go => UICenter.instance.ChangePanel(UIPanelType.GameName);
+        string[] pages = { "EatButton", "MvpButton", "FansButton", "FlowerButton", "StarButton",
+            "LevelButton", "MedalButton", "LoveButton", "ClanCupButton", "ClanFansButton" };
+        for (int i = 0; i < pages.Length; i++)
+        {
+            int page = i;
+            transform.Find("Pages/" + pages[i]).gameObject.AddComponent<MyUIButtonListener>().onClick = go => ShowPage(page);
+        }
+    }
+
+    /// <summary>Makes page the current page and asks for its list; the reply redraws it.</summary>
+    void ShowPage(int page)
+    {
+        Page = page;
+        NetworkUpdater n = NetworkUpdater.instance;
+        PlayerHandle h = PlayerHandle.Instance;
+        switch (page)
+        {
+            case 0: n.RetEatNumRankList(h.RequestEatNumRankList); break;
+            case 1: n.RetMvpNumRankList(h.RequestMvpNumRankList); break;
+            case 2: n.RetFansNumRankList(h.RequestFanNumRankList); break;
+            case 3: n.RetFlowersRankList(h.RequestHuaNumRankList); break;
+            case 4: n.RetStarsNumRankList(h.RequestStarNumRankList); break;
+            case LevelPage: n.RetGLevelRankList(h.RequestLevelRankList, 2); break;
+            case 6: n.RetMedalRankList(h.RequestChuanQiRankList); break;
+            case 7: n.RetLoveNumRankList(h.RequestLoveRankList); break;
+            case 8: n.RetCorpCupRankList(h.RequestCorpCupRankList); break;
+            case 9: n.RetCorpFansRankList(h.RequestCorpFansRankList); break;
+        }
     }
 
     /// <summary>Back to the level page, which the lobby opens with.</summary>

@@ -12,6 +12,16 @@ public class RelationPanel : BaseUIPanel
         base.Awake();
         Instance = this;
         transform.Find("BackButton").gameObject.AddComponent<MyUIButtonListener>().onClick = go => UICenter.instance.ChangePanel(UIPanelType.GameName);
+        string[] pages = { "FollowButton", "FansButton", "BlackButton", "BansButton" };
+        for (int i = 0; i < pages.Length; i++)
+        {
+            int page = i;
+            transform.Find("Pages/" + pages[i]).gameObject.AddComponent<MyUIButtonListener>().onClick = go =>
+            {
+                Page = page;
+                ReQuestCurPage();
+            };
+        }
     }
 
     public override void Open()
@@ -20,15 +30,15 @@ public class RelationPanel : BaseUIPanel
         InitAttention();
     }
 
-    /// <summary>Asks the follow list again on page 0; the other pages are drawn again from what is kept.</summary>
+    /// <summary>Asks the current page's list again; the reply redraws the page.</summary>
     public void ReQuestCurPage()
     {
         switch (Page)
         {
             case 0: NetworkUpdater.instance.HttpReqFriendOrFollowList(PlayerHandle.Instance.OnFollowList, 0, 100); break;
-            case 1: DrawFansList(true); break;
-            case 2: InitBlack(); break;
-            case 3: DrawBansList(true); break;
+            case 1: NetworkUpdater.instance.RetFansList(PlayerHandle.Instance.OnFansList); break;
+            case 2: NetworkUpdater.instance.RetBlackList(PlayerHandle.Instance.OnBackList); break;
+            case 3: NetworkUpdater.instance.RetBansList(PlayerHandle.Instance.OnBansList); break;
         }
     }
 

@@ -57,6 +57,19 @@ namespace UnityNetwork
 		public const int ReqTeamOpenTime = Http + 18;
 		public const int ReqRoomAddr = Http + 19;
 		public const int ReqGLevelRankList = Http + 20;
+		// rank pages and relation pages: HTTP 1054-1073
+		public const int ReqEatNumRankList = Http + 30;
+		public const int ReqMvpNumRankList = Http + 31;
+		public const int ReqFansNumRankList = Http + 32;
+		public const int ReqFlowersRankList = Http + 33;
+		public const int ReqStarsNumRankList = Http + 34;
+		public const int ReqMedalRankList = Http + 35;
+		public const int ReqLoveNumRankList = Http + 36;
+		public const int ReqCorpCupRankList = Http + 37;
+		public const int ReqCorpFansRankList = Http + 38;
+		public const int ReqFansList = Http + 39;
+		public const int ReqBlackList = Http + 40;
+		public const int ReqBansList = Http + 41;
 		// purchase and Facebook: HTTP 1120-1139
 		public const int PayGetOrder = Http + 96;
 		public const int ReqBindFB = Http + 97;
@@ -114,6 +127,19 @@ namespace UnityNetwork
 			{ ReqTeamOpenTime, typeof(usercmd.ReqCheckTeam) },
 			{ ReqRoomAddr, typeof(usercmd.RetTeamAddr) },
 			{ ReqGLevelRankList, typeof(usercmd.RetGLevelRankList) },
+			// rank pages and relation pages
+			{ ReqEatNumRankList, typeof(usercmd.RetEatNumRankList) },
+			{ ReqMvpNumRankList, typeof(usercmd.RetMvpNumRankList) },
+			{ ReqFansNumRankList, typeof(usercmd.RetFansNumRankList) },
+			{ ReqFlowersRankList, typeof(usercmd.RetFlowersRankList) },
+			{ ReqStarsNumRankList, typeof(usercmd.RetStarsNumRankList) },
+			{ ReqMedalRankList, typeof(usercmd.RetMedalRankList) },
+			{ ReqLoveNumRankList, typeof(usercmd.RetLoveNumRankList) },
+			{ ReqCorpCupRankList, typeof(usercmd.CorpList) },
+			{ ReqCorpFansRankList, typeof(usercmd.CorpList) },
+			{ ReqFansList, typeof(usercmd.RetFansList) },
+			{ ReqBlackList, typeof(usercmd.RetBlackList) },
+			{ ReqBansList, typeof(usercmd.RetBanInfoList) },
 			// purchase and Facebook
 			{ PayGetOrder, typeof(usercmd.ReqGetOrder) },
 			{ ReqBindFB, typeof(usercmd.RetErrorMsg) },

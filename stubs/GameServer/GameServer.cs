@@ -56,6 +56,7 @@ public partial class GameServer
     partial void AddMediaHandlers();
     partial void AddPayHandlers();
     partial void AddAlbumHandlers();
+    partial void AddRankHandlers();
 
     void AddHandlers()
     {
@@ -63,6 +64,7 @@ public partial class GameServer
         AddMediaHandlers();
         AddPayHandlers();
         AddAlbumHandlers();
+        AddRankHandlers();
         TcpHandlers[MessageData.ClientHeartBeat] = (s, m) => s.Send(MessageData.ClientHeartBeat, new usercmd.ClientHeartBeat());
         UdpHandlers[MessageData.MsgDeath] = (peer, idx, m) => SendUdp(peer, MessageData.MsgDeath, m, idx);
         LoggedIn(MessageData.ReqVipInfo, (c, me) =>

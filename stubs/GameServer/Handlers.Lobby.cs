@@ -78,8 +78,6 @@ public partial class GameServer
         Lobby(MessageData.ReqTeamAddr, (c, id, p) => new usercmd.RetTeamAddr { Address = "127.0.0.1:" + TcpPort, Key = NewKey(id) });
         Lobby(MessageData.ReqTeamOpenTime, (c, id, p) => new usercmd.ReqCheckTeam { OpenTime = (uint)(int)Store["teamServer"]["OpenTime"] });
         Lobby(MessageData.ReqRoomAddr, (c, id, p) => new usercmd.RetTeamAddr { Address = "127.0.0.1:" + TcpPort, Key = NewKey(id) });
-        // Of the rank lists the game asks only for the level list, which is empty here.
-        Lobby(MessageData.ReqGLevelRankList, (c, id, p) => new usercmd.RetGLevelRankList());
 
         TcpHandlers[MessageData.TeamLogin] = (s, m) =>
         {
