@@ -429,20 +429,6 @@ namespace Tests
             Assert.True(Find("ZhanDuiCreateOKPop").activeSelf);
             Assert.Null(UINetData.Instance.CorpCreateOKInfo);
 
-            UICenter.instance.ChangePanel(UIPanelType.Relation);
-            RetFansList fans = new RetFansList();
-            fans.players.Add(new RetFansList.FanUser { Account = "fan1" });
-            PlayerHandle.Instance.OnFansList(fans, null);
-            Assert.Equal(new object[] { fans, "1. fan1" }, new object[] { UINetData.Instance.FanList, Text("Relation/List") });
-            RetBlackList black = new RetBlackList();
-            black.players.Add(new RetBlackList.BlackUser { Account = "bad1" });
-            PlayerHandle.Instance.OnBackList(black, null);
-            Assert.Equal("1. bad1", Text("Relation/List"));
-            PlayerHandle.Instance.OnBansList(new RetBanInfoList(), null);
-            Assert.Equal(string.Empty, Text("Relation/List"));
-            PlayerHandle.Instance.OnFansList(null, new RetErrorMsg());
-            Assert.Same(fans, UINetData.Instance.FanList);
-
             PlayerHandle.Instance.OnRetQuickTicket(new RetQuickTicket { TicketNum = 4 }, null);
             Assert.Equal(4, UINetData.Instance.TicketCount);
             PlayerHandle.Instance.OnCheckSeason(new RetCheckSeason { OldLevel = 2, NewLevel = 1 }, null);
@@ -452,46 +438,40 @@ namespace Tests
             Assert.Equal("Following 3  Fans 4  Stars 5", Text("lt_zhuyebt/Stat"));
         }
 
-        [Fact]
-        public void EachRankReplyIsStoredAndItsPageRedrawn()
-        {
-            PlayerPrefs.SetString("PlayerName", "Tester");
-            Start();
-            UICenter.instance.ChangePanel(UIPanelType.Rank);
-            PlayerHandle h = PlayerHandle.Instance;
-            var eat = new RetEatNumRankList();
-            eat.Players.Add(new RetEatNumRankList.EatUser { Account = "a" });
-            eat.Players.Add(new RetEatNumRankList.EatUser { Account = "b" });
-            var level = new RetGLevelRankList();
-            var cups = new CorpList();
-            cups.CorpInfoList.Add(new CorpInfo { Name = "Clan7" });
-            var replies = new List<Action>
-            {
-                () => h.RequestEatNumRankList(eat, null), () => h.RequestMvpNumRankList(new RetMvpNumRankList(), null),
-                () => h.RequestFanNumRankList(new RetFansNumRankList(), null), () => h.RequestHuaNumRankList(new RetFlowersRankList(), null),
-                () => h.RequestStarNumRankList(new RetStarsNumRankList(), null), () => h.RequestLevelRankList(level, null),
-                () => h.RequestChuanQiRankList(new RetMedalRankList(), null), () => h.RequestLoveRankList(new RetLoveNumRankList(), null),
-                () => h.RequestCorpCupRankList(cups, null), () => h.RequestCorpFansRankList(new CorpList(), null),
-            };
-            for (int page = 0; page < replies.Count; page++)
-            {
-                RankPanel.Instance.Page = page;
-                Find("Rank/List").GetComponent<UILabel>().text = "old";
-                replies[page]();
-                Assert.NotEqual("old", Text("Rank/List"));
-            }
-            UINetData d = UINetData.Instance;
-            Assert.Equal(new object[] { eat, level, cups }, new object[] { d.EatNumList, d.LevelRankList, d.CorpCupRankList });
-            Assert.All(new object[] { d.MVPNumList, d.FanNumList, d.HuaNumList, d.StarNumList, d.ChuanQiRankList, d.LoveRankList, d.CorpFansRankList }, Assert.NotNull);
-            RankPanel.Instance.Page = 0;
-            RankPanel.Instance.UpdatePage();
-            Assert.Equal("1. a\n2. b", Text("Rank/List"));
-            RankPanel.Instance.Page = 8;
-            RankPanel.Instance.UpdatePage();
-            Assert.Equal("1. Clan7", Text("Rank/List"));
+        /// <summary>The ids the page's rows end in (player1 ... player4, Clan7 ... Clan9).</summary>
+        static string Rows(string panel) { return string.Concat(Text(panel + "/List").Split('\n').Select(l => l.LastOrDefault())); }
 
-            h.RequestLevelRankListGameName(level, null);
+        [Fact]
+        public void RankPagesShowTheServersOrder()
+        {
+            StartLoggedIn();
+            Run("click UI Root/GameName/Buttons/RankButton");
+            Until(() => UICenter.instance.CurUIPanel == UIPanelType.Rank && Rows("Rank") == "4123");
+            string[] pages = { "EatButton 2143", "MvpButton 3142", "FansButton 2314", "FlowerButton 4132", "StarButton 2431",
+                "LevelButton 4123", "MedalButton 1324", "LoveButton 2413", "ClanCupButton 879", "ClanFansButton 978" };
+            for (int page = 0; page < pages.Length; page++)
+            {
+                string[] p = pages[page].Split(' ');
+                Run("click UI Root/Rank/Pages/" + p[0]);
+                Assert.Equal(page, RankPanel.Instance.Page);
+                Until(() => Rows("Rank") == p[1]);
+            }
+            Run("click UI Root/Rank/BackButton", "click UI Root/GameName/Buttons/RankButton");
+            Until(() => Rows("Rank") == "4123");
             Assert.Equal(RankPanel.LevelPage, RankPanel.Instance.Page);
+        }
+
+        [Fact]
+        public void RelationPagesShowTheirLists()
+        {
+            StartLoggedIn();
+            Run("click UI Root/GameName/Buttons/RelationButton");
+            Until(() => UICenter.instance.CurUIPanel == UIPanelType.Relation);
+            foreach (string page in new[] { "FansButton 23", "BlackButton 4", "BansButton 3", "FollowButton 23" })
+            {
+                Run("click UI Root/Relation/Pages/" + page.Split(' ')[0]);
+                Until(() => Rows("Relation") == page.Split(' ')[1]);
+            }
         }
 
         [Fact]
