@@ -57,6 +57,7 @@ public partial class GameServer
     partial void AddPayHandlers();
     partial void AddAlbumHandlers();
     partial void AddShopHandlers();
+    partial void AddRankHandlers();
 
     void AddHandlers()
     {
@@ -65,6 +66,7 @@ public partial class GameServer
         AddPayHandlers();
         AddAlbumHandlers();
         AddShopHandlers();
+        AddRankHandlers();
         TcpHandlers[MessageData.ClientHeartBeat] = (s, m) => s.Send(MessageData.ClientHeartBeat, new usercmd.ClientHeartBeat());
         UdpHandlers[MessageData.MsgDeath] = (peer, idx, m) => SendUdp(peer, MessageData.MsgDeath, m, idx);
         LoggedIn(MessageData.ReqVipInfo, (c, me) =>
