@@ -138,7 +138,7 @@ public class BaseShowPopPanel<T> : MonoBehaviour where T : BaseShowPopPanel<T>
         return instance;
     }
 
-    void Awake()
+    protected virtual void Awake()
     {
         Transform close = transform.Find("CloseButton");
         if (close != null)

@@ -473,6 +473,24 @@ public class NetworkUpdater
         HttpReq(MessageData.ReqCheckReported, callback, type, id);
     }
 
+    /// <summary>Reports a target (type 1 = a photo) of the player with that account.</summary>
+    public void Report(Action<RetErrorMsg> callback, int type, string id, string account)
+    {
+        HttpDo(MessageData.ReqReport, callback, type, id, account);
+    }
+
+    /// <summary>Sends the survey: question id and its picks ("1*3"), pair after pair.</summary>
+    public void SendWenJuan(Action<RetErrorMsg> callback, params object[] idsAndAnswers)
+    {
+        HttpDo(MessageData.ReqWenJuanAnswer, callback, idsAndAnswers);
+    }
+
+    /// <summary>Renames the saved account (no login needed); RetCode 0 is success.</summary>
+    public void ChangeAccount(Action<RetErrorMsg> callback, string newAccount)
+    {
+        NetManager.instance.httpRequestNoLogin(AccountServer, MessageData.ReqChangeAccount, callback, SavedAccount, SavedPassword, newAccount);
+    }
+
     public void HttpRetFriendsList(Action<RetFriendList, RetErrorMsg> callback)
     {
         HttpReq(MessageData.ReqFriendsList, callback);

@@ -7,7 +7,7 @@ public enum ReprotType
 }
 
 /// <summary>
-/// Report dialog for one target (a photo and its owner's account). Sending the report keeps the
+/// Report dialog for one target (a photo and its owner's account). OK sends the report and keeps the
 /// target in the reported cache, so the next report check answers at once.
 /// </summary>
 public class ReportUIPanel : MonoBehaviour
@@ -29,6 +29,7 @@ public class ReportUIPanel : MonoBehaviour
     {
         transform.Find("OK").gameObject.AddComponent<MyUIButtonListener>().onClick = go =>
         {
+            NetworkUpdater.instance.Report(null, (int)Type, TargetId, Account);
             UINetData.Instance.AddReported(TargetId);
             Destroy(gameObject);
         };

@@ -4,7 +4,7 @@ using UnityEngine;
 
 /// <summary>
 /// Survey popup: one question item (WenJuanItem) per WenJuanConfig row, one under another; the
-/// submit button shows once every question has an answer.
+/// submit button shows once every question has an answer and sends the answers.
 /// </summary>
 public class WenJuan2PopPanel : MonoBehaviour
 {
@@ -23,7 +23,17 @@ public class WenJuan2PopPanel : MonoBehaviour
     {
         instance = this;
         submit = transform.Find("Submit").gameObject;
-        submit.AddComponent<MyUIButtonListener>().onClick = go => Destroy(gameObject);
+        submit.AddComponent<MyUIButtonListener>().onClick = go =>
+        {
+            List<object> answers = new List<object>();
+            foreach (WenJuanItem item in Items)
+            {
+                answers.Add(item.currConfig.Id);
+                answers.Add(item.GetAnswerIndex());
+            }
+            NetworkUpdater.instance.SendWenJuan(null, answers.ToArray());
+            Destroy(gameObject);
+        };
         transform.Find("Close").gameObject.AddComponent<MyUIButtonListener>().onClick = go => Destroy(gameObject);
         GameObject template = transform.Find("Scroll/Item").gameObject;
         Vector3 pos = template.transform.localPosition;

@@ -246,6 +246,8 @@ namespace Tests
             Assert.Equal("3", multi.GetAnswerIndex());
             Click("WenJuan2PopPanel/Submit");
             Assert.Null(WenJuan2PopPanel.instance);
+            Assert.True(Until(() => server.Store["wenjuan"].Keys.Contains("1")));
+            Assert.Equal("{\"1\":\"3\",\"2\":\"3\"}", server.Store["wenjuan"]["1"].ToJson());
         }
     }
 }

@@ -168,7 +168,7 @@ namespace Tests
             Assert.True(Until(() => Text(Page + "Like/LikeNum") == "3" && !page.LikeSprite.enabled));
             Assert.Equal(3, Stored("2", "p21").Laud);
 
-            // Not reported: the menu offers the report, which then is in the cache.
+            // Not reported: the menu offers the report, which the server keeps and the cache holds.
             Click(Page + "Other");
             Assert.True(Until(() => Shown("OtherUIPanel")));
             Assert.Equal(LanguageManager.GetLanguage(1882), Text("OtherUIPanel/Button/Label"));
@@ -176,18 +176,21 @@ namespace Tests
             Assert.Contains("player2", Text("ReportUIPanel/Title"));
             Click("ReportUIPanel/OK");
             Assert.True(UINetData.Instance.CheckReproted("p21"));
+            Assert.True(Until(() => server.Store["reported"]["1"].Count == 2 && (string)server.Store["reported"]["1"][1] == "p21"));
             Click(Page + "Other");
             Assert.Equal(LanguageManager.GetLanguage(1930), Text("OtherUIPanel/Button/Label"));
             Click("OtherUIPanel/Mask");
 
-            // Reported before (known to the server only): the server's answer goes into the cache.
-            UICamera.Click(page.PhotoList[1].gameObject);
-            Assert.Equal("1.00K", Text(Page + "Like/LookNum"));
-            Assert.True(page.LikeSprite.enabled);
+            // After a restart (an empty cache) the server's answer says reported and goes into the cache.
+            UINetData.Instance.ReLogin();
             Click(Page + "Other");
             Assert.True(Until(() => Shown("OtherUIPanel")));
             Assert.Equal(LanguageManager.GetLanguage(1930), Text("OtherUIPanel/Button/Label"));
-            Assert.True(UINetData.Instance.CheckReproted("p22"));
+            Assert.True(UINetData.Instance.CheckReproted("p21"));
+            Click("OtherUIPanel/Mask");
+            UICamera.Click(page.PhotoList[1].gameObject);
+            Assert.Equal("1.00K", Text(Page + "Like/LookNum"));
+            Assert.True(page.LikeSprite.enabled);
         }
 
         [Fact]

@@ -204,9 +204,11 @@ namespace Tests
         [Fact]
         public void LoginErrorElevenAsksForAnotherAccountNameOtherErrorsChangeNothing()
         {
+            PlayerPrefs.SetString("PlayerAccount", "bad name!");
+            PlayerPrefs.SetString("Password", "pw");
             Start();
             NetworkUpdater.instance.HttpReqLogo(PlayerHandle.Instance.OnRecordIDAndAccount, "player1", "wrong");
-            NetworkUpdater.instance.HttpReqLogo(PlayerHandle.Instance.OnRecordIDAndAccount, "bad name!", "pw");
+            // The first server that answers the ping logs in with the saved account.
             Until(() => UICenter.instance.CurUIPopPanel == UIPopPanelType.ChangeName);
             Assert.Equal(0UL, LocalDataManager.ID);
             Assert.Equal(ChangeNamePopPanel.ChangeType.ChangeAccount, ChangeNamePopPanel.type);
@@ -217,6 +219,30 @@ namespace Tests
             ChangeNamePopPanel.ForceOpen = false;
             PlayerHandle.Instance.OnRecordIDAndAccount(null, new RetErrorMsg { RetCode = 11 });
             Assert.False(ChangeNamePopPanel.ForceOpen);
+
+            // A taken name is refused; a free one is saved and logs in.
+            Run("type UI Root/ChangeName/Input player1", "click UI Root/ChangeName/OKButton");
+            Until(() => Popped().Contains("This account name is taken."));
+            Run("type UI Root/ChangeName/Input renamed1", "click UI Root/ChangeName/OKButton");
+            Until(() => LocalDataManager.ID != 0);
+            Assert.Equal(new object[] { "renamed1", UIPopPanelType.None, false }, new object[] { PlayerPrefs.GetString("PlayerAccount"), UICenter.instance.CurUIPopPanel, Find("ChangeName").activeSelf });
+        }
+
+        [Fact]
+        public void UnsafeAccountNameIsRenamedOnTheServer()
+        {
+            PlayerPrefs.SetString("Server", "server_1");
+            PlayerPrefs.SetString("PlayerAccount", "admin_7");
+            PlayerPrefs.SetString("Password", "pw7");
+            Start();
+            Assert.Equal("admin_7", Text("QuickModifyUserNamePopPanel/Account"));
+            Until(() => LocalDataManager.ID != 0);
+            ulong id = LocalDataManager.ID;
+            Run("type UI Root/QuickModifyUserNamePopPanel/Input safe_7", "click UI Root/QuickModifyUserNamePopPanel/OKButton");
+            Until(() => !Find("QuickModifyUserNamePopPanel").activeSelf && LocalDataManager.PlayerAccount == "safe_7");
+            Until(() => UINetData.Instance.SelfPlayerDetailInfo != null && UINetData.Instance.SelfPlayerDetailInfo.Account == "safe_7");
+            lock (server.Lock)
+                Assert.Equal(new object[] { false, id }, new object[] { server.Store["accounts"].Keys.Contains("admin_7"), ulong.Parse(server.Store["accounts"]["safe_7"]["Id"].ToString()) });
         }
 
         [Fact]

@@ -78,6 +78,10 @@ namespace UnityNetwork
 		public const int ReqUseGuardBar = Http + 123;
 		public const int ReqFriendsList = Http + 124;
 		public const int ReqWatchFriend = Http + 125;
+		// survey, photo report and account rename: HTTP 1164-1173
+		public const int ReqWenJuanAnswer = Http + 140;
+		public const int ReqReport = Http + 141;
+		public const int ReqChangeAccount = Http + 142;
 
 		private static readonly Dictionary<int, Type> types = new Dictionary<int, Type>
 		{
@@ -133,6 +137,10 @@ namespace UnityNetwork
 			{ ReqUseGuardBar, typeof(usercmd.RetErrorMsg) },
 			{ ReqFriendsList, typeof(usercmd.RetFriendList) },
 			{ ReqWatchFriend, typeof(usercmd.RetTeamAddr) },
+			// survey, photo report and account rename
+			{ ReqWenJuanAnswer, typeof(usercmd.RetErrorMsg) },
+			{ ReqReport, typeof(usercmd.RetErrorMsg) },
+			{ ReqChangeAccount, typeof(usercmd.RetErrorMsg) },
 		};
 
 		/// <summary>

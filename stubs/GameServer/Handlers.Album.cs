@@ -1,8 +1,8 @@
 // Stand-in for the game's album, ladder and spectator servers, written for this project: the photo
-// album (list, like, unlike, view, delete, report check), the friends ladder and its protection
-// item, the friends list, and watching a friend's room (the watch key over HTTP, then the watch
-// login and the player list on the room connection). Answered from the store's "photos",
-// "reported", "ladder", "friends" and "rooms" keys, which the requests change.
+// album (list, like, unlike, view, delete, report and its check), the survey's answers, the friends
+// ladder and its protection item, the friends list, and watching a friend's room (the watch key over
+// HTTP, then the watch login and the player list on the room connection). Answered from the store's
+// "photos", "reported", "wenjuan", "ladder", "friends" and "rooms" keys, which the requests change.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -77,6 +77,24 @@ public partial class GameServer
         LoggedIn(MessageData.ReqCheckReported, (c, me) => new usercmd.IsReportMsg
         {
             Ret = Store["reported"].Keys.Contains(me) && Has(Store["reported"][me], c.Arg(1)),
+        });
+        // A report (type, target id, account) adds the target to the player's reported ids.
+        LoggedIn(MessageData.ReqReport, (c, me) =>
+        {
+            if (!Store["reported"].Keys.Contains(me))
+                Store["reported"][me] = NewArray();
+            if (!Has(Store["reported"][me], c.Arg(1)))
+                Store["reported"][me].Add(c.Arg(1));
+            return Error(0);
+        });
+        // The survey's answers, pairs of question id and picks, kept per player.
+        LoggedIn(MessageData.ReqWenJuanAnswer, (c, me) =>
+        {
+            JsonData answers = new JsonData();
+            for (int i = 0; c.Arg(i + 1) != null; i += 2)
+                answers[c.Arg(i)] = c.Arg(i + 1);
+            Store["wenjuan"][me] = answers;
+            return Error(0);
         });
         LoggedIn(MessageData.ReqLadderInfo, (c, me) =>
         {

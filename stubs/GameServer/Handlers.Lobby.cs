@@ -1,7 +1,8 @@
 // Stand-in for the game's lobby, login and social servers, written for this project: the HTTP
 // requests of NetworkUpdater's lobby part, the team server (login, team and room creation, pushed
-// notices) and the room login, answered from the store's "accounts", "profiles", "corps" and
-// "teamServer" keys. Replies are built from the store's JSON by property name (Proto).
+// notices), the room login and the account rename, answered from the store's "accounts",
+// "profiles", "corps" and "teamServer" keys. Replies are built from the store's JSON by property
+// name (Proto).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -29,6 +30,7 @@ public partial class GameServer
     {
         PathHandlers["/checkdelay"] = c => Encoding.ASCII.GetBytes("1");
         HttpHandlers[MessageData.ReqLogin] = Login;
+        HttpHandlers[MessageData.ReqChangeAccount] = ChangeAccount;
         Lobby(MessageData.ReqDetailInfoSelf, (c, id, p) =>
         {
             usercmd.RetDetailInfo d = Proto<usercmd.RetDetailInfo>(p["Detail"]);
@@ -142,9 +144,8 @@ public partial class GameServer
         }
         else
         {
-            foreach (char ch in account)
-                if (!char.IsLetterOrDigit(ch) && ch != '_')
-                    return Error(ErrRenameAccount);
+            if (account.Length > 0 && !AccountRule(account))
+                return Error(ErrRenameAccount);
             int newId = 1;
             foreach (string k in Store["users"].Keys)
                 newId = Math.Max(newId, int.Parse(k) + 1);
@@ -181,6 +182,43 @@ public partial class GameServer
             p["Season"] = null;
         }
         return ret;
+    }
+
+    public const uint ErrAccountTaken = 140;
+    public const uint ErrAccountName = 141;
+
+    /// <summary>An account name: letters, digits and '_' only.</summary>
+    static bool AccountRule(string account)
+    {
+        foreach (char ch in account)
+            if (!char.IsLetterOrDigit(ch) && ch != '_')
+                return false;
+        return account.Length > 0;
+    }
+
+    /// <summary>
+    /// Renames account a0 (password a1) to a2, which must be free and keep the rule; an account
+    /// this server does not know has nothing to rename, and its login makes the new one.
+    /// </summary>
+    object ChangeAccount(HttpCall c)
+    {
+        string account = c.Arg(0) ?? "", name = c.Arg(2) ?? "";
+        JsonData accounts = Store["accounts"];
+        if (!AccountRule(name))
+            return Error(ErrAccountName);
+        if (accounts.Keys.Contains(name))
+            return Error(ErrAccountTaken);
+        if (!accounts.Keys.Contains(account))
+            return Error(0);
+        JsonData acc = accounts[account];
+        if ((string)acc["Password"] != c.Arg(1))
+            return Error(ErrWrongPassword);
+        accounts.Remove(account);
+        accounts[name] = acc;
+        string id = acc["Id"].ToString();
+        Store["users"][id]["Account"] = name;
+        Store["profiles"][id]["Detail"]["Account"] = name;
+        return Error(0);
     }
 
     const string NewProfile = "{\"Newbie\":true,\"Detail\":{\"Level\":1,\"MaxLevel\":1},\"Stat\":{},\"Follows\":{\"Players\":[]},"
