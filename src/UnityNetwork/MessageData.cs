@@ -95,6 +95,10 @@ namespace UnityNetwork
 		public const int ReqSigninInfo = Http + 130;
 		public const int ReqAddSignin = Http + 131;
 		public const int ReqBuyWidget = Http + 132;
+		// survey, photo report and account rename: HTTP 1164-1173
+		public const int ReqWenJuanAnswer = Http + 140;
+		public const int ReqReport = Http + 141;
+		public const int ReqChangeAccount = Http + 142;
 
 		private static readonly Dictionary<int, Type> types = new Dictionary<int, Type>
 		{
@@ -167,6 +171,10 @@ namespace UnityNetwork
 			{ ReqSigninInfo, typeof(usercmd.SigninInfo) },
 			{ ReqAddSignin, typeof(usercmd.RetAddSignin) },
 			{ ReqBuyWidget, typeof(usercmd.RetWidgetShop) },
+			// survey, photo report and account rename
+			{ ReqWenJuanAnswer, typeof(usercmd.RetErrorMsg) },
+			{ ReqReport, typeof(usercmd.RetErrorMsg) },
+			{ ReqChangeAccount, typeof(usercmd.RetErrorMsg) },
 		};
 
 		/// <summary>
