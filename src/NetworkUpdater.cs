@@ -102,6 +102,11 @@ public class NetworkUpdater
         AccountServer = row.account;
         GameServerURL = "http://" + row.game;
         TeamServer = row.team;
+        DownloadURL = GameServerURL + "/files";
+        TempDownloadURL = GameServerURL + "/tempfiles";
+        UploadTextureURL = UploadCorpTextureURL = UploadAudioURL = GameServerURL + "/upload?to=files";
+        UploadBUGTextureURL = GameServerURL + "/upload?to=bugs";
+        TempUploadAudioURL = GameServerURL + "/upload?to=tempfiles";
     }
 
     /// <summary>The delay-check URL of a game server (host:port); it answers "1".</summary>
@@ -545,18 +550,18 @@ public class NetworkUpdater
             SendGetPlayerList();
     }
 
-    /// <summary>Base of picture and world-chat audio downloads; DXLoad appends "/" + name.</summary>
-    public static string DownloadURL = "http://127.0.0.1:7000/files";
+    /// <summary>Base of picture and world-chat audio downloads (set by RefreshSeverUrl); DXLoad appends "/" + name.</summary>
+    public static string DownloadURL = string.Empty;
     /// <summary>Base of team-chat audio downloads.</summary>
-    public static string TempDownloadURL = "http://127.0.0.1:7000/tempfiles";
+    public static string TempDownloadURL = string.Empty;
 
-    // Each upload URL already has its '?': DXUpload appends '&' + the session cookie (name=value).
-    // "to" is the folder of the server that keeps the file.
-    public static string UploadTextureURL = "http://127.0.0.1:7000/upload?to=files";
-    public static string UploadBUGTextureURL = "http://127.0.0.1:7000/upload?to=bugs";
-    public static string UploadCorpTextureURL = "http://127.0.0.1:7000/upload?to=files";
-    public static string UploadAudioURL = "http://127.0.0.1:7000/upload?to=files";
-    public static string TempUploadAudioURL = "http://127.0.0.1:7000/upload?to=tempfiles";
+    // The upload URLs of the game server (set by RefreshSeverUrl). Each already has its '?': DXUpload
+    // appends '&' + the session cookie (name=value). "to" is the folder of the server that keeps the file.
+    public static string UploadTextureURL = string.Empty;
+    public static string UploadBUGTextureURL = string.Empty;
+    public static string UploadCorpTextureURL = string.Empty;
+    public static string UploadAudioURL = string.Empty;
+    public static string TempUploadAudioURL = string.Empty;
 
     /// <summary>False while the device's photo picker is open, so a lost connection is not reported then.</summary>
     public static bool ShowLostCheck = true;

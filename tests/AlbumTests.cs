@@ -15,7 +15,8 @@ namespace Tests
     /// </summary>
     public abstract class AlbumScene : IDisposable
     {
-        protected readonly GameServer server = new GameServer(0, 0, 0).Start();
+        readonly ServerFixture fixture = new ServerFixture();
+        protected readonly GameServer server;
 
         protected AlbumScene()
         {
@@ -24,10 +25,9 @@ namespace Tests
             AndroidDevice.Clear();
             ResManager.GetGameObj("UI Root");
             new GameObject("Driver").AddComponent<DXLoad>();
-            string url = "http://127.0.0.1:" + server.HttpPort;
-            NetworkUpdater.GameServerURL = url;
-            NetworkUpdater.DownloadURL = url + "/files";
-            NetworkUpdater.UploadTextureURL = url + "/upload?to=files";
+            server = fixture.Server;
+            fixture.PointServerConfig();
+            NetworkUpdater.RefreshSeverUrl("server_1");
             HttpClient.SelfCookie["Cookie"] = "sid=t1";
             LocalDataManager.ID = 1;
             UINetData.Instance.ReLogin();
@@ -36,9 +36,8 @@ namespace Tests
 
         public void Dispose()
         {
-            NetManager.instance.Disconnect(true);
             PlayerManager.instance = null;
-            server.Stop();
+            fixture.Dispose();
         }
 
         /// <summary>Runs frames and the room connection until cond holds.</summary>

@@ -29,11 +29,8 @@ namespace Tests
                     Directory.Delete(dir, true);
             ResManager.GetGameObj("UI Root");
             load = new GameObject("Driver").AddComponent<DXLoad>();
-            NetworkUpdater.DownloadURL = Url + "files";
-            NetworkUpdater.TempDownloadURL = Url + "tempfiles";
-            NetworkUpdater.UploadTextureURL = NetworkUpdater.UploadAudioURL = Url + "upload?to=files";
-            NetworkUpdater.UploadBUGTextureURL = Url + "upload?to=bugs";
-            NetworkUpdater.UploadCorpTextureURL = NetworkUpdater.TempUploadAudioURL = Url + "upload?to=tempfiles";
+            fixture.PointServerConfig();
+            NetworkUpdater.RefreshSeverUrl("server_1");
             HttpClient.SelfCookie["Cookie"] = "sid=t1";
             EngineLoop.Frame();
         }
@@ -262,7 +259,7 @@ namespace Tests
         [Theory]
         [InlineData(1, "files")]
         [InlineData(2, "bugs")]
-        [InlineData(3, "tempfiles")]
+        [InlineData(3, "files")]
         public void PictureUploadPostsTheJpegToItsTypesUrlWithProgress(int type, string folder)
         {
             int before = Files(folder).Count;
