@@ -69,10 +69,16 @@ public class UICenter : MonoBehaviour
         return PlayerManager.instance != null;
     }
 
-    /// <summary>A new account logs in: the popup of the old one closes.</summary>
+    /// <summary>A new account logs in: the popup of the old one closes and the open panel is shown again for the new account.</summary>
     public void ReLogin()
     {
         OpenPopPanel(UIPopPanelType.None);
+        BaseUIPanel panel;
+        if (panels.TryGetValue(CurUIPanel, out panel) && panel != null && panel.gameObject.activeSelf)
+        {
+            panel.gameObject.SetActive(false);
+            panel.gameObject.SetActive(true);
+        }
     }
 
     public void ShowHideWaiting(bool show)
