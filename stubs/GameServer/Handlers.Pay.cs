@@ -3,6 +3,7 @@
 // id to user id) and the pay-step report endpoint of report.example, reached through the http_proxy
 // setting (each report kept under "reports"). No payment is ever confirmed here.
 using System;
+using System.Collections;
 using System.Security.Cryptography;
 using System.Text;
 using LitJson;
@@ -24,23 +25,6 @@ public partial class GameServer
         LoggedIn(MessageData.ReqBindFB, BindFB);
         HttpHandlers[MessageData.ReqChangePasswdFB] = ChangePasswdFB;
         PathHandlers["/report"] = Report;
-
-        // After a bind or a reset the account keeps only the MD5 of its password (PasswordMd5); the
-        // login checks it, then hands on to the lobby's login with the password it was given.
-        Func<HttpCall, object> login;
-        if (!HttpHandlers.TryGetValue(MessageData.ReqLogin, out login))
-            return;
-        HttpHandlers[MessageData.ReqLogin] = c =>
-        {
-            JsonData acc = AccountOf(c.Arg(0) ?? "");
-            if (acc != null && acc.Keys.Contains("PasswordMd5"))
-            {
-                if (Md5(c.Arg(1) ?? "") != (string)acc["PasswordMd5"])
-                    return Error(ErrWrongPassword);
-                acc["Password"] = c.Arg(1);
-            }
-            return login(c);
-        };
     }
 
     /// <summary>
@@ -81,7 +65,7 @@ public partial class GameServer
         if (fb.Keys.Contains(fbId) && fb[fbId].ToString() != me)
             return Error(ErrFacebookTaken);
         fb[fbId] = int.Parse(me);
-        AccountOf((string)Store["users"][me]["Account"])["PasswordMd5"] = c.Arg(3) ?? "";
+        SetPasswordMd5(AccountOf((string)Store["users"][me]["Account"]), c.Arg(3) ?? "");
         return Error(0);
     }
 
@@ -94,7 +78,7 @@ public partial class GameServer
         if (!Store["facebook"].Keys.Contains(fbId))
             return Error(ErrFacebookNotBound);
         string account = (string)Store["users"][Store["facebook"][fbId].ToString()]["Account"];
-        AccountOf(account)["PasswordMd5"] = c.Arg(2) ?? "";
+        SetPasswordMd5(AccountOf(account), c.Arg(2) ?? "");
         return new usercmd.RetResetPassword { Account = account };
     }
 
@@ -120,6 +104,13 @@ public partial class GameServer
     {
         JsonData accounts = Store["accounts"];
         return accounts.Keys.Contains(account) ? accounts[account] : null;
+    }
+
+    /// <summary>After a bind or a reset the account keeps only the MD5 of its password, which the login checks.</summary>
+    static void SetPasswordMd5(JsonData account, string md5)
+    {
+        account["PasswordMd5"] = md5;
+        ((IDictionary)account).Remove("Password");
     }
 
     static string Md5(string text)
