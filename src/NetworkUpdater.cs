@@ -204,6 +204,12 @@ public class NetworkUpdater
         HttpReq(MessageData.ReqGLevelRankList, callback, type);
     }
 
+    /// <summary>The player's share link (the reply's Address).</summary>
+    public void GetShareLink(Action<RetTeamAddr, RetErrorMsg> callback)
+    {
+        HttpReq(MessageData.ReqShareLink, callback);
+    }
+
     /// <summary>Queues a push notice; the lobby shows the queue (at most five at once).</summary>
     public static void OnRetPushMsgCmd(RetPushMsgCmd cmd)
     {

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// 分享: after login QRInit takes the player's saved short share link.
+/// 分享: after login QRInit takes the player's saved short share link, or asks the game server for it once.
 /// </summary>
 public class ShareTool
 {
@@ -21,7 +21,18 @@ public class ShareTool
 
     public void QRInit()
     {
-        ShortQRShareUrl = LocalDataManager.GetShortLink(LocalDataManager.PlayerAccount);
+        string account = LocalDataManager.PlayerAccount;
+        ShortQRShareUrl = LocalDataManager.GetShortLink(account);
+        if (ShortQRShareUrl.Length > 0)
+            return;
+        NetworkUpdater.instance.GetShareLink((link, err) =>
+        {
+            if (link == null || string.IsNullOrEmpty(link.Address))
+                return;
+            LocalDataManager.SetShortLink(account, link.Address);
+            if (account == LocalDataManager.PlayerAccount)
+                ShortQRShareUrl = link.Address;
+        });
     }
 
     public Texture2D CurrTexture2D;

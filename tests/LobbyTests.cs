@@ -141,6 +141,10 @@ namespace Tests
             Assert.Equal("server_1", LocalDataManager.Server);
             Until(() => LocalDataManager.ID != 0);
             Assert.StartsWith("guest", LocalDataManager.PlayerAccount);
+            // The lobby asks again for the new account's details: the player shows in the first session.
+            Until(() => Find("GameName/PlayerInfo").activeSelf);
+            Assert.Equal(LocalDataManager.PlayerAccount, Text("GameName/PlayerInfo/NameRoot/PlayerNameItem/Name"));
+            Assert.Equal("Seed 0", Text("GameName/PlayerInfo/Level/Label"));
         }
 
         [Fact]
@@ -321,10 +325,16 @@ namespace Tests
             Until(() => UICenter.instance.CurUIPanel == UIPanelType.Relation);
             Assert.Equal("1. 1700000000,player2\n2. 1700000100,player3", Text("Relation/List"));
 
+            // The notices were seen: the lobby's stat request on its return queues none again.
+            UINetData.PushList.Clear();
+            UINetData.Instance.RelationStat = null;
             Run("click UI Root/Relation/BackButton");
+            Until(() => UINetData.Instance.RelationStat != null);
+            Assert.Empty(UINetData.PushList);
             Run("click UI Root/GameName/Buttons/RankButton");
             Until(() => UICenter.instance.CurUIPanel == UIPanelType.Rank);
             Assert.Equal(RankPanel.LevelPage, RankPanel.Instance.Page);
+            Assert.StartsWith("1. player1\n2. ", Text("Rank/List"));
 
             Run("click UI Root/Rank/BackButton");
             Run("click UI Root/GameName/Buttons/ShopButton");

@@ -205,6 +205,14 @@ namespace Tests
         [Fact]
         public void FacebookLoginLogoutShareAndInviteGoToTheDevice()
         {
+            // The login saved the player's share link from the server; a second start reuses the saved link.
+            string link = "http://127.0.0.1:" + server.HttpPort + "/share?id=1";
+            Assert.True(Until(() => LocalDataManager.GetShortLink("player1") == link));
+            LocalDataManager.SetShortLink("player1", "http://saved.example/1");
+            NewScene();
+            new Host(log).Start();
+            Assert.True(Until(() => ShareTool.Instance.ShortQRShareUrl == "http://saved.example/1"));
+            Settle();
             AndroidDevice.Clear();
             host.Execute("call FacebookSDKTool.LoginFacebook None");
             host.Execute("call FacebookSDKTool.LoginOutFacebook");
@@ -212,7 +220,7 @@ namespace Tests
             host.Execute("call FacebookSDKTool.FacebookInvitFriends");
             Assert.Equal(new[] { "LoginFacebook", "LoginOutFacebook", "ShareFacebook", "FacebookInvitFriends" }, AndroidDevice.Calls.Select(c => c.Method));
             string[] share = AndroidDevice.Calls[2].Args;
-            Assert.Equal(ShareTool.Instance.ShortQRShareUrl, share[0]);
+            Assert.Equal("http://saved.example/1", share[0]);
             Assert.NotEmpty(share[1]);
             Assert.Equal(Config.ConfigManager.Instance.GetGameConfig("SHARE_ICON").Key, share[2]);
         }
@@ -230,6 +238,7 @@ namespace Tests
             lock (server.Lock)
             {
                 Assert.Equal(1, (int)server.Store["facebook"]["fb42"]);
+                Assert.Equal(new[] { "Id", "PasswordMd5" }, server.Store["accounts"]["player1"].Keys);
                 Assert.Equal(SecretInfo.ToMd5(password), (string)server.Store["accounts"]["player1"]["PasswordMd5"]);
             }
         }
@@ -245,7 +254,15 @@ namespace Tests
             Assert.True(Until(() => Pops().Contains(LanguageManager.GetLanguage("242"))));
             Assert.True(Until(() => LocalDataManager.PlayerAccount == "player1" && NetworkUpdater.LogoPassword.Length == 0));
             lock (server.Lock)
+            {
+                Assert.Equal(new[] { "Id", "PasswordMd5" }, server.Store["accounts"]["player1"].Keys);
                 Assert.Equal(SecretInfo.ToMd5(LocalDataManager.PlayerPassword), (string)server.Store["accounts"]["player1"]["PasswordMd5"]);
+            }
+            // The new password logged in above; the old one is refused.
+            usercmd.RetErrorMsg refused = null;
+            NetworkUpdater.instance.HttpReqLogo((m, e) => refused = e, "player1", "pw1");
+            Assert.True(Until(() => refused != null));
+            Assert.Equal(GameServer.ErrWrongPassword, refused.RetCode);
         }
 
         [Theory]

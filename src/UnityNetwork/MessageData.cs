@@ -57,6 +57,7 @@ namespace UnityNetwork
 		public const int ReqTeamOpenTime = Http + 18;
 		public const int ReqRoomAddr = Http + 19;
 		public const int ReqGLevelRankList = Http + 20;
+		public const int ReqShareLink = Http + 26;
 		// purchase and Facebook: HTTP 1120-1139
 		public const int PayGetOrder = Http + 96;
 		public const int ReqBindFB = Http + 97;
@@ -114,6 +115,7 @@ namespace UnityNetwork
 			{ ReqTeamOpenTime, typeof(usercmd.ReqCheckTeam) },
 			{ ReqRoomAddr, typeof(usercmd.RetTeamAddr) },
 			{ ReqGLevelRankList, typeof(usercmd.RetGLevelRankList) },
+			{ ReqShareLink, typeof(usercmd.RetTeamAddr) },
 			// purchase and Facebook
 			{ PayGetOrder, typeof(usercmd.ReqGetOrder) },
 			{ ReqBindFB, typeof(usercmd.RetErrorMsg) },

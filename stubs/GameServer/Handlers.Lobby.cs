@@ -39,9 +39,15 @@ public partial class GameServer
         {
             usercmd.RetRelationStat s = Proto<usercmd.RetRelationStat>(p["Stat"]);
             if (c.Arg(0) == "True")
+            {
                 foreach (string k in new[] { "FollowAddNum", "FansAddNum", "BlackAddNum", "BansAddNum", "StarAddNum", "MsgAddNum" })
                     if (p["Stat"].Keys.Contains(k))
                         p["Stat"][k] = 0;
+                // The notices are made from the SnsMsg counts: once seen, they are not sent again.
+                if (p["Stat"].Keys.Contains("SnsMsg"))
+                    foreach (string k in new List<string>(p["Stat"]["SnsMsg"].Keys))
+                        p["Stat"]["SnsMsg"][k] = 0;
+            }
             return s;
         });
         // The whole list: the game asks for the first 100 only.
@@ -78,8 +84,25 @@ public partial class GameServer
         Lobby(MessageData.ReqTeamAddr, (c, id, p) => new usercmd.RetTeamAddr { Address = "127.0.0.1:" + TcpPort, Key = NewKey(id) });
         Lobby(MessageData.ReqTeamOpenTime, (c, id, p) => new usercmd.ReqCheckTeam { OpenTime = (uint)(int)Store["teamServer"]["OpenTime"] });
         Lobby(MessageData.ReqRoomAddr, (c, id, p) => new usercmd.RetTeamAddr { Address = "127.0.0.1:" + TcpPort, Key = NewKey(id) });
-        // Of the rank lists the game asks only for the level list, which is empty here.
-        Lobby(MessageData.ReqGLevelRankList, (c, id, p) => new usercmd.RetGLevelRankList());
+        // Of the rank lists the game asks only for the level list: the store's players by level,
+        // then by scores (the row's stars).
+        Lobby(MessageData.ReqGLevelRankList, (c, id, p) =>
+        {
+            usercmd.RetGLevelRankList list = new usercmd.RetGLevelRankList();
+            foreach (string k in Store["profiles"].Keys)
+            {
+                JsonData d = Store["profiles"][k]["Detail"];
+                usercmd.RetGLevelRankList.LevelUser u = Proto<usercmd.RetGLevelRankList.LevelUser>(d);
+                u.Id = ulong.Parse(k);
+                u.Stars = d.Keys.Contains("Scores") ? (uint)(int)d["Scores"] : 0;
+                list.Players.Add(u);
+            }
+            list.Players.Sort((a, b) => a.Level != b.Level ? b.Level.CompareTo(a.Level) : b.Stars.CompareTo(a.Stars));
+            return list;
+        });
+
+        // The player's share link, on this server's own address.
+        Lobby(MessageData.ReqShareLink, (c, id, p) => new usercmd.RetTeamAddr { Address = "http://127.0.0.1:" + HttpPort + "/share?id=" + id, Key = "" });
 
         TcpHandlers[MessageData.TeamLogin] = (s, m) =>
         {
@@ -137,7 +160,8 @@ public partial class GameServer
         JsonData accounts = Store["accounts"];
         if (accounts.Keys.Contains(account))
         {
-            if ((string)accounts[account]["Password"] != password)
+            JsonData known = accounts[account];
+            if (known.Keys.Contains("PasswordMd5") ? Md5(password) != (string)known["PasswordMd5"] : (string)known["Password"] != password)
                 return Error(ErrWrongPassword);
         }
         else
