@@ -57,6 +57,7 @@ namespace UnityNetwork
 		public const int ReqTeamOpenTime = Http + 18;
 		public const int ReqRoomAddr = Http + 19;
 		public const int ReqGLevelRankList = Http + 20;
+		public const int ReqShareLink = Http + 26;
 		// rank pages and relation pages: HTTP 1054-1073
 		public const int ReqEatNumRankList = Http + 30;
 		public const int ReqMvpNumRankList = Http + 31;
@@ -135,6 +136,7 @@ namespace UnityNetwork
 			{ ReqTeamOpenTime, typeof(usercmd.ReqCheckTeam) },
 			{ ReqRoomAddr, typeof(usercmd.RetTeamAddr) },
 			{ ReqGLevelRankList, typeof(usercmd.RetGLevelRankList) },
+			{ ReqShareLink, typeof(usercmd.RetTeamAddr) },
 			// rank pages and relation pages
 			{ ReqEatNumRankList, typeof(usercmd.RetEatNumRankList) },
 			{ ReqMvpNumRankList, typeof(usercmd.RetMvpNumRankList) },
