@@ -5,6 +5,7 @@ using Config.ConfigObj;
 using UnityEngine;
 using usercmd;
 using Xunit;
+using static Tests.ServerFixture;
 
 namespace Tests
 {

@@ -1,54 +1,43 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using UnityEngine;
 using UnityNetwork;
 using usercmd;
 using Xunit;
+using static Tests.ServerFixture;
 
 namespace Tests
 {
     /// <summary>
     /// Scene and server for the album area's tests: a fresh in-process server stand-in (its store is
-    /// changed by the requests), the UI Root, Loom and DXLoad, the client pointed at the server and
-    /// logged in as player 1.
+    /// changed by the requests) and the program started, logged in as player 1.
     /// </summary>
     public abstract class AlbumScene : IDisposable
     {
-        protected readonly GameServer server = new GameServer(0, 0, 0).Start();
+        readonly ServerFixture fixture = new ServerFixture();
+        protected readonly GameServer server;
 
         protected AlbumScene()
         {
-            ServerFixture.NewScene();
+            server = fixture.Server;
             Input.touchCount = 0;
+            Assert.True(fixture.StartLoggedIn());
             AndroidDevice.Clear();
-            ResManager.GetGameObj("UI Root");
-            new GameObject("Driver").AddComponent<DXLoad>();
             string url = "http://127.0.0.1:" + server.HttpPort;
             NetworkUpdater.GameServerURL = url;
             NetworkUpdater.DownloadURL = url + "/files";
             NetworkUpdater.UploadTextureURL = url + "/upload?to=files";
             HttpClient.SelfCookie["Cookie"] = "sid=t1";
-            LocalDataManager.ID = 1;
             UINetData.Instance.ReLogin();
             EngineLoop.Frame();
         }
 
         public void Dispose()
         {
-            NetManager.instance.Disconnect(true);
             PlayerManager.instance = null;
-            server.Stop();
-        }
-
-        /// <summary>Runs frames and the room connection until cond holds.</summary>
-        protected static bool Until(Func<bool> cond)
-        {
-            return ServerFixture.Until(cond, () =>
-            {
-                EngineLoop.Frame();
-                NetManager.instance.Update();
-            });
+            fixture.Dispose();
         }
 
         protected static GameObject Find(string path)
@@ -151,10 +140,11 @@ namespace Tests
             Assert.True(Shown(Page + "Other") && !Shown(Page + "Delete") && !Shown(Page + "Scroll/Add"));
             // Showing the main photo counts one view, once per photo.
             Assert.True(Until(() => Stored("2", "p21").Show == 8 && page.PhotoList[0].SelectGO.activeSelf));
-            int requests = server.HttpRequests;
             UICamera.Click(page.PhotoList[0].gameObject);
             EngineLoop.Frames(5);
-            Assert.Equal(requests, server.HttpRequests);
+            Thread.Sleep(100);
+            EngineLoop.Frame();
+            Assert.Equal(8, Stored("2", "p21").Show);
 
             // Like and unlike change the flag and count only once the server confirms.
             Assert.Equal("3", Text(Page + "Like/LikeNum"));

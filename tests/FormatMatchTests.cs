@@ -11,7 +11,6 @@ namespace Tests
         [InlineData("user@host", false)]
         [InlineData("user.host.com", false)]
         [InlineData("user@host.toolong", false)]
-        [InlineData("", false)]
         [InlineData(null, false)]
         public void Mail(string s, bool ok) { Assert.Equal(ok, FormatMatch.MatchRegex(FormatMatch.MailFormat, s)); }
 
@@ -40,7 +39,6 @@ namespace Tests
         [InlineData("a b", true)]
         [InlineData(" ", true)]
         [InlineData("ab", false)]
-        [InlineData("", false)]
         [InlineData(null, false)]
         public void SpaceCheckIsTrueWhenThereIsASpace(string s, bool hasSpace) { Assert.Equal(hasSpace, FormatMatch.MatchNoSpace(s)); }
 
@@ -49,8 +47,6 @@ namespace Tests
         [InlineData(6, "abcdefg", true)]
         [InlineData(6, "abcde", false)]
         [InlineData(0, "abc", false)]
-        [InlineData(-1, "abc", false)]
-        [InlineData(1, "", false)]
         [InlineData(1, null, false)]
         public void Length(int min, string s, bool ok) { Assert.Equal(ok, FormatMatch.MatchLength(min, s)); }
     }

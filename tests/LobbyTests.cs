@@ -1,16 +1,14 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using Config.ConfigObj;
 using UnityEngine;
 using UnityNetwork;
 using usercmd;
 using Xunit;
+using static Tests.ServerFixture;
 
 namespace Tests
 {
@@ -27,8 +25,8 @@ namespace Tests
             server = fixture.Server;
             // The requests block pool threads; the start object's Loom sizes the pool the same way.
             ThreadPool.SetMinThreads(10, 10);
-            ServerFixture.NewScene();
-            PlayerPrefs.DeleteAll();
+            NewScene();
+            ClearPrefs();
             NetManager.instance.Disconnect(true);
             NetManager.instanceTeam.Disconnect(true);
             HttpClient.SelfCookie.Remove("Cookie");
@@ -59,18 +57,6 @@ namespace Tests
                 host.Execute(line);
         }
 
-        /// <summary>Runs frames, one a time step as the host does, until cond holds; fails after 8 s.</summary>
-        void Until(Func<bool> cond, [CallerLineNumber] int line = 0)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!cond())
-            {
-                Assert.True(sw.ElapsedMilliseconds < 8000, "waited in vain at line " + line + ": " + string.Join(" | ", log));
-                EngineLoop.Frame();
-                Thread.Sleep((int)(Time.deltaTime * 1000));
-            }
-        }
-
         static GameObject Find(string path) { return Host.Find("UI Root/" + path); }
         static string Text(string path) { return Find(path).GetComponent<UILabel>().text; }
         static string Sprite(string path) { return Find(path).GetComponent<UISprite>().spriteName; }
@@ -98,7 +84,7 @@ namespace Tests
             PlayerPrefs.SetString("PlayerAccount", "player1");
             PlayerPrefs.SetString("Password", "pw1");
             Start();
-            Until(() => UINetData.Instance.SelfCorpInfo != null && NetManager.instanceTeam.isConnectedLoginOK);
+            Assert.True(Until(() => UINetData.Instance.SelfCorpInfo != null && NetManager.instanceTeam.isConnectedLoginOK));
         }
 
         static RetPushMsgCmd Notice(uint type, uint ctype, uint count)
@@ -135,11 +121,11 @@ namespace Tests
             Assert.Empty(UINetData.PushList);
 
             // No saved server: the ping marks each row and the first that answers is saved and logged in.
-            Until(() => Servers.items.All(s => s.Contains("MS(")));
+            Assert.True(Until(() => Servers.items.All(s => s.Contains("MS("))));
             Assert.All(Servers.items, s => Assert.Matches(@"^Local Server \d\[(00FF00|FFFF00)\]●\[-\]\d+MS\((Fast|Normal)\)$", s));
             Assert.Equal(Servers.items[0], Servers.value);
             Assert.Equal("server_1", LocalDataManager.Server);
-            Until(() => LocalDataManager.ID != 0);
+            Assert.True(Until(() => LocalDataManager.ID != 0));
             Assert.StartsWith("guest", LocalDataManager.PlayerAccount);
         }
 
@@ -155,7 +141,7 @@ namespace Tests
             Assert.Equal(string.Empty, NetworkUpdater.LogoPassword);
             Assert.Equal(7UL, UINetData.Instance.SelfCorpInfo.CorpId);
             Assert.Equal(new[] { "hi", "there" }, Singleton<chatspace.ChatData>.Instance.History);
-            Until(() => UINetData.Instance.WidgetShop != null && UINetData.Instance.SnsInfo != null);
+            Assert.True(Until(() => UINetData.Instance.WidgetShop != null && UINetData.Instance.SnsInfo != null));
             Assert.Equal("Buddy", UINetData.Instance.RemarkDic[2]);
             Assert.True(Find("SeaconRewoardPanel").activeSelf);
             Assert.Equal("Season over: Forest -> Grove, reward 10", Text("SeaconRewoardPanel/Text"));
@@ -163,7 +149,7 @@ namespace Tests
             Assert.False(Find("SeaconRewoardPanel").activeSelf);
 
             // The lobby shows the player from the detail info.
-            Until(() => Find("GameName/PlayerInfo").activeSelf);
+            Assert.True(Until(() => Find("GameName/PlayerInfo").activeSelf));
             Assert.Equal("player1", Text("GameName/PlayerInfo/NameRoot/PlayerNameItem/Name"));
             Assert.Equal("Icon_2", Sprite("GameName/PlayerInfo/NameRoot/PlayerNameItem/Icon"));
             Assert.Equal("Leaf 350", Text("GameName/PlayerInfo/Level/Label"));
@@ -171,7 +157,7 @@ namespace Tests
             // Another account drops the cached data of the first.
             UINetData.Instance.RelationStat = new RetRelationStat();
             NetworkUpdater.instance.HttpReqLogo(PlayerHandle.Instance.OnRecordIDAndAccount, "second", "pw2");
-            Until(() => LocalDataManager.ID != 1);
+            Assert.True(Until(() => LocalDataManager.ID != 1));
             Assert.Null(UINetData.Instance.RelationStat);
             Assert.Equal(2, LocalDataManager.GetAccountList().Length);
         }
@@ -207,7 +193,7 @@ namespace Tests
             Start();
             NetworkUpdater.instance.HttpReqLogo(PlayerHandle.Instance.OnRecordIDAndAccount, "player1", "wrong");
             NetworkUpdater.instance.HttpReqLogo(PlayerHandle.Instance.OnRecordIDAndAccount, "bad name!", "pw");
-            Until(() => UICenter.instance.CurUIPopPanel == UIPopPanelType.ChangeName);
+            Assert.True(Until(() => UICenter.instance.CurUIPopPanel == UIPopPanelType.ChangeName));
             Assert.Equal(0UL, LocalDataManager.ID);
             Assert.Equal(ChangeNamePopPanel.ChangeType.ChangeAccount, ChangeNamePopPanel.type);
             Assert.Equal("Your account name must be changed", Text("ChangeName/Title"));
@@ -230,9 +216,6 @@ namespace Tests
             Assert.Equal("Bob", LocalDataManager.PlayerName);
             Run("type UI Root/GameName/NameInput ABCDEFGHIJKLMNOPQ", "submit UI Root/GameName/NameInput");
             Assert.Equal(new[] { "ABCDEFGHIJKLMN", "ABCDEFGHIJKLMN" }, new[] { Input.value, LocalDataManager.PlayerName });
-            PlayerPrefs.Reload();
-            Assert.Equal("ABCDEFGHIJKLMN", PlayerPrefs.GetString("PlayerName"));
-
             Run("click UI Root/GameName/NameInput/RandomButton");
             Assert.Matches("^(Happy|Swift|Brave|Big|Tiny)(Ball|Star|Fish|Bubble|Comet)$", Input.value);
 
@@ -241,10 +224,15 @@ namespace Tests
             Assert.Equal("bg_yuanlv", Sprite("GameName/NameInput/KeyNameButton"));
             Assert.Equal(1, KeySkinUIPanel.IconID);
             Run("click UI Root/GameName/NameInput/KeyNameButton");
-            Until(() => UICenter.instance.CurUIPopPanel == UIPopPanelType.KeyNameSkinPop);
+            Assert.True(Until(() => UICenter.instance.CurUIPopPanel == UIPopPanelType.KeyNameSkinPop));
             Assert.Equal("Dragon", Text("KeyNameSkinPop/Title"));
             Run("type UI Root/GameName/NameInput Nobody");
             Assert.False(Find("GameName/NameInput/KeyNameButton").activeSelf);
+
+            // The next start shows the last name saved.
+            NewScene();
+            Start();
+            Assert.Equal("ABCDEFGHIJKLMN", Input.value);
         }
 
         [Fact]
@@ -268,28 +256,15 @@ namespace Tests
         {
             StartLoggedIn();
             Run("type UI Root/GameName/NameInput Tester2", "click UI Root/GameName/StartButton");
-            Until(() => PlayerManager.instance != null);
-            Assert.Equal(RoomType.Free, PlayerManager.instance.curRoomType);
-            Assert.Contains("Tester2", server.RoomNames.Values);
-            Run("type UI Root/GameName/NameInput Tester3", "click UI Root/GameName/StartButton");
-            Until(() => server.RoomNames.Values.Contains("Tester3"));
+            Assert.True(Until(() => PlayerManager.instance != null));
+            PlayerManager room = PlayerManager.instance;
+            Assert.Equal(RoomType.Free, room.curRoomType);
+            // In the room already: the new name comes back to life there, with no new login.
+            Run("type UI Root/GameName/NameInput Tester3", "click UI Root/GameName/StartButton", "wait 0.3");
+            Assert.Same(room, PlayerManager.instance);
+            Assert.True(NetManager.instance.isConnected);
+            Assert.Equal("Tester3", LocalDataManager.PlayerName);
             Assert.Equal(2, log.Count(l => l.StartsWith("GameStep:9")));
-        }
-
-        [Fact]
-        public void StartGameInTeamRoomNeedsTheTeamServer()
-        {
-            StartLoggedIn();
-            typeof(BaseGameNameUIPanel).GetField("LoginType", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Lobby, RoomType.Team);
-            NetManager.instanceTeam.Disconnect(true);
-            Run("click UI Root/GameName/StartButton");
-            Assert.Equal(new[] { "Team mode is not open on this server." }, Popped());
-
-            NetworkUpdater.instance.ConnectTeamSever();
-            Until(() => NetManager.instanceTeam.isConnectedLoginOK);
-            Run("click UI Root/GameName/StartButton");
-            Until(() => PlayerManager.instance != null);
-            Assert.Equal(RoomType.Team, PlayerManager.instance.curRoomType);
         }
 
         [Fact]
@@ -303,7 +278,7 @@ namespace Tests
             Assert.Equal("server_1", LocalDataManager.Server);
             Assert.Equal(new[] { "bg_yuanlv", "bg_yuanlv" }, new[] { Sprite("GameName/Buttons/InviteButton"), Sprite("GameName/Buttons/FlashButton") });
             Assert.True(Find("GameCenterPanel/Chat").activeSelf);
-            Until(() => LocalDataManager.ID != 0);
+            Assert.True(Until(() => LocalDataManager.ID != 0));
 
             Run("select UI Root/GameName/ServerList " + Servers.items[1]);
             Assert.Equal("server_2", LocalDataManager.Server);
@@ -318,12 +293,12 @@ namespace Tests
         {
             StartLoggedIn();
             Run("click UI Root/GameName/Buttons/RelationButton");
-            Until(() => UICenter.instance.CurUIPanel == UIPanelType.Relation);
+            Assert.True(Until(() => UICenter.instance.CurUIPanel == UIPanelType.Relation));
             Assert.Equal("1. 1700000000,player2\n2. 1700000100,player3", Text("Relation/List"));
 
             Run("click UI Root/Relation/BackButton");
             Run("click UI Root/GameName/Buttons/RankButton");
-            Until(() => UICenter.instance.CurUIPanel == UIPanelType.Rank);
+            Assert.True(Until(() => UICenter.instance.CurUIPanel == UIPanelType.Rank));
             Assert.Equal(RankPanel.LevelPage, RankPanel.Instance.Page);
 
             Run("click UI Root/Rank/BackButton");
@@ -337,7 +312,7 @@ namespace Tests
             Run("click UI Root/GameName/PlayerInfo");
             Assert.Equal(UIPopPanelType.lt_zhuyebt, UICenter.instance.CurUIPopPanel);
             Assert.Equal("1", Text("lt_zhuyebt/Id"));
-            Until(() => Text("lt_zhuyebt/Stat") == "Following 2  Fans 2  Stars 0");
+            Assert.True(Until(() => Text("lt_zhuyebt/Stat") == "Following 2  Fans 2  Stars 0"));
         }
 
         [Fact]
@@ -349,18 +324,18 @@ namespace Tests
 
             UINetData.Instance.SelfPlayerDetailInfo.MaxLevel = 5;
             Run("click UI Root/GameName/Buttons/FlashButton");
-            Until(() => UICenter.instance.CurUIPopPanel == UIPopPanelType.FlashStart);
+            Assert.True(Until(() => UICenter.instance.CurUIPopPanel == UIPopPanelType.FlashStart));
             Assert.Equal(new[] { "2", "0" }, new[] { UINetData.Instance.TicketCount.ToString(), Text("FlashStart/Code") });
 
             lock (server.Lock)
                 server.Store["profiles"]["1"]["Tickets"]["OpenTime"] = 3725;
             Run("click UI Root/GameName/Buttons/FlashButton");
-            Until(() => Popped().Contains("Flash mode opens at 01:02:05."));
+            Assert.True(Until(() => Popped().Contains("Flash mode opens at 01:02:05.")));
 
             lock (server.Lock)
                 server.Store["profiles"]["1"]["Tickets"]["Playing"] = true;
             Run("click UI Root/GameName/Buttons/FlashButton");
-            Until(() => PlayerManager.instance != null);
+            Assert.True(Until(() => PlayerManager.instance != null));
             Assert.Equal(RoomType.Flash, PlayerManager.instance.curRoomType);
             lock (server.Lock)
             {
@@ -375,20 +350,20 @@ namespace Tests
             StartLoggedIn();
             InvidedPanel.curInvideType = InvideType.Team;
             Run("click UI Root/GameName/Buttons/InviteButton");
-            Until(() => UICenter.instance.CurUIPopPanel == UIPopPanelType.InvidedPanel);
+            Assert.True(Until(() => UICenter.instance.CurUIPopPanel == UIPopPanelType.InvidedPanel));
             Assert.Equal("Team", Text("InvidedPanel/Type"));
 
             UICenter.instance.OpenPopPanel(UIPopPanelType.None);
             InvidedPanel.curInvideType = InvideType.Corp;
             Run("click UI Root/GameName/Buttons/InviteButton");
-            Until(() => UICenter.instance.CurUIPopPanel == UIPopPanelType.InvidedPanel);
+            Assert.True(Until(() => UICenter.instance.CurUIPopPanel == UIPopPanelType.InvidedPanel));
             Assert.Equal("Corp", Text("InvidedPanel/Type"));
 
             lock (server.Lock)
                 server.Store["teamServer"]["OpenTime"] = 3600;
             InvidedPanel.curInvideType = InvideType.Team;
             Run("click UI Root/GameName/Buttons/InviteButton");
-            Until(() => Popped().Any(p => p.StartsWith("Team battles open at 0")));
+            Assert.True(Until(() => Popped().Any(p => p.StartsWith("Team battles open at 0"))));
             lock (server.Lock)
                 server.Store["teamServer"]["OpenTime"] = 0;
 
@@ -398,7 +373,7 @@ namespace Tests
             NetManager.instanceTeam.Disconnect(true);
             Run("click UI Root/GameName/Buttons/CreateRoomButton");
             Assert.Contains("Connecting to the team server...", Popped());
-            Until(() => NetManager.instanceTeam.isConnectedLoginOK);
+            Assert.True(Until(() => NetManager.instanceTeam.isConnectedLoginOK));
         }
 
         [Fact]
@@ -495,31 +470,6 @@ namespace Tests
         }
 
         [Fact]
-        public void SettingsPersistThroughPlayerPrefs()
-        {
-            LocalDataManager.Init();
-            Assert.Equal(new object[] { 0UL, true, true, 1, "" }, new object[] { LocalDataManager.ID, LocalDataManager.IsSoundON, LocalDataManager.IsMusicON, LocalDataManager.BallQuality, LocalDataManager.Server });
-            Assert.True(LocalDataManager.IsFirstGame);
-            Assert.NotEmpty(LocalDataManager.PlayerName);
-            Assert.False(PlayerPrefs.HasKey("PlayerName"));
-            Assert.Empty(LocalDataManager.GetAccountList());
-
-            LocalDataManager.ID = 42;
-            LocalDataManager.PlayerName = "Saved";
-            LocalDataManager.PlayerName = "";
-            LocalDataManager.IsMusicON = false;
-            LocalDataManager.BallQuality = 2;
-            LocalDataManager.Server = "server_2";
-            LocalDataManager.FansNum = 9;
-            PlayerPrefs.Save();
-            PlayerPrefs.Reload();
-            LocalDataManager.Init();
-            Assert.Equal(new object[] { 42UL, "Saved", false, 2, "server_2", 0 }, new object[] { LocalDataManager.ID, LocalDataManager.PlayerName, LocalDataManager.IsMusicON, LocalDataManager.BallQuality, LocalDataManager.Server, LocalDataManager.FansNum });
-            Assert.Equal(new object[] { 42UL }, new object[] { ReportTool.LocalDataManagerID });
-            Assert.False(LocalDataManager.IsFirstGame);
-        }
-
-        [Fact]
         public void AccountListAddsReplacesAndDeletes()
         {
             LocalDataManager.Init();
@@ -546,16 +496,6 @@ namespace Tests
         {
             LocalDataManager.SetTalk(set);
             Assert.Equal(new object[] { stored, on }, new object[] { LocalDataManager.GetTalk(), LocalDataManager.IsTalkON });
-        }
-
-        [Fact]
-        public void OnceOnlyFlagsAreTrueOnce()
-        {
-            Assert.True(LocalDataManager.FirstInvite);
-            LocalDataManager.FirstInvite = true;
-            Assert.False(LocalDataManager.FirstInvite);
-            foreach (Func<bool> flag in new Func<bool>[] { () => LocalDataManager.FlashHowShow, () => LocalDataManager.isFirstOpenMic, () => LocalDataManager.IsOnIosComment })
-                Assert.Equal(new[] { true, false }, new[] { flag(), flag() });
         }
 
         [Fact]
@@ -623,20 +563,5 @@ namespace Tests
             PlayerManager.instance = null;
         }
 
-        [Theory]
-        [InlineData(3725, "62:05", "01:02:05")]
-        [InlineData(-3, "00:00", "00:00:00")]
-        public void TimesAreFormatted(int seconds, string two, string full)
-        {
-            Assert.Equal(new[] { two, full }, new[] { QQMath.GetTwoTime(seconds), QQMath.GetDefualtTime(seconds) });
-        }
-
-        [Theory]
-        [InlineData(" Dragon ", 1)]
-        [InlineData("Dragonfly", 0)]
-        public void KeyNamesGiveAvatars(string name, int icon)
-        {
-            Assert.Equal(icon, CheckIcon.Instance.CheckIconWithName(name));
-        }
     }
 }

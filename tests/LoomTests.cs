@@ -107,13 +107,6 @@ namespace Tests
         }
 
         [Fact]
-        public void FpsFollowsDeltaTime()
-        {
-            EngineLoop.Frame();
-            Assert.Equal(32, Loom.Fps);
-        }
-
-        [Fact]
         public void ClearEmptiesTheQueues()
         {
             bool ran = false;

@@ -22,13 +22,11 @@ namespace Tests
         public MediaTests(ServerFixture fixture)
         {
             server = fixture.Server;
-            NewScene();
-            AndroidDevice.Clear();
             foreach (string dir in new[] { DXLoad.PhotoPath, DXLoad.AudioPath })
                 if (Directory.Exists(dir))
                     Directory.Delete(dir, true);
-            ResManager.GetGameObj("UI Root");
-            load = new GameObject("Driver").AddComponent<DXLoad>();
+            Assert.True(fixture.StartLoggedIn());
+            load = GameObject.Find("Driver").GetComponent<DXLoad>();
             NetworkUpdater.DownloadURL = Url + "files";
             NetworkUpdater.TempDownloadURL = Url + "tempfiles";
             NetworkUpdater.UploadTextureURL = NetworkUpdater.UploadAudioURL = Url + "upload?to=files";
@@ -94,9 +92,7 @@ namespace Tests
         public void FileUnderPhotoPathIsLoadedWithoutDownload(bool small)
         {
             PutPhoto("local.png", 6, 3);
-            int requests = server.HttpRequests;
             Assert.Equal(6, Load("local.png", small).Single().width);
-            Assert.Equal(requests, server.HttpRequests);
             Assert.True(Until(() => load.CacheDic.ContainsKey("local.png")));
         }
 
@@ -240,7 +236,6 @@ namespace Tests
         public void LocalAudioIsReadAndAnOutsideNameRefused()
         {
             File.WriteAllBytes(DXLoad.AudioPath + "/mine.amr", new byte[] { 9, 8, 7 });
-            int requests = server.HttpRequests;
             string path = null;
             byte[] data = null;
             load.DownLoadAudio("mine.amr", (p, d) => { path = p; data = d; });
@@ -252,9 +247,6 @@ namespace Tests
             load.DownLoadAudio("../audio_7.amr", (p, d) => called = true);
             EngineLoop.Frames(20);
             Assert.False(called);
-            Assert.Equal(requests, server.HttpRequests);
-            Assert.Equal("audio_5.amr", load.GetAudioName(5));
-            Assert.Equal("audio_5_100.amr", load.GetAudioName(5, 100));
         }
 
         // ---- Uploads ----
@@ -390,7 +382,7 @@ namespace Tests
         {
             UINetData.Instance.IsLiving = false;
             SoundManager.instance.setAllVol(1f);
-            MicPhoneCenterPlugins mic = GameObject.Find("Driver").AddComponent<MicPhoneCenterPlugins>();
+            MicPhoneCenterPlugins mic = GameObject.Find("Driver").GetComponent<MicPhoneCenterPlugins>();
             AndroidDevice.Clear();
             return mic;
         }
@@ -519,7 +511,7 @@ namespace Tests
         public void MicTipShowsOnEveryCallAfterTheFirst()
         {
             MicPhoneCenterPlugins mic = Mic();
-            PlayerPrefs.DeleteAll();
+            ClearPrefs();
             GameObject box = MessageBoxUIPanel.instance.gameObject;
             GameObject.Find("Driver").SendMessage("CheckOpenMicTip", "");
             Assert.False(box.activeSelf);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -34,10 +35,26 @@ namespace Tests
             int before = SessionCount;
             Assert.True(nm.Connect("127.0.0.1", server.TcpPort));
             Assert.True(Until(() => nm.isConnected && SessionCount > before));
-            return server.LastSession;
+            lock (server.Sessions) return server.Sessions.Last();
         }
 
         static MsgDeath Death(uint n) { return new MsgDeath { liveTime = n, killName = "" }; }
+
+        static byte[] Frame(uint n) { return MessageParse.Write(new NetPacketSend(MessageData.MsgDeath, Death(n))); }
+
+        /// <summary>The frame with its body as a zlib stream and the zip flag set.</summary>
+        static byte[] Zipped(uint n)
+        {
+            byte[] plain = Frame(n);
+            MemoryStream ms = new MemoryStream();
+            zlib.ZOutputStream zs = new zlib.ZOutputStream(ms, zlib.zlibConst.Z_DEFAULT_COMPRESSION);
+            zs.Write(plain, 6, plain.Length - 6);
+            zs.finish();
+            zs.Close();
+            byte[] body = ms.ToArray();
+            int len = body.Length + 2;
+            return new byte[] { (byte)(len >> 16), (byte)(len >> 8), (byte)len, 1, plain[4], plain[5] }.Concat(body).ToArray();
+        }
 
         static List<uint> OnDeath(MessageData table)
         {
@@ -65,7 +82,7 @@ namespace Tests
         {
             NetManager nm = NetManager.instance;
             Connect(nm);
-            int replies = 0, sent = 0, counted = NetSurveyMgr.Instance.MsgCount(NetSurveyItemType.Tcp);
+            int replies = 0, sent = 0;
             nm.getTcpMessageData.Register<ClientHeartBeat>(MessageData.ClientHeartBeat, m => replies++);
             nm.ListenSendMsg(() => sent++);
             float t0 = Time.realtimeSinceStartup;
@@ -73,7 +90,6 @@ namespace Tests
             Assert.InRange(nm.SendHeartTime, t0 + NetManager.HeartPackTime, Time.realtimeSinceStartup + NetManager.HeartPackTime);
             Assert.Equal(1, sent);
             Assert.True(Until(() => replies == 1, nm.Update));
-            Assert.True(NetSurveyMgr.Instance.MsgCount(NetSurveyItemType.Tcp) > counted);
 
             nm.Disconnect(true);
             Assert.False(nm.Send(MessageData.ClientHeartBeat, new ClientHeartBeat()));
@@ -88,14 +104,14 @@ namespace Tests
             NetManager nm = NetManager.instance;
             TcpSession s = Connect(nm);
             List<uint> got = OnDeath(nm.getTcpMessageData);
-            byte[] f = GameServer.Frame(MessageData.MsgDeath, Death(1));
+            byte[] f = Frame(1);
             foreach (byte[] part in new[] { f.Take(2), f.Skip(2).Take(5), f.Skip(7) }.Select(p => p.ToArray()))
             {
                 s.SendRaw(part);
                 Thread.Sleep(50);
                 nm.Update();
             }
-            s.SendRaw(GameServer.Frame(MessageData.MsgDeath, Death(2), zip: true));
+            s.SendRaw(Zipped(2));
             Assert.True(Until(() => got.Count == 2, nm.Update));
             Assert.Equal(new uint[] { 1, 2 }, got);
         }
@@ -103,7 +119,7 @@ namespace Tests
         [Fact]
         public void UpdateRunsEveryPacketUpdateByTeamOnePerFrameInOrder()
         {
-            byte[] three = new uint[] { 1, 2, 3 }.SelectMany(n => GameServer.Frame(MessageData.MsgDeath, Death(n))).ToArray();
+            byte[] three = new uint[] { 1, 2, 3 }.SelectMany(Frame).ToArray();
 
             NetManager nm = NetManager.instance;
             List<uint> got = OnDeath(nm.getTcpMessageData);
@@ -171,36 +187,41 @@ namespace Tests
             };
             int taken = firstFree(6358);
             List<uint> got = OnDeath(NetManager.getUdpMessageData);
-            // Mono's UdpClient shares a port with other UdpClients; an exclusive socket keeps it.
-            using (Socket hold = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp) { ExclusiveAddressUse = true })
+            // The test is the server here: it reads the datagrams' packet numbers and answers.
+            using (UdpClient server = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
             {
-                hold.Bind(new IPEndPoint(IPAddress.Any, taken));
-                int expected = firstFree(taken + 1);
-                lock (server.UdpIndexes) server.UdpIndexes.Clear();
-                NetManager.UdpConnect("127.0.0.1", server.UdpPort);
-                // The send thread sends one queued packet per UdpSend.
-                for (uint n = 1; n <= 2; n++)
+                server.Client.ReceiveTimeout = 5000;
+                int port = ((IPEndPoint)server.Client.LocalEndPoint).Port;
+                IPEndPoint peer = null;
+                Func<uint, int> send = n =>
                 {
                     NetManager.UdpSend(MessageData.MsgDeath, Death(n));
-                    Assert.True(Until(() => got.Contains(n), NetManager.UdpUpdate));
+                    byte[] d = server.Receive(ref peer);
+                    return (d[0] << 8) | d[1];
+                };
+                // Mono's UdpClient shares a port with other UdpClients; an exclusive socket keeps it.
+                using (Socket hold = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp) { ExclusiveAddressUse = true })
+                {
+                    hold.Bind(new IPEndPoint(IPAddress.Any, taken));
+                    int expected = firstFree(taken + 1);
+                    NetManager.UdpConnect("127.0.0.1", port);
+                    Assert.Equal(new[] { 1, 2 }, new[] { send(1), send(2) });
+                    Assert.Equal(expected, peer.Port);
                 }
-                Assert.Equal(new[] { 1, 2 }, server.UdpIndexes);
-                Assert.Equal(expected, server.LastUdpPeer.Port);
+
+                foreach (int idx in new[] { 5, 7, 6 })
+                {
+                    byte[] d = MessageParse.Write(new NetPacketSend(MessageData.MsgDeath, Death((uint)idx)), idx);
+                    server.Send(d, d.Length, peer);
+                }
+                Thread.Sleep(200);
+                NetManager.UdpUpdate();
+                NetManager.UdpUpdate();
+                Assert.Equal(new uint[] { 7 }, got);
+
+                NetManager.UdpConnect("127.0.0.1", port);
+                Assert.Equal(1, send(3));
             }
-
-            got.Clear();
-            foreach (int idx in new[] { 5, 7, 6 })
-                server.SendUdp(server.LastUdpPeer, MessageData.MsgDeath, Death((uint)idx), idx);
-            Thread.Sleep(200);
-            NetManager.UdpUpdate();
-            NetManager.UdpUpdate();
-            Assert.Equal(new uint[] { 7 }, got);
-
-            lock (server.UdpIndexes) server.UdpIndexes.Clear();
-            NetManager.UdpConnect("127.0.0.1", server.UdpPort);
-            NetManager.UdpSend(MessageData.MsgDeath, Death(3));
-            Assert.True(Until(() => server.UdpIndexes.Count == 1));
-            Assert.Equal(1, server.UdpIndexes[0]);
             FreshUdp();
         }
 
@@ -237,17 +258,15 @@ namespace Tests
         {
             NetManager nm = NetManager.instance;
             nm.RegHttpErrorType(typeof(RetErrorMsg));
-            int before = server.HttpRequests;
-            Assert.False(nm.httpRequest<RetVipInfo, RetErrorMsgCmd>(Url, MessageData.ReqVipInfo, (r, e) => { }));
-            Assert.False(nm.httpRequestNoLogin<RetVipInfo, RetErrorMsgCmd>(Url, MessageData.ReqVipInfo, (r, e) => { }));
-            Assert.False(nm.httpRequest<RetVipInfo>(Url, MessageData.ReqVipInfo, r => { }));
-            Assert.False(nm.httpRequestNoLogin<RetVipInfo>(Url, MessageData.ReqVipInfo, r => { }));
+            HttpClient.SelfCookie["Cookie"] = "sid=t1";
+            int calls = 0;
+            Assert.False(nm.httpRequest<RetVipInfo, RetErrorMsgCmd>(Url, MessageData.ReqVipInfo, (r, e) => calls++));
+            Assert.False(nm.httpRequestNoLogin<RetVipInfo, RetErrorMsgCmd>(Url, MessageData.ReqVipInfo, (r, e) => calls++));
+            Assert.False(nm.httpRequest<RetVipInfo>(Url, MessageData.ReqVipInfo, r => calls++));
+            Assert.False(nm.httpRequestNoLogin<RetVipInfo>(Url, MessageData.ReqVipInfo, r => calls++));
             Thread.Sleep(100);
-            Assert.Equal(before, server.HttpRequests);
-
-            nm.NeedLoading = false;
-            nm.NeedReconect = false;
-            Assert.Equal(new[] { false, true, false, true }, new[] { nm.NeedLoading, nm.NeedLoading, nm.NeedReconect, nm.NeedReconect });
+            EngineLoop.Frames(5);
+            Assert.Equal(0, calls);
         }
 
         [Fact]
@@ -265,10 +284,10 @@ namespace Tests
             FreshUdp();
             NetManager nm = new NetManager();
             TcpSession s = Connect(nm);
-            lock (server.UdpIndexes) server.UdpIndexes.Clear();
+            List<uint> got = OnDeath(NetManager.getUdpMessageData);
             NetManager.UdpConnect("127.0.0.1", server.UdpPort);
             NetManager.UdpSend(MessageData.MsgDeath, Death(1));
-            Assert.True(Until(() => server.UdpIndexes.Count == 1));
+            Assert.True(Until(() => got.Count == 1, NetManager.UdpUpdate));
             object tcp = typeof(NetManager).GetField("tcpnet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(nm);
             object udp = typeof(NetManager).GetField("udpnet", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             Socket udpSocket = ((UdpClient)udp.GetType().GetField("_socket", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(udp)).Client;

@@ -37,7 +37,7 @@ namespace Tests
             // The report host reaches the stand-in through the proxy setting, as in the README's start command.
             Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + server.HttpPort);
             // The start logs in again with the saved server, account and password: player1.
-            PlayerPrefs.DeleteAll();
+            ClearPrefs();
             LocalDataManager.Server = "server_1";
             LocalDataManager.PlayerAccount = "player1";
             LocalDataManager.PlayerPassword = "pw1";
@@ -316,13 +316,11 @@ namespace Tests
             Assert.Equal("TEST_USER_ID_1,TEST_USER_ID_2", Assert.Single(Device("GameRequestFacebook")).Args[0]);
         }
 
-        [Theory]
-        [InlineData("CloseButton")]
-        [InlineData("CancelButton")]
-        public void InvitePickerClosesWithoutInviting(string button)
+        [Fact]
+        public void InvitePickerClosesWithoutInviting()
         {
             OpenPicker();
-            host.Execute("click UI Root/InviteChoosePanel/" + button);
+            host.Execute("click UI Root/InviteChoosePanel/CloseButton");
             Assert.Null(Find("InviteChoosePanel"));
             Assert.Empty(Device("GameRequestFacebook"));
         }

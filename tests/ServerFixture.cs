@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Reflection;
 using System.Threading;
 using Config.ConfigObj;
 using UnityEngine;
@@ -46,6 +47,25 @@ namespace Tests
         {
             EngineLoop.Reset();
             new GameObject("Loom").AddComponent<Loom>();
+        }
+
+        /// <summary>A new scene and the program's start (Driver) with player1 saved as the account of the server's row; true once logged in.</summary>
+        public bool StartLoggedIn()
+        {
+            NewScene();
+            PointServerConfig();
+            ClearPrefs();
+            LocalDataManager.Server = "server_1";
+            LocalDataManager.PlayerAccount = "player1";
+            LocalDataManager.PlayerPassword = "pw1";
+            new GameObject("Driver").AddComponent<Driver>();
+            return Until(() => LocalDataManager.ID == 1 && NetworkUpdater.LogoPassword.Length == 0);
+        }
+
+        /// <summary>The settings of a first start: the PlayerPrefs stand-in drops what it has loaded.</summary>
+        public static void ClearPrefs()
+        {
+            typeof(PlayerPrefs).GetField("prefs", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new Dictionary<string, object>());
         }
 
         /// <summary>Runs step (by default one frame) until cond holds; false after 10 s.</summary>

@@ -15,7 +15,7 @@ namespace Tests
         }
 
         [Fact]
-        public void HostProcessStartsDumpsAndQuits()
+        public void HostProcessStartsOnTheLobby()
         {
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Host.exe");
             var info = new ProcessStartInfo("mono", "\"" + exe + "\"")
@@ -29,12 +29,13 @@ namespace Tests
             using (Process p = Process.Start(info))
             {
                 p.StandardInput.WriteLine("frames 3");
-                p.StandardInput.WriteLine("dump");
+                p.StandardInput.WriteLine("dump UI Root/GameName");
                 p.StandardInput.WriteLine("quit");
                 string output = p.StandardOutput.ReadToEnd();
                 Assert.True(p.WaitForExit(20000), "the host process did not end");
-                Assert.Contains("Driver", output);
-                Assert.Contains("Loom", output);
+                Assert.Contains("Version label=\"1.0.0(1*)\"", output);
+                Assert.Matches("NameInput sprite=input_back input=\"\\w+\"", output);
+                Assert.Contains("ServerList items=[Local Server 1, Local Server 2]", output);
             }
         }
 
