@@ -30,16 +30,4 @@ public class NetSurveyMgr
             byteCount[(int)type] += len;
         }
     }
-
-    public int MsgCount(NetSurveyItemType type)
-    {
-        lock (this)
-            return msgCount[(int)type];
-    }
-
-    public long ByteCount(NetSurveyItemType type)
-    {
-        lock (this)
-            return byteCount[(int)type];
-    }
 }

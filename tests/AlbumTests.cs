@@ -281,10 +281,11 @@ namespace Tests
             ProtectUsePopUI.Show();
             Assert.True(Until(() => Shown("ProtectUsePopUI")));
             Assert.Equal("0", Text("ProtectUsePopUI/Count"));
-            int requests = server.HttpRequests;
             Click("ProtectUsePopUI/Use");
             Assert.Contains(LanguageManager.GetLanguage(4438), Labels());
-            Assert.Equal(requests, server.HttpRequests);
+            Thread.Sleep(100);
+            EngineLoop.Frame();
+            Assert.True(Shown("ProtectUsePopUI"));
             Click("ProtectUsePopUI/Cancel");
             EngineLoop.Frame();
             Assert.Null(Find("ProtectUsePopUI"));

@@ -2,7 +2,7 @@
 // (Driver), runs frames, passes the user's input and prints the screen as text.
 // Commands, one a line, from a file given as the first argument or from stdin:
 //   frames N | wait SECONDS | dump [PATH] | click PATH | drag PATH DX DY | type PATH TEXT |
-//   submit PATH | select PATH ITEM | send OBJECT METHOD [ARG] | open PREFAB |
+//   submit PATH | select PATH ITEM | send OBJECT METHOD [ARG] |
 //   call TYPE.METHOD [ARGS] | touches N | quit
 using System;
 using System.Collections.Generic;
@@ -123,19 +123,6 @@ public class Host
                     if (go == null)
                         throw new Exception("no object " + p[0]);
                     go.SendMessage(p[1], p.Length > 2 ? p[2] : "");
-                    EngineLoop.Frame();
-                    break;
-                }
-            case "open":
-                {
-                    GameObject prefab = Resources.Load<GameObject>(rest);
-                    if (prefab == null)
-                        throw new Exception("no prefab " + rest);
-                    GameObject go = UnityEngine.Object.Instantiate(prefab);
-                    go.name = prefab.name;
-                    GameObject uiRoot = GameObject.Find("UI Root");
-                    if (uiRoot != null)
-                        go.transform.SetParent(uiRoot.transform, false);
                     EngineLoop.Frame();
                     break;
                 }

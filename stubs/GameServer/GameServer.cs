@@ -29,11 +29,7 @@ public partial class GameServer
     /// <summary>Plain requests without a message number, by path prefix (e.g. "/checkdelay"): the reply body.</summary>
     public readonly Dictionary<string, Func<HttpCall, byte[]>> PathHandlers = new Dictionary<string, Func<HttpCall, byte[]>>();
 
-    // What tests look at.
-    public int HttpRequests;
     public readonly List<TcpSession> Sessions = new List<TcpSession>();
-    public IPEndPoint LastUdpPeer;
-    public readonly List<int> UdpIndexes = new List<int>();
 
     public const uint ErrNotLoggedIn = 1;
 
@@ -165,7 +161,6 @@ public partial class GameServer
                 HttpCall call = HttpCall.Read(stream);
                 if (call == null)
                     return;
-                Interlocked.Increment(ref HttpRequests);
                 string msg;
                 Func<HttpCall, object> handler = null;
                 int msgNo = 0;
@@ -245,37 +240,6 @@ public partial class GameServer
         return true;
     }
 
-    /// <summary>The newest TCP connection (tests send through it).</summary>
-    public TcpSession LastSession
-    {
-        get { lock (Sessions) return Sessions.Count > 0 ? Sessions[Sessions.Count - 1] : null; }
-    }
-
-    /// <summary>A whole TCP frame; zip = body as a zlib stream with the zip flag set.</summary>
-    public static byte[] Frame(int msgNo, object obj, bool zip = false)
-    {
-        byte[] body = Serialize(obj);
-        if (zip)
-        {
-            MemoryStream ms = new MemoryStream();
-            zlib.ZOutputStream zs = new zlib.ZOutputStream(ms, zlib.zlibConst.Z_DEFAULT_COMPRESSION);
-            zs.Write(body, 0, body.Length);
-            zs.finish();
-            zs.Close();
-            body = ms.ToArray();
-        }
-        int len = body.Length + 2;
-        byte[] frame = new byte[4 + len];
-        frame[0] = (byte)(len >> 16);
-        frame[1] = (byte)(len >> 8);
-        frame[2] = (byte)len;
-        frame[3] = (byte)(zip ? 1 : 0);
-        frame[4] = (byte)(msgNo >> 8);
-        frame[5] = (byte)msgNo;
-        Buffer.BlockCopy(body, 0, frame, 6, body.Length);
-        return frame;
-    }
-
     static byte[] Serialize(object obj)
     {
         MemoryStream ms = new MemoryStream();
@@ -300,11 +264,6 @@ public partial class GameServer
                 byte[] body = new byte[d.Length - 3];
                 Buffer.BlockCopy(d, 3, body, 0, body.Length);
                 NetPacketRecv p = parse.Read(MessageData.Battle + d[2], body, false);
-                lock (UdpIndexes)
-                {
-                    LastUdpPeer = peer;
-                    UdpIndexes.Add(idx);
-                }
                 Log("udp msg " + p.msgNo + " idx " + idx + " from " + peer.Port);
                 Action<IPEndPoint, int, object> handler;
                 try

@@ -20,9 +20,8 @@ public partial class GameServer
 
     /// <summary>Team and room login keys handed out by this server: key to user id.</summary>
     readonly Dictionary<string, string> lobbyKeys = new Dictionary<string, string>();
-    /// <summary>The user id of each logged-in TCP session; RoomNames: the name each room session plays under.</summary>
+    /// <summary>The user id of each logged-in TCP session.</summary>
     readonly Dictionary<TcpSession, string> lobbyUsers = new Dictionary<TcpSession, string>();
-    public readonly Dictionary<TcpSession, string> RoomNames = new Dictionary<TcpSession, string>();
     uint lastRoomId;
 
     partial void AddLobbyHandlers()
@@ -108,17 +107,7 @@ public partial class GameServer
             s.Send(MessageData.RetCreateBattle, new usercmd.RetCreateBattle { RetCode = inCorp ? 0 : ErrNoCorp });
         };
         TcpHandlers[MessageData.ReqCreateRoom] = (s, m) => s.Send(MessageData.RetIntoRoom, new usercmd.RetIntoRoom { TeamId = ++lastRoomId });
-        TcpHandlers[MessageData.MsgLogin] = (s, m) =>
-        {
-            if (TcpLogin(s, (usercmd.MsgLogin)m, MessageData.MsgLoginResult) != null)
-                RoomNames[s] = ((usercmd.MsgLogin)m).name;
-        };
-        TcpHandlers[MessageData.MsgRelife] = (s, m) =>
-        {
-            if (!lobbyUsers.ContainsKey(s))
-                return;
-            RoomNames[s] = ((usercmd.MsgRelife)m).name;
-        };
+        TcpHandlers[MessageData.MsgLogin] = (s, m) => TcpLogin(s, (usercmd.MsgLogin)m, MessageData.MsgLoginResult);
     }
 
     /// <summary>A handler for a logged-in user: f(call, user id, the user's profile).</summary>

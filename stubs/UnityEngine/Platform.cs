@@ -23,11 +23,7 @@ namespace UnityEngine
         public static float GetFloat(string key, float defaultValue) { return Get(key, defaultValue); }
         public static void SetFloat(string key, float value) { Set(key, value); }
         public static bool HasKey(string key) { lock (gate) return Prefs.ContainsKey(key); }
-        public static void DeleteAll() { lock (gate) { Prefs.Clear(); Write(); } }
         public static void Save() { lock (gate) Write(); }
-
-        /// <summary>Stand-in only: forget the loaded values; the next access re-reads the file.</summary>
-        public static void Reload() { lock (gate) prefs = null; }
 
         // A value stored with another type reads as the default, as in Unity.
         static T Get<T>(string key, T defaultValue)
