@@ -32,6 +32,8 @@ namespace Tests
         TcpSession Connect(NetManager nm)
         {
             nm.Disconnect(true);
+            // A close's receive thread can still close a socket opened at once after it (the program waits too).
+            Thread.Sleep(100);
             int before = SessionCount;
             Assert.True(nm.Connect("127.0.0.1", server.TcpPort));
             Assert.True(Until(() => nm.isConnected && SessionCount > before));
