@@ -25,7 +25,7 @@ public class CheckIcon
         if (keyNames == null)
         {
             keyNames = new Dictionary<string, int>();
-            foreach (Config.ConfigObj.IconConfig icon in Config.ConfigManager.Load<List<Config.ConfigObj.IconConfig>>("IconConfig"))
+            foreach (Config.ConfigObj.IconConfig icon in Config.ConfigObj.IconConfig.Get().Values)
                 foreach (int group in icon.ShopIDList)
                 {
                     Config.ConfigObj.ShopConfig item = Config.ConfigObj.ShopConfig.getEquip(group);

@@ -109,15 +109,14 @@ public class UICenter : MonoBehaviour
             LocalDataManager.PlayerName = name.Substring(0, Mathf.Min(14, name.Length));
     }
 
-    /// <summary>Finds each material's shader again by name, as FindShader does.</summary>
+    /// <summary>Finds each material's shader again by name: a FindShader on each renderer.</summary>
     public static void ResetShader(GameObject go)
     {
         if (go == null)
             return;
         foreach (Renderer renderer in go.GetComponentsInChildren<Renderer>(true))
-            foreach (Material material in renderer.sharedMaterials)
-                if (material != null && material.shader != null)
-                    material.shader = Shader.Find(material.shader.name);
+            if (renderer.GetComponent<FindShader>() == null)
+                renderer.gameObject.AddComponent<FindShader>();
     }
 
     public static void ChangeLayer(GameObject go, int layer)

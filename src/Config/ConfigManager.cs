@@ -51,5 +51,22 @@ namespace Config
                 throw new System.IO.FileNotFoundException("Config table not found: Config/" + table);
             return JsonMapper.ToObject<T>(asset.text);
         }
+
+        /// <summary>
+        /// The rows of table, read into rows on first use: a list keyed by key, or without key a table
+        /// that is one object keyed by row.
+        /// </summary>
+        public static Dictionary<K, T> Rows<K, T>(ref Dictionary<K, T> rows, string table, System.Func<T, K> key = null)
+        {
+            if (rows == null)
+            {
+                if (key == null)
+                    return rows = Load<Dictionary<K, T>>(table);
+                rows = new Dictionary<K, T>();
+                foreach (T row in Load<List<T>>(table))
+                    rows[key(row)] = row;
+            }
+            return rows;
+        }
     }
 }

@@ -13,17 +13,16 @@ namespace Config.ConfigObj
 
         private static Dictionary<int, IconConfig> rows;
 
+        public static Dictionary<int, IconConfig> Get()
+        {
+            return ConfigManager.Rows(ref rows, "IconConfig", row => row.Id);
+        }
+
         /// <summary>The icon with this id, or null.</summary>
         public static IconConfig Get(int id)
         {
-            if (rows == null)
-            {
-                rows = new Dictionary<int, IconConfig>();
-                foreach (IconConfig row in ConfigManager.Load<List<IconConfig>>("IconConfig"))
-                    rows[row.Id] = row;
-            }
             IconConfig r;
-            rows.TryGetValue(id, out r);
+            Get().TryGetValue(id, out r);
             return r;
         }
     }

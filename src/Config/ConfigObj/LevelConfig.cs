@@ -15,14 +15,8 @@ namespace Config.ConfigObj
         /// <summary>The language key of level's name, or "" for a level the table lacks.</summary>
         public static string GetNameByID(int level)
         {
-            if (rows == null)
-            {
-                rows = new Dictionary<int, LevelConfig>();
-                foreach (LevelConfig row in ConfigManager.Load<List<LevelConfig>>("LevelConfig"))
-                    rows[row.Id] = row;
-            }
             LevelConfig r;
-            return rows.TryGetValue(level, out r) ? r.Name : string.Empty;
+            return ConfigManager.Rows(ref rows, "LevelConfig", row => row.Id).TryGetValue(level, out r) ? r.Name : string.Empty;
         }
     }
 }

@@ -20,14 +20,8 @@ namespace Config.ConfigObj
         /// <summary>The pack with this id, or null.</summary>
         public static MushroomConfig Get(int id)
         {
-            if (rows == null)
-            {
-                rows = new Dictionary<int, MushroomConfig>();
-                foreach (MushroomConfig row in ConfigManager.Load<List<MushroomConfig>>("MushroomConfig"))
-                    rows[row.Id] = row;
-            }
             MushroomConfig r;
-            rows.TryGetValue(id, out r);
+            ConfigManager.Rows(ref rows, "MushroomConfig", row => row.Id).TryGetValue(id, out r);
             return r;
         }
     }

@@ -16,13 +16,7 @@ namespace Config.ConfigObj
 
         public static Dictionary<string, NameConfig> Get()
         {
-            if (rows == null)
-            {
-                rows = new Dictionary<string, NameConfig>();
-                foreach (NameConfig row in ConfigManager.Load<List<NameConfig>>("NameConfig"))
-                    rows[row.Type] = row;
-            }
-            return rows;
+            return ConfigManager.Rows(ref rows, "NameConfig", row => row.Type);
         }
     }
 }

@@ -19,9 +19,7 @@ namespace Config.ConfigObj
         /// <summary>All servers, in table order.</summary>
         public static Dictionary<string, ServerConfig> Get()
         {
-            if (rows == null)
-                rows = ConfigManager.Load<Dictionary<string, ServerConfig>>("ServerConfig");
-            return rows;
+            return ConfigManager.Rows(ref rows, "ServerConfig");
         }
     }
 }
