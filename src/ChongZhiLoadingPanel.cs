@@ -7,8 +7,8 @@ public class ChongZhiLoadingPanel : MonoBehaviour
 {
     private static ChongZhiLoadingPanel instance;
 
-    /// <summary>Shows the mask under UI Root, made on first use; the argument is passed with no visible effect.</summary>
-    public static void Show(int arg)
+    /// <summary>Shows the mask under UI Root, made on first use.</summary>
+    public static void Show(int loadingType)
     {
         if (instance == null)
             instance = GameUtils.GetUIItem<ChongZhiLoadingPanel>(UICenter.instance.Root);

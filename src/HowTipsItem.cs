@@ -3,8 +3,7 @@ using UnityEngine;
 /// <summary>Help tip: a title and a text over the screen until a click closes it.</summary>
 public class HowTipsItem : MonoBehaviour
 {
-    /// <summary>The third argument is passed by callers with no visible effect.</summary>
-    public static void Show(string title, string text, bool arg3)
+    public static void Show(string title, string text, bool showMask)
     {
         HowTipsItem tips = GameUtils.GetUIItem<HowTipsItem>(UICenter.instance.Root);
         tips.transform.Find("Title").GetComponent<UILabel>().text = title;

@@ -29,10 +29,10 @@ public class MessageBoxUIPanel : MonoBehaviour
 
     /// <summary>
     /// Shows text with an OK button (labelled okLabel when given) and, when there is an onCancel or
-    /// showCancel is set, a cancel button. The arguments after okLabel are passed with no visible effect.
+    /// showCancel is set, a cancel button.
     /// </summary>
     public void Open(string text, Action onOk = null, Action onCancel = null, bool showCancel = false, string okLabel = null,
-        bool arg6 = false, bool arg7 = false, bool arg8 = false, Action arg9 = null)
+        bool showClose = false, bool closeOnMask = false, bool onTop = false, Action onClose = null)
     {
         this.onOk = onOk;
         this.onCancel = onCancel;

@@ -3,7 +3,16 @@
 /// </summary>
 public class MicPhoneCenter
 {
-    public static MicPhoneCenter instance = new MicPhoneCenter();
+    private static MicPhoneCenter _instance;
+    public static MicPhoneCenter instance
+    {
+        get
+        {
+            if (_instance == null)
+                _instance = new MicPhoneCenter();
+            return _instance;
+        }
+    }
 
     public ulong TalkingPlayerID;
 }

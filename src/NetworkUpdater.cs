@@ -118,7 +118,7 @@ public class NetworkUpdater
     /// LogoAccount and LogoPassword hold what was sent until PlayerHandle saves them. The reply sets
     /// the session cookie.
     /// </summary>
-    public void HttpReqLogo(Action<RetLoginMsg, RetErrorMsg> callback, string account = null, string password = null, int arg4 = 0, bool arg5 = false)
+    public void HttpReqLogo(Action<RetLoginMsg, RetErrorMsg> callback, string account = null, string password = null, int loginType = 0, bool bound = false)
     {
         if (account == null)
         {
@@ -127,7 +127,7 @@ public class NetworkUpdater
         }
         LogoAccount = account;
         LogoPassword = password ?? string.Empty;
-        NetManager.instance.httpRequestNoLogin(AccountServer, MessageData.ReqLogin, callback, account, LogoPassword, arg4, arg5);
+        NetManager.instance.httpRequestNoLogin(AccountServer, MessageData.ReqLogin, callback, account, LogoPassword, loginType, bound);
     }
 
     public void HttpReqDetailInfoSelf(Action<RetDetailInfo, RetErrorMsg> callback)

@@ -8,8 +8,7 @@ public class PlayerMiniInfoUIPanel : MonoBehaviour
 {
     public ulong PlayerId;
 
-    /// <summary>The second to fourth arguments are passed by callers with no visible effect.</summary>
-    public static void Show(ulong playerId, object arg2, object arg3, bool arg4)
+    public static void Show(ulong playerId, object ladderInfo, object corpInfo, bool fromLadder)
     {
         PlayerMiniInfoUIPanel card = GameUtils.GetUIItem<PlayerMiniInfoUIPanel>(UICenter.instance.Root);
         card.PlayerId = playerId;

@@ -15,8 +15,7 @@ public class PopMessageUIItem : MonoBehaviour
         Show(LanguageManager.GetLanguage(languageId));
     }
 
-    /// <summary>The third argument is passed by callers with no visible effect.</summary>
-    public static void Show(string text, PopType type = PopType.Success, bool arg3 = true)
+    public static void Show(string text, PopType type = PopType.Success, bool playSound = true)
     {
         if (UICenter.instance == null)
             return;

@@ -3,7 +3,16 @@
 /// </summary>
 public class SoundManager
 {
-    public static SoundManager instance = new SoundManager();
+    private static SoundManager _instance;
+    public static SoundManager instance
+    {
+        get
+        {
+            if (_instance == null)
+                _instance = new SoundManager();
+            return _instance;
+        }
+    }
 
     public float Volume = 1f;
 

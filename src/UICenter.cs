@@ -101,7 +101,7 @@ public class UICenter : MonoBehaviour
         return s == null ? string.Empty : System.Text.RegularExpressions.Regex.Replace(s, @"\s+", string.Empty);
     }
 
-    /// <summary>Saves the typed name as the lobby's submit does: trimmed, non-blank, allowed by the word check, at most 14 characters.</summary>
+    /// <summary>Saves the typed name: trimmed, non-blank, allowed by the word check, at most 14 characters.</summary>
     public static void CheckInputPlayerName(string name)
     {
         name = Trim(name);
