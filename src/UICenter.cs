@@ -107,7 +107,7 @@ public class UICenter : MonoBehaviour
         return s == null ? string.Empty : System.Text.RegularExpressions.Regex.Replace(s, @"\s+", string.Empty);
     }
 
-    /// <summary>Saves the typed name as the lobby's submit does: trimmed, non-blank, allowed by the word check, at most 14 characters.</summary>
+    /// <summary>Saves the typed name: trimmed, non-blank, allowed by the word check, at most 14 characters.</summary>
     public static void CheckInputPlayerName(string name)
     {
         name = Trim(name);
@@ -115,15 +115,14 @@ public class UICenter : MonoBehaviour
             LocalDataManager.PlayerName = name.Substring(0, Mathf.Min(14, name.Length));
     }
 
-    /// <summary>Finds each material's shader again by name, as FindShader does.</summary>
+    /// <summary>Finds each material's shader again by name: a FindShader on each renderer.</summary>
     public static void ResetShader(GameObject go)
     {
         if (go == null)
             return;
         foreach (Renderer renderer in go.GetComponentsInChildren<Renderer>(true))
-            foreach (Material material in renderer.sharedMaterials)
-                if (material != null && material.shader != null)
-                    material.shader = Shader.Find(material.shader.name);
+            if (renderer.GetComponent<FindShader>() == null)
+                renderer.gameObject.AddComponent<FindShader>();
     }
 
     public static void ChangeLayer(GameObject go, int layer)

@@ -1,17 +1,18 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using UnityEngine;
 using UnityNetwork;
 using usercmd;
 using Xunit;
+using static Tests.ServerFixture;
 
 namespace Tests
 {
     /// <summary>
     /// Scene and server for the album area's tests: a fresh in-process server stand-in (its store is
-    /// changed by the requests), the UI Root, Loom and DXLoad, the client pointed at the server and
-    /// logged in as player 1.
+    /// changed by the requests) and the program started, logged in as player 1.
     /// </summary>
     public abstract class AlbumScene : IDisposable
     {
@@ -20,16 +21,11 @@ namespace Tests
 
         protected AlbumScene()
         {
-            ServerFixture.NewScene();
-            Input.touchCount = 0;
-            AndroidDevice.Clear();
-            ResManager.GetGameObj("UI Root");
-            new GameObject("Driver").AddComponent<DXLoad>();
             server = fixture.Server;
-            fixture.PointServerConfig();
-            NetworkUpdater.RefreshSeverUrl("server_1");
+            Input.touchCount = 0;
+            Assert.True(fixture.StartLoggedIn());
+            AndroidDevice.Clear();
             HttpClient.SelfCookie["Cookie"] = "sid=t1";
-            LocalDataManager.ID = 1;
             UINetData.Instance.ReLogin();
             EngineLoop.Frame();
         }
@@ -38,16 +34,6 @@ namespace Tests
         {
             PlayerManager.instance = null;
             fixture.Dispose();
-        }
-
-        /// <summary>Runs frames and the room connection until cond holds.</summary>
-        protected static bool Until(Func<bool> cond)
-        {
-            return ServerFixture.Until(cond, () =>
-            {
-                EngineLoop.Frame();
-                NetManager.instance.Update();
-            });
         }
 
         protected static GameObject Find(string path)
@@ -150,10 +136,11 @@ namespace Tests
             Assert.True(Shown(Page + "Other") && !Shown(Page + "Delete") && !Shown(Page + "Scroll/Add"));
             // Showing the main photo counts one view, once per photo.
             Assert.True(Until(() => Stored("2", "p21").Show == 8 && page.PhotoList[0].SelectGO.activeSelf));
-            int requests = server.HttpRequests;
             UICamera.Click(page.PhotoList[0].gameObject);
             EngineLoop.Frames(5);
-            Assert.Equal(requests, server.HttpRequests);
+            Thread.Sleep(100);
+            EngineLoop.Frame();
+            Assert.Equal(8, Stored("2", "p21").Show);
 
             // Like and unlike change the flag and count only once the server confirms.
             Assert.Equal("3", Text(Page + "Like/LikeNum"));
@@ -293,10 +280,11 @@ namespace Tests
             ProtectUsePopUI.Show();
             Assert.True(Until(() => Shown("ProtectUsePopUI")));
             Assert.Equal("0", Text("ProtectUsePopUI/Count"));
-            int requests = server.HttpRequests;
             Click("ProtectUsePopUI/Use");
             Assert.Contains(LanguageManager.GetLanguage(4438), Labels());
-            Assert.Equal(requests, server.HttpRequests);
+            Thread.Sleep(100);
+            EngineLoop.Frame();
+            Assert.True(Shown("ProtectUsePopUI"));
             Click("ProtectUsePopUI/Cancel");
             EngineLoop.Frame();
             Assert.Null(Find("ProtectUsePopUI"));

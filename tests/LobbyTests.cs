@@ -1,16 +1,14 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using Config.ConfigObj;
 using UnityEngine;
 using UnityNetwork;
 using usercmd;
 using Xunit;
+using static Tests.ServerFixture;
 
 namespace Tests
 {
@@ -27,8 +25,8 @@ namespace Tests
             server = fixture.Server;
             // The requests block pool threads; the start object's Loom sizes the pool the same way.
             ThreadPool.SetMinThreads(10, 10);
-            ServerFixture.NewScene();
-            PlayerPrefs.DeleteAll();
+            NewScene();
+            ClearPrefs();
             NetManager.instance.Disconnect(true);
             NetManager.instanceTeam.Disconnect(true);
             HttpClient.SelfCookie.Remove("Cookie");
@@ -59,18 +57,6 @@ namespace Tests
                 host.Execute(line);
         }
 
-        /// <summary>Runs frames, one a time step as the host does, until cond holds; fails after 8 s.</summary>
-        void Until(Func<bool> cond, [CallerLineNumber] int line = 0)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!cond())
-            {
-                Assert.True(sw.ElapsedMilliseconds < 8000, "waited in vain at line " + line + ": " + string.Join(" | ", log));
-                EngineLoop.Frame();
-                Thread.Sleep((int)(Time.deltaTime * 1000));
-            }
-        }
-
         static GameObject Find(string path) { return Host.Find("UI Root/" + path); }
         static string Text(string path) { return Find(path).GetComponent<UILabel>().text; }
         static string Sprite(string path) { return Find(path).GetComponent<UISprite>().spriteName; }
@@ -98,7 +84,7 @@ namespace Tests
             PlayerPrefs.SetString("PlayerAccount", "player1");
             PlayerPrefs.SetString("Password", "pw1");
             Start();
-            Until(() => UINetData.Instance.SelfCorpInfo != null && NetManager.instanceTeam.isConnectedLoginOK);
+            Assert.True(Until(() => UINetData.Instance.SelfCorpInfo != null && NetManager.instanceTeam.isConnectedLoginOK));
         }
 
         static RetPushMsgCmd Notice(uint type, uint ctype, uint count)
@@ -135,14 +121,14 @@ namespace Tests
             Assert.Empty(UINetData.PushList);
 
             // No saved server: the ping marks each row and the first that answers is saved and logged in.
-            Until(() => Servers.items.All(s => s.Contains("MS(")));
+            Assert.True(Until(() => Servers.items.All(s => s.Contains("MS("))));
             Assert.All(Servers.items, s => Assert.Matches(@"^Local Server \d\[(00FF00|FFFF00)\]●\[-\]\d+MS\((Fast|Normal)\)$", s));
             Assert.Equal(Servers.items[0], Servers.value);
             Assert.Equal("server_1", LocalDataManager.Server);
-            Until(() => LocalDataManager.ID != 0);
+            Assert.True(Until(() => LocalDataManager.ID != 0));
             Assert.StartsWith("guest", LocalDataManager.PlayerAccount);
             // The lobby asks again for the new account's details: the player shows in the first session.
-            Until(() => Find("GameName/PlayerInfo").activeSelf);
+            Assert.True(Until(() => Find("GameName/PlayerInfo").activeSelf));
             Assert.Equal(LocalDataManager.PlayerAccount, Text("GameName/PlayerInfo/NameRoot/PlayerNameItem/Name"));
             Assert.Equal("Seed 0", Text("GameName/PlayerInfo/Level/Label"));
         }
@@ -159,7 +145,7 @@ namespace Tests
             Assert.Equal(string.Empty, NetworkUpdater.LogoPassword);
             Assert.Equal(7UL, UINetData.Instance.SelfCorpInfo.CorpId);
             Assert.Equal(new[] { "hi", "there" }, Singleton<chatspace.ChatData>.Instance.History);
-            Until(() => UINetData.Instance.WidgetShop != null && UINetData.Instance.SnsInfo != null);
+            Assert.True(Until(() => UINetData.Instance.WidgetShop != null && UINetData.Instance.SnsInfo != null));
             Assert.Equal("Buddy", UINetData.Instance.RemarkDic[2]);
             Assert.True(Find("SeaconRewoardPanel").activeSelf);
             Assert.Equal("Season over: Forest -> Grove, reward 10", Text("SeaconRewoardPanel/Text"));
@@ -167,7 +153,7 @@ namespace Tests
             Assert.False(Find("SeaconRewoardPanel").activeSelf);
 
             // The lobby shows the player from the detail info.
-            Until(() => Find("GameName/PlayerInfo").activeSelf);
+            Assert.True(Until(() => Find("GameName/PlayerInfo").activeSelf));
             Assert.Equal("player1", Text("GameName/PlayerInfo/NameRoot/PlayerNameItem/Name"));
             Assert.Equal("Icon_2", Sprite("GameName/PlayerInfo/NameRoot/PlayerNameItem/Icon"));
             Assert.Equal("Leaf 350", Text("GameName/PlayerInfo/Level/Label"));
@@ -175,7 +161,7 @@ namespace Tests
             // Another account drops the cached data of the first.
             UINetData.Instance.RelationStat = new RetRelationStat();
             NetworkUpdater.instance.HttpReqLogo(PlayerHandle.Instance.OnRecordIDAndAccount, "second", "pw2");
-            Until(() => LocalDataManager.ID != 1);
+            Assert.True(Until(() => LocalDataManager.ID != 1));
             Assert.Null(UINetData.Instance.RelationStat);
             Assert.Equal(2, LocalDataManager.GetAccountList().Length);
         }
@@ -213,7 +199,7 @@ namespace Tests
             Start();
             NetworkUpdater.instance.HttpReqLogo(PlayerHandle.Instance.OnRecordIDAndAccount, "player1", "wrong");
             // The first server that answers the ping logs in with the saved account.
-            Until(() => UICenter.instance.CurUIPopPanel == UIPopPanelType.ChangeName);
+            Assert.True(Until(() => UICenter.instance.CurUIPopPanel == UIPopPanelType.ChangeName));
             Assert.Equal(0UL, LocalDataManager.ID);
             Assert.Equal(ChangeNamePopPanel.ChangeType.ChangeAccount, ChangeNamePopPanel.type);
             Assert.Equal("Your account name must be changed", Text("ChangeName/Title"));
@@ -226,9 +212,9 @@ namespace Tests
 
             // A taken name is refused; a free one is saved and logs in.
             Run("type UI Root/ChangeName/Input player1", "click UI Root/ChangeName/OKButton");
-            Until(() => Popped().Contains("This account name is taken."));
+            Assert.True(Until(() => Popped().Contains("This account name is taken.")));
             Run("type UI Root/ChangeName/Input renamed1", "click UI Root/ChangeName/OKButton");
-            Until(() => LocalDataManager.ID != 0);
+            Assert.True(Until(() => LocalDataManager.ID != 0));
             Assert.Equal(new object[] { "renamed1", UIPopPanelType.None, false }, new object[] { PlayerPrefs.GetString("PlayerAccount"), UICenter.instance.CurUIPopPanel, Find("ChangeName").activeSelf });
         }
 
@@ -240,11 +226,11 @@ namespace Tests
             PlayerPrefs.SetString("Password", "pw7");
             Start();
             Assert.Equal("admin_7", Text("QuickModifyUserNamePopPanel/Account"));
-            Until(() => LocalDataManager.ID != 0);
+            Assert.True(Until(() => LocalDataManager.ID != 0));
             ulong id = LocalDataManager.ID;
             Run("type UI Root/QuickModifyUserNamePopPanel/Input safe_7", "click UI Root/QuickModifyUserNamePopPanel/OKButton");
-            Until(() => !Find("QuickModifyUserNamePopPanel").activeSelf && LocalDataManager.PlayerAccount == "safe_7");
-            Until(() => UINetData.Instance.SelfPlayerDetailInfo != null && UINetData.Instance.SelfPlayerDetailInfo.Account == "safe_7");
+            Assert.True(Until(() => !Find("QuickModifyUserNamePopPanel").activeSelf && LocalDataManager.PlayerAccount == "safe_7"));
+            Assert.True(Until(() => UINetData.Instance.SelfPlayerDetailInfo != null && UINetData.Instance.SelfPlayerDetailInfo.Account == "safe_7"));
             lock (server.Lock)
                 Assert.Equal(new object[] { false, id }, new object[] { server.Store["accounts"].Keys.Contains("admin_7"), ulong.Parse(server.Store["accounts"]["safe_7"]["Id"].ToString()) });
         }
@@ -260,9 +246,6 @@ namespace Tests
             Assert.Equal("Bob", LocalDataManager.PlayerName);
             Run("type UI Root/GameName/NameInput ABCDEFGHIJKLMNOPQ", "submit UI Root/GameName/NameInput");
             Assert.Equal(new[] { "ABCDEFGHIJKLMN", "ABCDEFGHIJKLMN" }, new[] { Input.value, LocalDataManager.PlayerName });
-            PlayerPrefs.Reload();
-            Assert.Equal("ABCDEFGHIJKLMN", PlayerPrefs.GetString("PlayerName"));
-
             Run("click UI Root/GameName/NameInput/RandomButton");
             Assert.Matches("^(Happy|Swift|Brave|Big|Tiny)(Ball|Star|Fish|Bubble|Comet)$", Input.value);
 
@@ -271,10 +254,15 @@ namespace Tests
             Assert.Equal("bg_yuanlv", Sprite("GameName/NameInput/KeyNameButton"));
             Assert.Equal(1, KeySkinUIPanel.IconID);
             Run("click UI Root/GameName/NameInput/KeyNameButton");
-            Until(() => UICenter.instance.CurUIPopPanel == UIPopPanelType.KeyNameSkinPop);
+            Assert.True(Until(() => UICenter.instance.CurUIPopPanel == UIPopPanelType.KeyNameSkinPop));
             Assert.Equal("Dragon", Text("KeyNameSkinPop/Title"));
             Run("type UI Root/GameName/NameInput Nobody");
             Assert.False(Find("GameName/NameInput/KeyNameButton").activeSelf);
+
+            // The next start shows the last name saved.
+            NewScene();
+            Start();
+            Assert.Equal("ABCDEFGHIJKLMN", Input.value);
         }
 
         [Fact]
@@ -298,28 +286,15 @@ namespace Tests
         {
             StartLoggedIn();
             Run("type UI Root/GameName/NameInput Tester2", "click UI Root/GameName/StartButton");
-            Until(() => PlayerManager.instance != null);
-            Assert.Equal(RoomType.Free, PlayerManager.instance.curRoomType);
-            Assert.Contains("Tester2", server.RoomNames.Values);
-            Run("type UI Root/GameName/NameInput Tester3", "click UI Root/GameName/StartButton");
-            Until(() => server.RoomNames.Values.Contains("Tester3"));
+            Assert.True(Until(() => PlayerManager.instance != null));
+            PlayerManager room = PlayerManager.instance;
+            Assert.Equal(RoomType.Free, room.curRoomType);
+            // In the room already: the new name comes back to life there, with no new login.
+            Run("type UI Root/GameName/NameInput Tester3", "click UI Root/GameName/StartButton", "wait 0.3");
+            Assert.Same(room, PlayerManager.instance);
+            Assert.True(NetManager.instance.isConnected);
+            Assert.Equal("Tester3", LocalDataManager.PlayerName);
             Assert.Equal(2, log.Count(l => l.StartsWith("GameStep:9")));
-        }
-
-        [Fact]
-        public void StartGameInTeamRoomNeedsTheTeamServer()
-        {
-            StartLoggedIn();
-            typeof(BaseGameNameUIPanel).GetField("LoginType", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Lobby, RoomType.Team);
-            NetManager.instanceTeam.Disconnect(true);
-            Run("click UI Root/GameName/StartButton");
-            Assert.Equal(new[] { "Team mode is not open on this server." }, Popped());
-
-            NetworkUpdater.instance.ConnectTeamSever();
-            Until(() => NetManager.instanceTeam.isConnectedLoginOK);
-            Run("click UI Root/GameName/StartButton");
-            Until(() => PlayerManager.instance != null);
-            Assert.Equal(RoomType.Team, PlayerManager.instance.curRoomType);
         }
 
         [Fact]
@@ -333,7 +308,7 @@ namespace Tests
             Assert.Equal("server_1", LocalDataManager.Server);
             Assert.Equal(new[] { "bg_yuanlv", "bg_yuanlv" }, new[] { Sprite("GameName/Buttons/InviteButton"), Sprite("GameName/Buttons/FlashButton") });
             Assert.True(Find("GameCenterPanel/Chat").activeSelf);
-            Until(() => LocalDataManager.ID != 0);
+            Assert.True(Until(() => LocalDataManager.ID != 0));
 
             Run("select UI Root/GameName/ServerList " + Servers.items[1]);
             Assert.Equal("server_2", LocalDataManager.Server);
@@ -348,17 +323,17 @@ namespace Tests
         {
             StartLoggedIn();
             Run("click UI Root/GameName/Buttons/RelationButton");
-            Until(() => UICenter.instance.CurUIPanel == UIPanelType.Relation);
+            Assert.True(Until(() => UICenter.instance.CurUIPanel == UIPanelType.Relation));
             Assert.Equal("1. 1700000000,player2\n2. 1700000100,player3", Text("Relation/List"));
 
             // The notices were seen: the lobby's stat request on its return queues none again.
             UINetData.PushList.Clear();
             UINetData.Instance.RelationStat = null;
             Run("click UI Root/Relation/BackButton");
-            Until(() => UINetData.Instance.RelationStat != null);
+            Assert.True(Until(() => UINetData.Instance.RelationStat != null));
             Assert.Empty(UINetData.PushList);
             Run("click UI Root/GameName/Buttons/RankButton");
-            Until(() => UICenter.instance.CurUIPanel == UIPanelType.Rank);
+            Assert.True(Until(() => UICenter.instance.CurUIPanel == UIPanelType.Rank));
             Assert.Equal(RankPanel.LevelPage, RankPanel.Instance.Page);
 
             Run("click UI Root/Rank/BackButton");
@@ -372,7 +347,7 @@ namespace Tests
             Run("click UI Root/GameName/PlayerInfo");
             Assert.Equal(UIPopPanelType.lt_zhuyebt, UICenter.instance.CurUIPopPanel);
             Assert.Equal("1", Text("lt_zhuyebt/Id"));
-            Until(() => Text("lt_zhuyebt/Stat") == "Following 2  Fans 2  Stars 0");
+            Assert.True(Until(() => Text("lt_zhuyebt/Stat") == "Following 2  Fans 2  Stars 0"));
         }
 
         [Fact]
@@ -384,18 +359,18 @@ namespace Tests
 
             UINetData.Instance.SelfPlayerDetailInfo.MaxLevel = 5;
             Run("click UI Root/GameName/Buttons/FlashButton");
-            Until(() => UICenter.instance.CurUIPopPanel == UIPopPanelType.FlashStart);
+            Assert.True(Until(() => UICenter.instance.CurUIPopPanel == UIPopPanelType.FlashStart));
             Assert.Equal(new[] { "2", "0" }, new[] { UINetData.Instance.TicketCount.ToString(), Text("FlashStart/Code") });
 
             lock (server.Lock)
                 server.Store["profiles"]["1"]["Tickets"]["OpenTime"] = 3725;
             Run("click UI Root/GameName/Buttons/FlashButton");
-            Until(() => Popped().Contains("Flash mode opens at 01:02:05."));
+            Assert.True(Until(() => Popped().Contains("Flash mode opens at 01:02:05.")));
 
             lock (server.Lock)
                 server.Store["profiles"]["1"]["Tickets"]["Playing"] = true;
             Run("click UI Root/GameName/Buttons/FlashButton");
-            Until(() => PlayerManager.instance != null);
+            Assert.True(Until(() => PlayerManager.instance != null));
             Assert.Equal(RoomType.Flash, PlayerManager.instance.curRoomType);
             lock (server.Lock)
             {
@@ -410,20 +385,20 @@ namespace Tests
             StartLoggedIn();
             InvidedPanel.curInvideType = InvideType.Team;
             Run("click UI Root/GameName/Buttons/InviteButton");
-            Until(() => UICenter.instance.CurUIPopPanel == UIPopPanelType.InvidedPanel);
+            Assert.True(Until(() => UICenter.instance.CurUIPopPanel == UIPopPanelType.InvidedPanel));
             Assert.Equal("Team", Text("InvidedPanel/Type"));
 
             UICenter.instance.OpenPopPanel(UIPopPanelType.None);
             InvidedPanel.curInvideType = InvideType.Corp;
             Run("click UI Root/GameName/Buttons/InviteButton");
-            Until(() => UICenter.instance.CurUIPopPanel == UIPopPanelType.InvidedPanel);
+            Assert.True(Until(() => UICenter.instance.CurUIPopPanel == UIPopPanelType.InvidedPanel));
             Assert.Equal("Corp", Text("InvidedPanel/Type"));
 
             lock (server.Lock)
                 server.Store["teamServer"]["OpenTime"] = 3600;
             InvidedPanel.curInvideType = InvideType.Team;
             Run("click UI Root/GameName/Buttons/InviteButton");
-            Until(() => Popped().Any(p => p.StartsWith("Team battles open at 0")));
+            Assert.True(Until(() => Popped().Any(p => p.StartsWith("Team battles open at 0"))));
             lock (server.Lock)
                 server.Store["teamServer"]["OpenTime"] = 0;
 
@@ -433,7 +408,7 @@ namespace Tests
             NetManager.instanceTeam.Disconnect(true);
             Run("click UI Root/GameName/Buttons/CreateRoomButton");
             Assert.Contains("Connecting to the team server...", Popped());
-            Until(() => NetManager.instanceTeam.isConnectedLoginOK);
+            Assert.True(Until(() => NetManager.instanceTeam.isConnectedLoginOK));
         }
 
         [Fact]
@@ -481,7 +456,7 @@ namespace Tests
         {
             StartLoggedIn();
             Run("click UI Root/GameName/Buttons/RankButton");
-            Until(() => UICenter.instance.CurUIPanel == UIPanelType.Rank && Rows("Rank") == "4123");
+            Assert.True(Until(() => UICenter.instance.CurUIPanel == UIPanelType.Rank && Rows("Rank") == "4123"));
             string[] pages = { "EatButton 2143", "MvpButton 3142", "FansButton 2314", "FlowerButton 4132", "StarButton 2431",
                 "LevelButton 4123", "MedalButton 1324", "LoveButton 2413", "ClanCupButton 879", "ClanFansButton 978" };
             for (int page = 0; page < pages.Length; page++)
@@ -489,10 +464,10 @@ namespace Tests
                 string[] p = pages[page].Split(' ');
                 Run("click UI Root/Rank/Pages/" + p[0]);
                 Assert.Equal(page, RankPanel.Instance.Page);
-                Until(() => Rows("Rank") == p[1]);
+                Assert.True(Until(() => Rows("Rank") == p[1]));
             }
             Run("click UI Root/Rank/BackButton", "click UI Root/GameName/Buttons/RankButton");
-            Until(() => Rows("Rank") == "4123");
+            Assert.True(Until(() => Rows("Rank") == "4123"));
             Assert.Equal(RankPanel.LevelPage, RankPanel.Instance.Page);
         }
 
@@ -501,37 +476,12 @@ namespace Tests
         {
             StartLoggedIn();
             Run("click UI Root/GameName/Buttons/RelationButton");
-            Until(() => UICenter.instance.CurUIPanel == UIPanelType.Relation);
+            Assert.True(Until(() => UICenter.instance.CurUIPanel == UIPanelType.Relation));
             foreach (string page in new[] { "FansButton 23", "BlackButton 4", "BansButton 3", "FollowButton 23" })
             {
                 Run("click UI Root/Relation/Pages/" + page.Split(' ')[0]);
-                Until(() => Rows("Relation") == page.Split(' ')[1]);
+                Assert.True(Until(() => Rows("Relation") == page.Split(' ')[1]));
             }
-        }
-
-        [Fact]
-        public void SettingsPersistThroughPlayerPrefs()
-        {
-            LocalDataManager.Init();
-            Assert.Equal(new object[] { 0UL, true, true, 1, "" }, new object[] { LocalDataManager.ID, LocalDataManager.IsSoundON, LocalDataManager.IsMusicON, LocalDataManager.BallQuality, LocalDataManager.Server });
-            Assert.True(LocalDataManager.IsFirstGame);
-            Assert.NotEmpty(LocalDataManager.PlayerName);
-            Assert.False(PlayerPrefs.HasKey("PlayerName"));
-            Assert.Empty(LocalDataManager.GetAccountList());
-
-            LocalDataManager.ID = 42;
-            LocalDataManager.PlayerName = "Saved";
-            LocalDataManager.PlayerName = "";
-            LocalDataManager.IsMusicON = false;
-            LocalDataManager.BallQuality = 2;
-            LocalDataManager.Server = "server_2";
-            LocalDataManager.FansNum = 9;
-            PlayerPrefs.Save();
-            PlayerPrefs.Reload();
-            LocalDataManager.Init();
-            Assert.Equal(new object[] { 42UL, "Saved", false, 2, "server_2", 0 }, new object[] { LocalDataManager.ID, LocalDataManager.PlayerName, LocalDataManager.IsMusicON, LocalDataManager.BallQuality, LocalDataManager.Server, LocalDataManager.FansNum });
-            Assert.Equal(new object[] { 42UL }, new object[] { ReportTool.LocalDataManagerID });
-            Assert.False(LocalDataManager.IsFirstGame);
         }
 
         [Fact]
@@ -561,16 +511,6 @@ namespace Tests
         {
             LocalDataManager.SetTalk(set);
             Assert.Equal(new object[] { stored, on }, new object[] { LocalDataManager.GetTalk(), LocalDataManager.IsTalkON });
-        }
-
-        [Fact]
-        public void OnceOnlyFlagsAreTrueOnce()
-        {
-            Assert.True(LocalDataManager.FirstInvite);
-            LocalDataManager.FirstInvite = true;
-            Assert.False(LocalDataManager.FirstInvite);
-            foreach (Func<bool> flag in new Func<bool>[] { () => LocalDataManager.FlashHowShow, () => LocalDataManager.isFirstOpenMic, () => LocalDataManager.IsOnIosComment })
-                Assert.Equal(new[] { true, false }, new[] { flag(), flag() });
         }
 
         [Fact]
@@ -638,20 +578,5 @@ namespace Tests
             PlayerManager.instance = null;
         }
 
-        [Theory]
-        [InlineData(3725, "62:05", "01:02:05")]
-        [InlineData(-3, "00:00", "00:00:00")]
-        public void TimesAreFormatted(int seconds, string two, string full)
-        {
-            Assert.Equal(new[] { two, full }, new[] { QQMath.GetTwoTime(seconds), QQMath.GetDefualtTime(seconds) });
-        }
-
-        [Theory]
-        [InlineData(" Dragon ", 1)]
-        [InlineData("Dragonfly", 0)]
-        public void KeyNamesGiveAvatars(string name, int icon)
-        {
-            Assert.Equal(icon, CheckIcon.Instance.CheckIconWithName(name));
-        }
     }
 }

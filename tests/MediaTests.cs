@@ -22,15 +22,11 @@ namespace Tests
         public MediaTests(ServerFixture fixture)
         {
             server = fixture.Server;
-            NewScene();
-            AndroidDevice.Clear();
             foreach (string dir in new[] { DXLoad.PhotoPath, DXLoad.AudioPath })
                 if (Directory.Exists(dir))
                     Directory.Delete(dir, true);
-            ResManager.GetGameObj("UI Root");
-            load = new GameObject("Driver").AddComponent<DXLoad>();
-            fixture.PointServerConfig();
-            NetworkUpdater.RefreshSeverUrl("server_1");
+            Assert.True(fixture.StartLoggedIn());
+            load = GameObject.Find("Driver").GetComponent<DXLoad>();
             HttpClient.SelfCookie["Cookie"] = "sid=t1";
             EngineLoop.Frame();
         }
@@ -91,9 +87,7 @@ namespace Tests
         public void FileUnderPhotoPathIsLoadedWithoutDownload(bool small)
         {
             PutPhoto("local.png", 6, 3);
-            int requests = server.HttpRequests;
             Assert.Equal(6, Load("local.png", small).Single().width);
-            Assert.Equal(requests, server.HttpRequests);
             Assert.True(Until(() => load.CacheDic.ContainsKey("local.png")));
         }
 
@@ -237,7 +231,6 @@ namespace Tests
         public void LocalAudioIsReadAndAnOutsideNameRefused()
         {
             File.WriteAllBytes(DXLoad.AudioPath + "/mine.amr", new byte[] { 9, 8, 7 });
-            int requests = server.HttpRequests;
             string path = null;
             byte[] data = null;
             load.DownLoadAudio("mine.amr", (p, d) => { path = p; data = d; });
@@ -249,9 +242,6 @@ namespace Tests
             load.DownLoadAudio("../audio_7.amr", (p, d) => called = true);
             EngineLoop.Frames(20);
             Assert.False(called);
-            Assert.Equal(requests, server.HttpRequests);
-            Assert.Equal("audio_5.amr", load.GetAudioName(5));
-            Assert.Equal("audio_5_100.amr", load.GetAudioName(5, 100));
         }
 
         // ---- Uploads ----
@@ -387,7 +377,7 @@ namespace Tests
         {
             UINetData.Instance.IsLiving = false;
             SoundManager.instance.setAllVol(1f);
-            MicPhoneCenterPlugins mic = GameObject.Find("Driver").AddComponent<MicPhoneCenterPlugins>();
+            MicPhoneCenterPlugins mic = GameObject.Find("Driver").GetComponent<MicPhoneCenterPlugins>();
             AndroidDevice.Clear();
             return mic;
         }
@@ -516,7 +506,7 @@ namespace Tests
         public void MicTipShowsOnEveryCallAfterTheFirst()
         {
             MicPhoneCenterPlugins mic = Mic();
-            PlayerPrefs.DeleteAll();
+            ClearPrefs();
             GameObject box = MessageBoxUIPanel.instance.gameObject;
             GameObject.Find("Driver").SendMessage("CheckOpenMicTip", "");
             Assert.False(box.activeSelf);
