@@ -172,7 +172,7 @@ public class ShopUIPanel : BaseUIPanel
     }
 }
 
-/// <summary>Type of the unused field ShopItem.SelfPanel; nothing else is known of it.</summary>
+/// <summary>Type of ShopItem.SelfPanel.</summary>
 public class InvidingPanel
 {
 }

@@ -105,8 +105,8 @@ public class SigninPopUIPanel : MonoBehaviour
             instance = null;
     }
 
-    /// <summary>Shows the selected day and its reward, and the sign button when its cell can be signed. The argument is passed by callers with no visible effect.</summary>
-    public void RefrashText(bool arg)
+    /// <summary>Shows the selected day and its reward, and the sign button when its cell can be signed.</summary>
+    public void RefrashText(bool fromCell)
     {
         int id = CheckinConfig.CheckinYearDic[curTime.Year][SelectMonth - 1].Days[SelectDay - 1].Normal.ID;
         text.text = SelectTime.ToString("yyyy-MM-dd") + " " + LanguageManager.GetLanguage(ShopConfig.getEquip(id).Name);

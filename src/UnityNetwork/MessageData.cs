@@ -6,7 +6,7 @@ namespace UnityNetwork
 	/// <summary>
 	/// The one table of message numbers: each number the game sends or handles, the usercmd type of
 	/// its body (for an HTTP request, the type of its reply), and per connection the handlers
-	/// installed for them. The server stand-in uses the same numbers.
+	/// installed for them.
 	///
 	/// Numbers follow NetManager's ranges, 256 apart: team (TCP) from 0, battle from 256, chat from
 	/// 512, chat forward from 768; HTTP requests from 1024. A TCP frame carries the whole number in
