@@ -27,6 +27,7 @@ public class RelationPanel : BaseUIPanel
     public override void Open()
     {
         base.Open();
+        Page = 0;
         InitAttention();
     }
 
@@ -62,9 +63,10 @@ public class RelationPanel : BaseUIPanel
         Draw(3, UINetData.Instance.BansList);
     }
 
+    /// <summary>Draws the list if page is the current page; a reply for a page left since keeps only its list.</summary>
     void Draw(int page, object list)
     {
-        Page = page;
-        transform.Find("List").GetComponent<UILabel>().text = RankPanel.ListText(list);
+        if (page == Page)
+            transform.Find("List").GetComponent<UILabel>().text = RankPanel.ListText(list);
     }
 }
