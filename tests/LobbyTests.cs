@@ -477,7 +477,7 @@ namespace Tests
             StartLoggedIn();
             Run("click UI Root/GameName/Buttons/RelationButton");
             Assert.True(Until(() => UICenter.instance.CurUIPanel == UIPanelType.Relation));
-            foreach (string page in new[] { "FansButton 23", "BlackButton 4", "BansButton 3", "FollowButton 23" })
+            foreach (string page in new[] { "FansButton 32", "BlackButton 4", "BansButton 3", "FollowButton 23" })
             {
                 Run("click UI Root/Relation/Pages/" + page.Split(' ')[0]);
                 Assert.True(Until(() => Rows("Relation") == page.Split(' ')[1]));
