@@ -256,51 +256,21 @@ public class NetworkUpdater
         PlayerManager.instance = pm;
     }
 
-    private static readonly Dictionary<NetManager, int> connects = new Dictionary<NetManager, int>();
-
-    /// <summary>
-    /// Connects nm to host:port and sends the login once connected; a later call supersedes an
-    /// earlier one. The connect waits 0.1 s after closing the old connection: a second Connect while
-    /// one is pending breaks the socket, and the receive thread of a just-closed connection can
-    /// still close the new socket, so a connection lost before the login reply is also tried again
-    /// (up to 3 times). Each try is given up after 5 s.
-    /// </summary>
-    private static void ConnectAndLogin(NetManager nm, string address, int msgNo, MsgLogin login, int tries = 3)
+    /// <summary>Connects nm to host:port and sends the login once connected.</summary>
+    private static void ConnectAndLogin(NetManager nm, string address, int msgNo, MsgLogin login)
     {
-        int id;
-        connects.TryGetValue(nm, out id);
-        connects[nm] = ++id;
-        Func<bool> current = () => connects[nm] == id;
+        string[] hp = address.Split(':');
         nm.Disconnect(true);
-        DateTime start = DateTime.Now, until = start.AddSeconds(5);
-        Poll(() => DateTime.Now > start.AddSeconds(0.1), until, () =>
+        nm.Connect(hp[0], int.Parse(hp[1]));
+        Action send = null;
+        send = () =>
         {
-            if (!current())
-                return;
-            string[] hp = address.Split(':');
-            nm.Disconnect(true);
-            nm.Connect(hp[0], int.Parse(hp[1]));
-            Poll(() => nm.isConnected || !current(), until, () =>
-            {
-                if (!current() || !nm.isConnected)
-                    return;
+            if (nm.isConnected)
                 nm.Send(msgNo, login);
-                Poll(() => nm.LoginOk || !nm.isConnected || !current(), until, () =>
-                {
-                    if (current() && !nm.LoginOk && !nm.isConnected && tries > 1)
-                        ConnectAndLogin(nm, address, msgNo, login, tries - 1);
-                });
-            });
-        });
-    }
-
-    /// <summary>Runs then on the first frame cond holds, or when the time is up.</summary>
-    private static void Poll(Func<bool> cond, DateTime until, Action then)
-    {
-        if (cond() || DateTime.Now >= until)
-            then();
-        else
-            Loom.QueueOnMainThread(() => Poll(cond, until, then), Time.deltaTime);
+            else
+                Loom.QueueOnMainThread(send, Time.deltaTime);
+        };
+        send();
     }
     #endregion
 

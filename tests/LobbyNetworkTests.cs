@@ -84,6 +84,12 @@ namespace Tests
             Assert.Equal(1, ran);
             Assert.True(Until(() => UINetData.PushList.Count == 1));
             Assert.Equal("player2", UINetData.PushList.Dequeue().NComm.Name);
+
+            // A reconnect: the old connection's receive thread leaves the new one open.
+            NetworkUpdater.instance.ConnectTeamSever(() => ran++);
+            Assert.True(Until(() => ran == 2));
+            System.Threading.Thread.Sleep(500);
+            Assert.True(NetManager.instanceTeam.isConnectedLoginOK);
             NetManager.instanceTeam.Disconnect(true);
         }
     }

@@ -145,19 +145,20 @@ namespace UnityNetwork
 
 		private void recvNetData()
 		{
-			if (_socket == null || ! _socket.Connected)
+			Socket socket = _socket;
+			if (socket == null || ! socket.Connected)
 			{
-				Close ();
+				Close (socket);
 				return;
 			}
 
 			try
 			{
 				recvStream.Clear();
-				int len = _socket.Receive(recvStream.Buf);
+				int len = socket.Receive(recvStream.Buf);
 				if (len <= 0)
 				{
-					Close();
+					Close(socket);
 					return;
 				}
 				recvStream.Used = len;
@@ -174,7 +175,7 @@ namespace UnityNetwork
 					// broken and the connection closes.
 					if (msgLen < 2)
 					{
-						Close();
+						Close(socket);
 						return;
 					}
 					if (recvBuf.bytesAvailable >= (int)(msgLen))
@@ -203,7 +204,7 @@ namespace UnityNetwork
 			}
 			catch (Exception ex)
 			{
-				Close();
+				Close(socket);
 				return;
 			}
 		}
@@ -287,11 +288,20 @@ namespace UnityNetwork
 		/// </summary>
 		public void Close ()
 		{
+			Close (_socket);
+		}
+
+		/// <summary>
+		/// Closes socket if it is still the current one: a thread left reading a replaced socket
+		/// leaves the new connection open.
+		/// </summary>
+		private void Close (Socket socket)
+		{
 			// Both worker threads can call Close, so the lock makes sure the socket is closed and
 			// cleared only once.
 			lock(this)
 			{
-				if(_isConnected)
+				if(_isConnected && socket == _socket)
 				{
 					_isConnected = false;
 					if(_socket!=null)
