@@ -178,7 +178,6 @@ namespace Tests
                 int expected = firstFree(taken + 1);
                 lock (server.UdpIndexes) server.UdpIndexes.Clear();
                 NetManager.UdpConnect("127.0.0.1", server.UdpPort);
-                // The send thread sends one queued packet per UdpSend.
                 for (uint n = 1; n <= 2; n++)
                 {
                     NetManager.UdpSend(MessageData.MsgDeath, Death(n));
@@ -196,11 +195,17 @@ namespace Tests
             NetManager.UdpUpdate();
             Assert.Equal(new uint[] { 7 }, got);
 
+            // A second connect: numbering restarts, every send of a burst goes out, replies arrive.
+            got.Clear();
             lock (server.UdpIndexes) server.UdpIndexes.Clear();
             NetManager.UdpConnect("127.0.0.1", server.UdpPort);
-            NetManager.UdpSend(MessageData.MsgDeath, Death(3));
-            Assert.True(Until(() => server.UdpIndexes.Count == 1));
-            Assert.Equal(1, server.UdpIndexes[0]);
+            for (uint n = 1; n <= 4; n++)
+            {
+                NetManager.UdpSend(MessageData.MsgDeath, Death(n));
+                EngineLoop.Frame();
+            }
+            Assert.True(Until(() => got.Contains(4), NetManager.UdpUpdate));
+            Assert.Equal(new[] { 1, 2, 3, 4 }, server.UdpIndexes);
             FreshUdp();
         }
 

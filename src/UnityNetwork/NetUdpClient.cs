@@ -79,6 +79,7 @@ namespace UnityNetwork
         {
             remote_addr = new IPEndPoint(IPAddress.Parse(ip), port);
             local_addr = new IPEndPoint(IPAddress.Any, 0); 
+            UdpClient old = _socket;
             // This tries local ports 6358 through 7357 and keeps the first one that binds. If none
             // binds, _socket is not replaced.
             int n = 6358;
@@ -94,6 +95,11 @@ namespace UnityNetwork
                     n++;
                 }
             }
+
+            // Closing the old socket ends the receive thread's wait on it; the thread goes on with
+            // the new one.
+            if (old != null && old != _socket)
+                old.Close();
 
             lock (sendPacketPool)
             {
@@ -155,7 +161,14 @@ namespace UnityNetwork
                     recvStream.Clear();
                     // Receive blocks until a datagram arrives and returns a new array, which
                     // replaces the buffer. local_addr is overwritten with the sender's address.
-                    recvStream.Buf = _socket.Receive(ref local_addr);
+                    try
+                    {
+                        recvStream.Buf = _socket.Receive(ref local_addr);
+                    }
+                    catch (Exception)
+                    {
+                        continue;
+                    }
                     int recvlen = recvStream.Buf.Length;
                     if (recvStream.Buf.Length < 0)
                     {
@@ -199,7 +212,7 @@ namespace UnityNetwork
             {
                 if (_isConnected)
                 {
-                    // Each wake-up sends at most one queued packet.
+                    // One signal sends every queued packet, not just one.
                     sendEvent.WaitOne();
 
                     if (_socket == null || ! _isConnected)
@@ -207,14 +220,16 @@ namespace UnityNetwork
                         Close();
                         continue;
                     }
-                    msg = null;
-                    lock(sendPacketPool)
+                    while (true)
                     {
-                        if(sendPacketPool.Count != 0)
-                            msg = sendPacketPool.Dequeue();
-                    }
-                    if (msg != null)
-                    {
+                        msg = null;
+                        lock(sendPacketPool)
+                        {
+                            if(sendPacketPool.Count != 0)
+                                msg = sendPacketPool.Dequeue();
+                        }
+                        if (msg == null)
+                            break;
                         // The counter is incremented before writing, so the first packet after
                         // Connect carries 1.
                         msgSendIdx++;
