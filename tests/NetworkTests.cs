@@ -171,6 +171,8 @@ namespace Tests
             };
             int taken = firstFree(6358);
             List<uint> got = OnDeath(NetManager.getUdpMessageData);
+            // A UDP id is a battle number even where the team number of that id has a handler.
+            NetManager.getUdpMessageData.Register<ClientHeartBeat>(MessageData.ClientHeartBeat, m => { });
             // Mono's UdpClient shares a port with other UdpClients; an exclusive socket keeps it.
             using (Socket hold = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp) { ExclusiveAddressUse = true })
             {

@@ -158,17 +158,16 @@ namespace UnityNetwork
 		}
 
 		/// <summary>
-		/// The number a received id stands for: the id itself, unless only the battle number with
-		/// that low byte has a handler here (a UDP datagram's one-byte id).
+		/// Set on the UDP connection's table, whose one-byte ids are battle numbers minus 256.
+		/// </summary>
+		public bool Udp;
+
+		/// <summary>
+		/// The number a received id stands for: on the UDP table the id + 256, else the id itself.
 		/// </summary>
 		public int Resolve (int msg)
 		{
-			lock (handlers)
-			{
-				if (!handlers.ContainsKey (msg) && msg < Battle && handlers.ContainsKey (msg + Battle))
-					return msg + Battle;
-			}
-			return msg;
+			return Udp ? msg + Battle : msg;
 		}
 
 		/// <summary>

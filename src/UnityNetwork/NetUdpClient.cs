@@ -51,6 +51,7 @@ namespace UnityNetwork
             _sendThread.Start();
 
             curMessageParse = new MessageParse();
+            curMessageParse.curMessageData.Udp = true;
 
             _isConnected = false;
             sendEvent = new AutoResetEvent(false);
