@@ -113,6 +113,9 @@ namespace Tests
             Assert.Equal(new uint[] { 1, 2, 3 }, got);
 
             NetManager team = NetManager.instanceTeam;
+            // Team packets left by earlier tests run first.
+            for (int i = 0; i < 10; i++)
+                team.UpdateByTeam();
             got = OnDeath(team.getTcpMessageData);
             Connect(team).SendRaw(three);
             Thread.Sleep(200);

@@ -101,7 +101,6 @@ namespace UnityNetwork
 			_socket.EndConnect (ar);
 			curNetPool.CleanAll ();
 			Debuger.Log("link ok");
-			_isConnected = true;
 
 			// An aborted thread cannot be restarted, so a reconnect builds a fresh thread in its
 			// place.
@@ -120,6 +119,8 @@ namespace UnityNetwork
 			// into recvStream.
 			recvBuf = new BytesStream(_socket.ReceiveBufferSize);
 			recvStream = new BytesStream(_socket.ReceiveBufferSize);
+			// Set once the buffers are new: the receive thread must not start on the old ones.
+			_isConnected = true;
 
 			_recvEvent.Set ();
 			_sendEvent.Set ();
