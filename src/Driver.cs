@@ -19,6 +19,9 @@ public class Driver : MonoBehaviour
         GameObject uiRoot = ResManager.GetGameObj("UI Root");
         LanguageManager.FilterUILable(uiRoot.transform);
         LocalDataManager.Init();
+        NetManager.instance.OnHttpMsgLoadStart = () => UICenter.instance.ShowHideWaiting(true);
+        NetManager.instance.OnHttpMsgLoadOver = () => UICenter.instance.ShowHideWaiting(false);
+        NetManager.instance.OnHttpMsgConnectErrCallBack = ToReconectBoxPanel.Show;
         UICenter.instance.ChangePanel(UIPanelType.GameName);
         // The lobby logs in only for a new or changed server: a returning player logs in again here.
         if (LocalDataManager.Server.Length > 0)

@@ -341,6 +341,26 @@ namespace Tests
         }
 
         [Fact]
+        public void RequestShowsWaitingUntilItsReplyAndAServerDownBringsTheReconnectBox()
+        {
+            StartLoggedIn();
+            Until(() => !UICenter.instance.Waiting.activeSelf);
+            UICamera.Click(Find("GameName/Buttons/RelationButton"));
+            Assert.True(UICenter.instance.Waiting.activeSelf);
+            Until(() => UICenter.instance.CurUIPanel == UIPanelType.Relation && !UICenter.instance.Waiting.activeSelf);
+
+            Run("click UI Root/Relation/BackButton");
+            var down = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            down.Start();
+            NetworkUpdater.GameServerURL = "http://" + down.LocalEndpoint;
+            down.Stop();
+            Run("click UI Root/GameName/Buttons/RelationButton");
+            Until(() => MessageBoxUIPanel.instance != null && MessageBoxUIPanel.instance.gameObject.activeSelf);
+            Assert.Equal(LanguageManager.GetLanguage("reconnect_net"), MessageBoxUIPanel.instance.TextLabel.text);
+            Assert.False(UICenter.instance.Waiting.activeSelf);
+        }
+
+        [Fact]
         public void FlashModeChecksLevelThenTicket()
         {
             StartLoggedIn();

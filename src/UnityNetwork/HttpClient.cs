@@ -24,16 +24,18 @@ namespace UnityNetwork
 
 		public string url;
 		public string typeName;
+		// needLoading: NetManager's load start/over hooks are raised around the request;
+		// needReconnect: its connect-error hook is raised when the request fails.
+		public bool needLoading;
+		public bool needReconnect;
 
-		/// <summary>
-		/// needLoading (show the waiting mark) and needReconnect (retry) change nothing here: a
-		/// request is sent once and a failure is only logged.
-		/// </summary>
 		public static HttpClient New (string url, string typeName, bool needLoading, bool needReconnect)
 		{
 			HttpClient client = new HttpClient ();
 			client.url = url;
 			client.typeName = typeName;
+			client.needLoading = needLoading;
+			client.needReconnect = needReconnect;
 			return client;
 		}
 
@@ -65,7 +67,7 @@ namespace UnityNetwork
 			return (body, isError) =>
 			{
 				if (isError)
-					callBack (default(T), Decode<ErrType> (body));
+					callBack (default(T), ErrorOf<ErrType> (body));
 				else
 					callBack (Decode<T> (body), default(ErrType));
 			};
@@ -76,7 +78,18 @@ namespace UnityNetwork
 		/// </summary>
 		private static Action<byte[], bool> ReplyOf<T> (Action<T> callBack)
 		{
-			return (body, isError) => callBack (Decode<T> (body));
+			return (body, isError) => callBack (isError ? ErrorOf<T> (body) : Decode<T> (body));
+		}
+
+		/// <summary>
+		/// Decodes an error reply and hands it to NetManager's error hook.
+		/// </summary>
+		private static T ErrorOf<T> (byte[] body)
+		{
+			T err = Decode<T> (body);
+			if (NetManager.instance.OnHttpMsgErrCallBack != null)
+				NetManager.instance.OnHttpMsgErrCallBack (err);
+			return err;
 		}
 
 		private static T Decode<T> (byte[] body)
@@ -95,6 +108,8 @@ namespace UnityNetwork
 
 			// Loom is made on the main thread, before the worker needs it.
 			Loom.Initialize ();
+			if (needLoading && NetManager.instance.OnHttpMsgLoadStart != null)
+				NetManager.instance.OnHttpMsgLoadStart ();
 			new Thread (() => Send (msg, form.ToString (), cookie, onReply)) { IsBackground = true, Name = "HTTP" }.Start ();
 			return true;
 		}
@@ -121,6 +136,7 @@ namespace UnityNetwork
 					string setCookie = resp.Headers["Set-Cookie"];
 					Loom.QueueOnMainThread (() =>
 					{
+						LoadOver ();
 						if (!string.IsNullOrEmpty (setCookie))
 							SelfCookie["Cookie"] = setCookie.Split (';')[0].Trim ();
 						onReply (body.ToArray (), isError);
@@ -130,7 +146,19 @@ namespace UnityNetwork
 			catch (Exception e)
 			{
 				Debuger.LogError ("[HTTP] " + typeName + " request " + msg + " to " + url + " failed: " + e.Message);
+				Loom.QueueOnMainThread (() =>
+				{
+					LoadOver ();
+					if (needReconnect && NetManager.instance.OnHttpMsgConnectErrCallBack != null)
+						NetManager.instance.OnHttpMsgConnectErrCallBack (e.Message);
+				});
 			}
+		}
+
+		private void LoadOver ()
+		{
+			if (needLoading && NetManager.instance.OnHttpMsgLoadOver != null)
+				NetManager.instance.OnHttpMsgLoadOver ();
 		}
 	}
 }
