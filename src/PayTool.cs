@@ -181,9 +181,8 @@ public class PayTool  {
                     if (product.Length >= 2)
                     {
                         string price = product[1].Replace("CN", string.Empty);
-                        // Add throws if an id repeats, including when the list is parsed a second
-                        // time.
-                        LocalPriceDic.Add(product[0], price);
+                        // A list parsed again replaces the prices it names.
+                        LocalPriceDic[product[0]] = price;
                     } 
                 }                
             }            

@@ -200,6 +200,10 @@ namespace Tests
             Assert.Equal("¥6.00", PayTool.GetProductPrice(MushroomConfig.Get(1)));
             Assert.Equal(LanguageManager.GetLanguage(4842, 30), PayTool.GetProductPrice(MushroomConfig.Get(2)));
             Assert.Equal(string.Empty, PayTool.GetProductPrice(null));
+
+            // A list sent again keeps the newer prices.
+            host.Execute("send Driver ParseProductList candy_60|CN¥6.00#candy_300|CN¥28.00#");
+            Assert.Equal("¥28.00", PayTool.GetProductPrice(MushroomConfig.Get(2)));
         }
 
         [Fact]
