@@ -8,10 +8,9 @@ public class FormatMatch
     /// </summary>
     public static readonly string UserNameFormat = @"(?i)^[a-z][\w]{5,14}$";
     /// <summary>
-    /// At least 8 characters, and not made only of digits, only of letters, or only of _#@. It is
-    /// not anchored at the end, so IsMatch accepts any string with such a run.
+    /// At least 8 characters, and not made only of digits, only of letters, or only of _#@.
     /// </summary>
-    public static readonly string PassWordFormat = @"(?!^\d+$)(?!^[a-zA-Z]+$)(?!^[_#@]+$).{8,}";
+    public static readonly string PassWordFormat = @"^(?!^\d+$)(?!^[a-zA-Z]+$)(?!^[_#@]+$).{8,}";
     
     /// <summary>
     /// 使用正则表达式检测

@@ -32,7 +32,7 @@ namespace Tests
         [InlineData("abcdefgh", false)]          // only letters
         [InlineData("_#@_#@_#", false)]          // only _#@
         [InlineData("abc1234", false)]           // 7 characters
-        [InlineData("123456789", true)]          // not anchored: the run from the 2nd character matches
+        [InlineData("123456789", false)]         // only digits, however long
         [InlineData(null, false)]
         public void Password(string s, bool ok) { Assert.Equal(ok, FormatMatch.MatchRegex(FormatMatch.PassWordFormat, s)); }
 
