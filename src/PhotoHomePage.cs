@@ -286,9 +286,9 @@ public class PhotoHomePage : BasePanel
 							Resources.UnloadUnusedAssets();
 							UICenter.instance.ShowHideWaiting(show: false);
 						}
-					}, null, issmall: false);
+					}, null, issmall: true);
 				}
-			}, null, issmall: false);
+			}, null, issmall: true);
 		}
 		else
 		{
