@@ -79,6 +79,12 @@ public class GameLogTool : MonoBehaviour
         }
     }
 
+    void OnGUI()
+    {
+        if (EnabelTool && inited)
+            ProcessLog();
+    }
+
     void HandleLog(string logString, string stackTrace, LogType type)
     {
         string log = "{0}:{1}";

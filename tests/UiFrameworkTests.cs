@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -198,9 +197,9 @@ namespace Tests
 
                 Debuger.Log("same");
                 Debuger.Log("same");
-                var dic = (System.Collections.IDictionary)typeof(GameLogTool).GetField("LogDic", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tool);
-                Assert.True(dic.Contains("Last:previous run"));
-                Assert.Equal(2, ((GameLogTool.LogInfo)dic["Log:same"]).Count);
+                EngineLoop.Frame();
+                Assert.Contains("Label: Last:previous run--- Count=1", GUILayout.Drawn);
+                Assert.Contains("Label: Log:same--- Count=2", GUILayout.Drawn);
                 Assert.Equal("LastLog:same", PlayerPrefs.GetString("LastDebug"));
 
                 MessageBoxUIPanel.instance.Open("box");
