@@ -38,6 +38,7 @@ public class ViewerInGameButton : MonoBehaviour
                     mic.StopLive();
                 else
                     mic.StartLive();
+                UINetData.Instance.IsLiving = mic.isLiving;
                 SelfPanel.ShowLiveTip(mic.isLiving);
                 break;
         }

@@ -359,8 +359,13 @@ namespace Tests
             Assert.False(Shown("ViewerInGame/LiveTip"));
             Click("ViewerInGame/Micing/MicBG");
             Assert.True(mic.isLiving && Shown("ViewerInGame/LiveTip"));
+            // A timed recording stops the live voice, which comes back when it ends.
+            mic.StartRecordMic(1);
+            Assert.False(mic.isLiving);
+            EngineLoop.Frames(40);
+            Assert.True(mic.isLiving);
             Click("ViewerInGame/Micing/MicBG");
-            Assert.False(mic.isLiving || Shown("ViewerInGame/LiveTip"));
+            Assert.False(mic.isLiving || UINetData.Instance.IsLiving || Shown("ViewerInGame/LiveTip"));
             Assert.False(Find("ViewerInGame/DanMu/Input").activeSelf);
         }
     }
