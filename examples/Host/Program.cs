@@ -31,7 +31,8 @@ public class Host
         string line;
         while (!host.quit && (line = input.ReadLine()) != null)
             host.Execute(line);
-        host.Stop();
+        if (!host.quit)
+            host.Stop();
         return 0;
     }
 

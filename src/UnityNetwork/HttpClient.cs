@@ -110,7 +110,9 @@ namespace UnityNetwork
 			Loom.Initialize ();
 			if (needLoading && NetManager.instance.OnHttpMsgLoadStart != null)
 				NetManager.instance.OnHttpMsgLoadStart ();
-			new Thread (() => Send (msg, form.ToString (), cookie, onReply)) { IsBackground = true, Name = "HTTP" }.Start ();
+			// A foreground thread: at quit the request ends by itself; the runtime aborts background
+			// threads, and an abort while the thread is still starting can crash it.
+			new Thread (() => Send (msg, form.ToString (), cookie, onReply)) { IsBackground = false, Name = "HTTP" }.Start ();
 			return true;
 		}
 
