@@ -22,6 +22,9 @@ namespace Tests
             ServerFixture.NewScene();
             Input.touchCount = 0;
             AndroidDevice.Clear();
+            // Pictures left on disk by earlier runs would be loaded instead of the server's.
+            if (Directory.Exists(DXLoad.PhotoPath))
+                Directory.Delete(DXLoad.PhotoPath, true);
             ResManager.GetGameObj("UI Root");
             new GameObject("Driver").AddComponent<DXLoad>();
             string url = "http://127.0.0.1:" + server.HttpPort;
