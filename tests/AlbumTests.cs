@@ -23,6 +23,9 @@ namespace Tests
         {
             server = fixture.Server;
             Input.touchCount = 0;
+            // Pictures left on disk by earlier runs would be loaded instead of the server's.
+            if (Directory.Exists(DXLoad.PhotoPath))
+                Directory.Delete(DXLoad.PhotoPath, true);
             Assert.True(fixture.StartLoggedIn());
             AndroidDevice.Clear();
             HttpClient.SelfCookie["Cookie"] = "sid=t1";
@@ -349,8 +352,13 @@ namespace Tests
             Assert.False(Shown("ViewerInGame/LiveTip"));
             Click("ViewerInGame/Micing/MicBG");
             Assert.True(mic.isLiving && Shown("ViewerInGame/LiveTip"));
+            // A timed recording stops the live voice, which comes back when it ends.
+            mic.StartRecordMic(1);
+            Assert.False(mic.isLiving);
+            EngineLoop.Frames(40);
+            Assert.True(mic.isLiving);
             Click("ViewerInGame/Micing/MicBG");
-            Assert.False(mic.isLiving || Shown("ViewerInGame/LiveTip"));
+            Assert.False(mic.isLiving || UINetData.Instance.IsLiving || Shown("ViewerInGame/LiveTip"));
             Assert.False(Find("ViewerInGame/DanMu/Input").activeSelf);
         }
     }

@@ -32,8 +32,6 @@ namespace Tests
         TcpSession Connect(NetManager nm)
         {
             nm.Disconnect(true);
-            // A close's receive thread can still close a socket opened at once after it (the program waits too).
-            Thread.Sleep(100);
             int before = SessionCount;
             Assert.True(nm.Connect("127.0.0.1", server.TcpPort));
             Assert.True(Until(() => nm.isConnected && SessionCount > before));
@@ -131,6 +129,9 @@ namespace Tests
             Assert.Equal(new uint[] { 1, 2, 3 }, got);
 
             NetManager team = NetManager.instanceTeam;
+            // Team packets left by earlier tests run first.
+            for (int i = 0; i < 10; i++)
+                team.UpdateByTeam();
             got = OnDeath(team.getTcpMessageData);
             Connect(team).SendRaw(three);
             Thread.Sleep(200);
@@ -189,17 +190,23 @@ namespace Tests
             };
             int taken = firstFree(6358);
             List<uint> got = OnDeath(NetManager.getUdpMessageData);
+            // A UDP id is a battle number even where the team number of that id has a handler.
+            NetManager.getUdpMessageData.Register<ClientHeartBeat>(MessageData.ClientHeartBeat, m => { });
             // The test is the server here: it reads the datagrams' packet numbers and answers.
             using (UdpClient server = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
             {
                 server.Client.ReceiveTimeout = 5000;
                 int port = ((IPEndPoint)server.Client.LocalEndPoint).Port;
                 IPEndPoint peer = null;
-                Func<uint, int> send = n =>
+                Func<int> index = () =>
                 {
-                    NetManager.UdpSend(MessageData.MsgDeath, Death(n));
                     byte[] d = server.Receive(ref peer);
                     return (d[0] << 8) | d[1];
+                };
+                Action<int> reply = idx =>
+                {
+                    byte[] d = MessageParse.Write(new NetPacketSend(MessageData.MsgDeath, Death((uint)idx)), idx);
+                    server.Send(d, d.Length, peer);
                 };
                 // Mono's UdpClient shares a port with other UdpClients; an exclusive socket keeps it.
                 using (Socket hold = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp) { ExclusiveAddressUse = true })
@@ -207,22 +214,30 @@ namespace Tests
                     hold.Bind(new IPEndPoint(IPAddress.Any, taken));
                     int expected = firstFree(taken + 1);
                     NetManager.UdpConnect("127.0.0.1", port);
-                    Assert.Equal(new[] { 1, 2 }, new[] { send(1), send(2) });
+                    NetManager.UdpSend(MessageData.MsgDeath, Death(1));
+                    NetManager.UdpSend(MessageData.MsgDeath, Death(2));
+                    Assert.Equal(new[] { 1, 2 }, new[] { index(), index() });
                     Assert.Equal(expected, peer.Port);
                 }
 
                 foreach (int idx in new[] { 5, 7, 6 })
-                {
-                    byte[] d = MessageParse.Write(new NetPacketSend(MessageData.MsgDeath, Death((uint)idx)), idx);
-                    server.Send(d, d.Length, peer);
-                }
+                    reply(idx);
                 Thread.Sleep(200);
                 NetManager.UdpUpdate();
                 NetManager.UdpUpdate();
                 Assert.Equal(new uint[] { 7 }, got);
 
+                // A second connect: numbering restarts, every send of a burst goes out, replies arrive.
+                got.Clear();
                 NetManager.UdpConnect("127.0.0.1", port);
-                Assert.Equal(1, send(3));
+                for (uint n = 1; n <= 4; n++)
+                {
+                    NetManager.UdpSend(MessageData.MsgDeath, Death(n));
+                    EngineLoop.Frame();
+                }
+                Assert.Equal(new[] { 1, 2, 3, 4 }, new[] { index(), index(), index(), index() });
+                reply(8);
+                Assert.True(Until(() => got.Contains(8), NetManager.UdpUpdate));
             }
             FreshUdp();
         }

@@ -101,7 +101,6 @@ namespace UnityNetwork
 			_socket.EndConnect (ar);
 			curNetPool.CleanAll ();
 			Debuger.Log("link ok");
-			_isConnected = true;
 
 			// An aborted thread cannot be restarted, so a reconnect builds a fresh thread in its
 			// place.
@@ -120,6 +119,8 @@ namespace UnityNetwork
 			// into recvStream.
 			recvBuf = new BytesStream(_socket.ReceiveBufferSize);
 			recvStream = new BytesStream(_socket.ReceiveBufferSize);
+			// Set once the buffers are new: the receive thread must not start on the old ones.
+			_isConnected = true;
 
 			_recvEvent.Set ();
 			_sendEvent.Set ();
@@ -145,19 +146,20 @@ namespace UnityNetwork
 
 		private void recvNetData()
 		{
-			if (_socket == null || ! _socket.Connected)
+			Socket socket = _socket;
+			if (socket == null || ! socket.Connected)
 			{
-				Close ();
+				Close (socket);
 				return;
 			}
 
 			try
 			{
 				recvStream.Clear();
-				int len = _socket.Receive(recvStream.Buf);
+				int len = socket.Receive(recvStream.Buf);
 				if (len <= 0)
 				{
-					Close();
+					Close(socket);
 					return;
 				}
 				recvStream.Used = len;
@@ -174,7 +176,7 @@ namespace UnityNetwork
 					// broken and the connection closes.
 					if (msgLen < 2)
 					{
-						Close();
+						Close(socket);
 						return;
 					}
 					if (recvBuf.bytesAvailable >= (int)(msgLen))
@@ -203,7 +205,7 @@ namespace UnityNetwork
 			}
 			catch (Exception ex)
 			{
-				Close();
+				Close(socket);
 				return;
 			}
 		}
@@ -287,11 +289,20 @@ namespace UnityNetwork
 		/// </summary>
 		public void Close ()
 		{
+			Close (_socket);
+		}
+
+		/// <summary>
+		/// Closes socket if it is still the current one: a thread left reading a replaced socket
+		/// leaves the new connection open.
+		/// </summary>
+		private void Close (Socket socket)
+		{
 			// Both worker threads can call Close, so the lock makes sure the socket is closed and
 			// cleared only once.
 			lock(this)
 			{
-				if(_isConnected)
+				if(_isConnected && socket == _socket)
 				{
 					_isConnected = false;
 					if(_socket!=null)
