@@ -23,12 +23,12 @@ public class NetworkUpdater
         }
     }
 
-    /// <summary>Account server URL: the login goes there.</summary>
-    public static string AccountServer = "http://127.0.0.1:7000";
+    /// <summary>Account server URL (set by RefreshSeverUrl): the login goes there.</summary>
+    public static string AccountServer = string.Empty;
     /// <summary>Game server URL: every other HTTP request goes there.</summary>
-    public static string GameServerURL = "http://127.0.0.1:7000";
+    public static string GameServerURL = string.Empty;
     /// <summary>Team server host:port, used when the team address reply gives none.</summary>
-    public static string TeamServer = "127.0.0.1:7001";
+    public static string TeamServer = string.Empty;
 
     /// <summary>The account and password of the login in progress (PlayerHandle saves and clears them).</summary>
     public static string LogoAccount = string.Empty;
