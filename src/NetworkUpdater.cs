@@ -29,6 +29,18 @@ public class NetworkUpdater
     public static string GameServerURL = string.Empty;
     /// <summary>Team server host:port, used when the team address reply gives none.</summary>
     public static string TeamServer = string.Empty;
+    /// <summary>Base of picture and world-chat audio downloads (set by RefreshSeverUrl); DXLoad appends "/" + name.</summary>
+    public static string DownloadURL = string.Empty;
+    /// <summary>Base of team-chat audio downloads.</summary>
+    public static string TempDownloadURL = string.Empty;
+
+    // The upload URLs of the game server (set by RefreshSeverUrl). Each already has its '?': DXUpload
+    // appends '&' + the session cookie (name=value). "to" is the folder of the server that keeps the file.
+    public static string UploadTextureURL = string.Empty;
+    public static string UploadBUGTextureURL = string.Empty;
+    public static string UploadCorpTextureURL = string.Empty;
+    public static string UploadAudioURL = string.Empty;
+    public static string TempUploadAudioURL = string.Empty;
 
     /// <summary>The account and password of the login in progress (PlayerHandle saves and clears them).</summary>
     public static string LogoAccount = string.Empty;
@@ -223,18 +235,65 @@ public class NetworkUpdater
     }
 
     // The other rank lists and the relation lists, each whole, in the server's order.
-    public void RetEatNumRankList(Action<RetEatNumRankList, RetErrorMsg> callback) { HttpReq(MessageData.ReqEatNumRankList, callback); }
-    public void RetMvpNumRankList(Action<RetMvpNumRankList, RetErrorMsg> callback) { HttpReq(MessageData.ReqMvpNumRankList, callback); }
-    public void RetFansNumRankList(Action<RetFansNumRankList, RetErrorMsg> callback) { HttpReq(MessageData.ReqFansNumRankList, callback); }
-    public void RetFlowersRankList(Action<RetFlowersRankList, RetErrorMsg> callback) { HttpReq(MessageData.ReqFlowersRankList, callback); }
-    public void RetStarsNumRankList(Action<RetStarsNumRankList, RetErrorMsg> callback) { HttpReq(MessageData.ReqStarsNumRankList, callback); }
-    public void RetMedalRankList(Action<RetMedalRankList, RetErrorMsg> callback) { HttpReq(MessageData.ReqMedalRankList, callback); }
-    public void RetLoveNumRankList(Action<RetLoveNumRankList, RetErrorMsg> callback) { HttpReq(MessageData.ReqLoveNumRankList, callback); }
-    public void RetCorpCupRankList(Action<CorpList, RetErrorMsg> callback) { HttpReq(MessageData.ReqCorpCupRankList, callback); }
-    public void RetCorpFansRankList(Action<CorpList, RetErrorMsg> callback) { HttpReq(MessageData.ReqCorpFansRankList, callback); }
-    public void RetFansList(Action<RetFansList, RetErrorMsg> callback) { HttpReq(MessageData.ReqFansList, callback); }
-    public void RetBlackList(Action<RetBlackList, RetErrorMsg> callback) { HttpReq(MessageData.ReqBlackList, callback); }
-    public void RetBansList(Action<RetBanInfoList, RetErrorMsg> callback) { HttpReq(MessageData.ReqBansList, callback); }
+    public void RetEatNumRankList(Action<RetEatNumRankList, RetErrorMsg> callback)
+    {
+        HttpReq(MessageData.ReqEatNumRankList, callback);
+    }
+
+    public void RetMvpNumRankList(Action<RetMvpNumRankList, RetErrorMsg> callback)
+    {
+        HttpReq(MessageData.ReqMvpNumRankList, callback);
+    }
+
+    public void RetFansNumRankList(Action<RetFansNumRankList, RetErrorMsg> callback)
+    {
+        HttpReq(MessageData.ReqFansNumRankList, callback);
+    }
+
+    public void RetFlowersRankList(Action<RetFlowersRankList, RetErrorMsg> callback)
+    {
+        HttpReq(MessageData.ReqFlowersRankList, callback);
+    }
+
+    public void RetStarsNumRankList(Action<RetStarsNumRankList, RetErrorMsg> callback)
+    {
+        HttpReq(MessageData.ReqStarsNumRankList, callback);
+    }
+
+    public void RetMedalRankList(Action<RetMedalRankList, RetErrorMsg> callback)
+    {
+        HttpReq(MessageData.ReqMedalRankList, callback);
+    }
+
+    public void RetLoveNumRankList(Action<RetLoveNumRankList, RetErrorMsg> callback)
+    {
+        HttpReq(MessageData.ReqLoveNumRankList, callback);
+    }
+
+    public void RetCorpCupRankList(Action<CorpList, RetErrorMsg> callback)
+    {
+        HttpReq(MessageData.ReqCorpCupRankList, callback);
+    }
+
+    public void RetCorpFansRankList(Action<CorpList, RetErrorMsg> callback)
+    {
+        HttpReq(MessageData.ReqCorpFansRankList, callback);
+    }
+
+    public void RetFansList(Action<RetFansList, RetErrorMsg> callback)
+    {
+        HttpReq(MessageData.ReqFansList, callback);
+    }
+
+    public void RetBlackList(Action<RetBlackList, RetErrorMsg> callback)
+    {
+        HttpReq(MessageData.ReqBlackList, callback);
+    }
+
+    public void RetBansList(Action<RetBanInfoList, RetErrorMsg> callback)
+    {
+        HttpReq(MessageData.ReqBansList, callback);
+    }
 
     /// <summary>The player's share link (the reply's Address).</summary>
     public void GetShareLink(Action<RetTeamAddr, RetErrorMsg> callback)
@@ -575,19 +634,6 @@ public class NetworkUpdater
         else if (panel.r.ObjectList[20].activeInHierarchy)
             SendGetPlayerList();
     }
-
-    /// <summary>Base of picture and world-chat audio downloads (set by RefreshSeverUrl); DXLoad appends "/" + name.</summary>
-    public static string DownloadURL = string.Empty;
-    /// <summary>Base of team-chat audio downloads.</summary>
-    public static string TempDownloadURL = string.Empty;
-
-    // The upload URLs of the game server (set by RefreshSeverUrl). Each already has its '?': DXUpload
-    // appends '&' + the session cookie (name=value). "to" is the folder of the server that keeps the file.
-    public static string UploadTextureURL = string.Empty;
-    public static string UploadBUGTextureURL = string.Empty;
-    public static string UploadCorpTextureURL = string.Empty;
-    public static string UploadAudioURL = string.Empty;
-    public static string TempUploadAudioURL = string.Empty;
 
     /// <summary>False while the device's photo picker is open, so a lost connection is not reported then.</summary>
     public static bool ShowLostCheck = true;

@@ -18,6 +18,7 @@ public class ShareTool
     }
 
     public string ShortQRShareUrl = string.Empty;
+    public Texture2D CurrTexture2D;
 
     public void QRInit()
     {
@@ -34,6 +35,4 @@ public class ShareTool
                 ShortQRShareUrl = link.Address;
         });
     }
-
-    public Texture2D CurrTexture2D;
 }
