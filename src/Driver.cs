@@ -56,6 +56,7 @@ public class Driver : MonoBehaviour
     void OnApplicationQuit()
     {
         NetManager.ClearAll();
+        UnityNetwork.HttpClient.AbortAll();
         NetManager.instance.Destory();
         NetManager.instanceTeam.Destory();
     }

@@ -295,6 +295,11 @@ public class NetManager
         get { return tcpnet.isConnected; }
     }
 
+    public bool isConnecting//是否正在连接tcp
+    {
+        get { return tcpnet.isConnecting; }
+    }
+
     public bool isConnectedLoginOK//是否连接tcp并且登录通过
     {
         // Uses a non-short-circuit & on two bools; the result matches &&, and both sides are

@@ -358,7 +358,13 @@ public class NetworkUpdater
         PlayerManager.instance = pm;
     }
 
-    /// <summary>Connects nm to host:port and sends the login once connected.</summary>
+    // The latest ConnectAndLogin of each NetManager: only its login goes out.
+    private static readonly Dictionary<NetManager, Action> lastLogin = new Dictionary<NetManager, Action>();
+
+    /// <summary>
+    /// Connects nm to host:port and sends the login once, when connected; it gives up when the
+    /// connect fails or a later call replaces it.
+    /// </summary>
     private static void ConnectAndLogin(NetManager nm, string address, int msgNo, MsgLogin login)
     {
         string[] hp = address.Split(':');
@@ -367,11 +373,14 @@ public class NetworkUpdater
         Action send = null;
         send = () =>
         {
-            if (nm.isConnected)
-                nm.Send(msgNo, login);
-            else
+            if (lastLogin[nm] != send)
+                return;
+            if (nm.isConnecting)
                 Loom.QueueOnMainThread(send, Time.deltaTime);
+            else if (nm.isConnected)
+                nm.Send(msgNo, login);
         };
+        lastLogin[nm] = send;
         send();
     }
     #endregion

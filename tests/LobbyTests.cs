@@ -422,9 +422,8 @@ namespace Tests
             lock (server.Lock)
                 server.Store["teamServer"]["OpenTime"] = 0;
 
-            Run("type UI Root/GameName/NameInput Roomer", "click UI Root/GameName/Buttons/CreateRoomButton", "wait 0.3");
+            Run("type UI Root/GameName/NameInput Roomer", "click UI Root/GameName/Buttons/CreateRoomButton");
             Assert.Equal("Roomer", LocalDataManager.PlayerName);
-            // (A close while the transport sends ends its send thread: the request above goes out first.)
             NetManager.instanceTeam.Disconnect(true);
             Run("click UI Root/GameName/Buttons/CreateRoomButton");
             Assert.Contains("Connecting to the team server...", Popped());

@@ -21,6 +21,9 @@ namespace UnityNetwork
 	public class HttpClient
 	{
 		public static Dictionary<string, string> SelfCookie = new Dictionary<string, string> ();
+		// The requests in flight, which AbortAll ends; after it no request is sent.
+		private static readonly List<HttpWebRequest> inFlight = new List<HttpWebRequest> ();
+		private static bool aborted;
 
 		public string url;
 		public string typeName;
@@ -110,17 +113,35 @@ namespace UnityNetwork
 			Loom.Initialize ();
 			if (needLoading && NetManager.instance.OnHttpMsgLoadStart != null)
 				NetManager.instance.OnHttpMsgLoadStart ();
-			// A foreground thread: at quit the request ends by itself; the runtime aborts background
+			// A foreground thread: quit ends the request (AbortAll); the runtime aborts background
 			// threads, and an abort while the thread is still starting can crash it.
 			new Thread (() => Send (msg, form.ToString (), cookie, onReply)) { IsBackground = false, Name = "HTTP" }.Start ();
 			return true;
 		}
 
+		/// <summary>Ends every request in flight, so that quit need not wait for its reply.</summary>
+		public static void AbortAll ()
+		{
+			lock (inFlight)
+			{
+				aborted = true;
+				foreach (HttpWebRequest req in inFlight)
+					req.Abort ();
+			}
+		}
+
 		private void Send (int msg, string form, string cookie, Action<byte[], bool> onReply)
 		{
+			HttpWebRequest req = null;
 			try
 			{
-				HttpWebRequest req = (HttpWebRequest)WebRequest.Create (url);
+				req = (HttpWebRequest)WebRequest.Create (url);
+				lock (inFlight)
+				{
+					if (aborted)
+						return;
+					inFlight.Add (req);
+				}
 				req.Method = "POST";
 				req.ContentType = "application/x-www-form-urlencoded";
 				if (!string.IsNullOrEmpty (cookie))
@@ -154,6 +175,11 @@ namespace UnityNetwork
 					if (needReconnect && NetManager.instance.OnHttpMsgConnectErrCallBack != null)
 						NetManager.instance.OnHttpMsgConnectErrCallBack (e.Message);
 				});
+			}
+			finally
+			{
+				lock (inFlight)
+					inFlight.Remove (req);
 			}
 		}
 

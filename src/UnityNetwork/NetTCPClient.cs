@@ -76,6 +76,12 @@ namespace UnityNetwork
 			}
 		}
 
+
+		/// <summary>A connect is under way: it has a socket and has not ended yet.</summary>
+		public bool isConnecting
+		{
+			get { return _socket != null && !_isConnected; }
+		}
 		
 		/// <summary>
 		/// 同步连接服务器
@@ -89,7 +95,7 @@ namespace UnityNetwork
 
 			_socket = new Socket (AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 			IPEndPoint ep = new IPEndPoint(IPAddress.Parse(ip), port);
-			_socket.BeginConnect(ep, ConnectionCallback, null);
+			_socket.BeginConnect(ep, ConnectionCallback, _socket);
 			return true;
 		}
 
@@ -98,7 +104,26 @@ namespace UnityNetwork
 		/// </summary>
 		private void ConnectionCallback (IAsyncResult ar)
 		{
-			_socket.EndConnect (ar);
+			// Only the current socket is completed: a connect that a later Connect replaced, or
+			// one that failed, ends here quietly.
+			Socket socket = (Socket)ar.AsyncState;
+			lock(this)
+			{
+				try
+				{
+					socket.EndConnect (ar);
+				}
+				catch (Exception)
+				{
+				}
+				if (socket != _socket || !socket.Connected)
+				{
+					socket.Close ();
+					if (socket == _socket)
+						_socket = null;
+					return;
+				}
+			}
 			curNetPool.CleanAll ();
 			Debuger.Log("link ok");
 
@@ -236,19 +261,28 @@ namespace UnityNetwork
 					// One signal drains every queued packet, not just one.
 					curNetPool.sendEvent.WaitOne();
                     
-					if(_socket == null || !_socket.Connected)
+					Socket socket = _socket;
+					if(socket == null || !socket.Connected)
 					{
 						Close ();
 						continue;
 					}
 					NetPacketSend msg;
-					while((msg = curNetPool.GetSendPacket()) != null)
+					try
 					{
-						byte[] data = MessageParse.Write(msg);
-						if(data != null)
+						while((msg = curNetPool.GetSendPacket()) != null)
 						{
-							_socket.Send(data);
+							byte[] data = MessageParse.Write(msg);
+							if(data != null)
+							{
+								socket.Send(data);
+							}
 						}
+					}
+					catch (Exception)
+					{
+						// A close during Send ends this connection, not the send thread.
+						Close (socket);
 					}
 				}
 				else
@@ -395,7 +429,7 @@ namespace UnityNetwork
 			//--------Start:根据IP类型 New Socket
 			_socket = new Socket(mIPType, SocketType.Stream, ProtocolType.Tcp);  
 			IPEndPoint ep = new IPEndPoint(IPAddress.Parse(serverIp), serverPorts);
-			_socket.BeginConnect(ep, ConnectionCallback, null);
+			_socket.BeginConnect(ep, ConnectionCallback, _socket);
 			Debuger.Log("Socket AddressFamily :" + mIPType.ToString()+ "ServerIp:"+serverIp);
 		}
 	}
