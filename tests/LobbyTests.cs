@@ -228,11 +228,16 @@ namespace Tests
             Assert.Equal("admin_7", Text("QuickModifyUserNamePopPanel/Account"));
             Assert.True(Until(() => LocalDataManager.ID != 0));
             ulong id = LocalDataManager.ID;
+            // Bound to Facebook first: the server keeps only the MD5 of the new password.
+            Run("call FacebookSDKTool.LoginFacebook BindFB", "send Driver SetFBUserInfo fb7|token7");
+            Assert.True(Until(() => LocalDataManager.isFirstPassword(LocalDataManager.PlayerPassword)));
             Run("type UI Root/QuickModifyUserNamePopPanel/Input safe_7", "click UI Root/QuickModifyUserNamePopPanel/OKButton");
             Assert.True(Until(() => !Find("QuickModifyUserNamePopPanel").activeSelf && LocalDataManager.PlayerAccount == "safe_7"));
             Assert.True(Until(() => UINetData.Instance.SelfPlayerDetailInfo != null && UINetData.Instance.SelfPlayerDetailInfo.Account == "safe_7"));
+            // The new account's rank row follows the rename.
             lock (server.Lock)
-                Assert.Equal(new object[] { false, id }, new object[] { server.Store["accounts"].Keys.Contains("admin_7"), ulong.Parse(server.Store["accounts"]["safe_7"]["Id"].ToString()) });
+                Assert.Equal(new object[] { false, id, "safe_7" }, new object[] { server.Store["accounts"].Keys.Contains("admin_7"),
+                    ulong.Parse(server.Store["accounts"]["safe_7"]["Id"].ToString()), (string)server.Store["players"][id.ToString()]["Account"] });
         }
 
         [Fact]
@@ -475,8 +480,8 @@ namespace Tests
             Assert.Equal("Following 3  Fans 4  Stars 5", Text("lt_zhuyebt/Stat"));
         }
 
-        /// <summary>The ids the page's rows end in (player1 ... player4, Clan7 ... Clan9).</summary>
-        static string Rows(string panel) { return string.Concat(Text(panel + "/List").Split('\n').Select(l => l.LastOrDefault())); }
+        /// <summary>The ids the page's first four rows end in (player1 ... player4, Clan7 ... Clan9; the accounts other tests make rank after them).</summary>
+        static string Rows(string panel) { return string.Concat(Text(panel + "/List").Split('\n').Take(4).Select(l => l.LastOrDefault())); }
 
         [Fact]
         public void RankPagesShowTheServersOrder()

@@ -1,8 +1,9 @@
 // Stand-in for the game's lobby, login and social servers, written for this project: the HTTP
 // requests of NetworkUpdater's lobby part, the team server (login, team and room creation, pushed
 // notices), the room login and the account rename, answered from the store's "accounts",
-// "profiles", "corps" and "teamServer" keys. Replies are built from the store's JSON by property
-// name (Proto).
+// "profiles", "corps" and "teamServer" keys; a new account adds its "players" row, and a rename
+// follows in "players", "ladder", the clans' "LeaderAcc" and "rooms". Replies are built from the
+// store's JSON by property name (Proto).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -142,9 +143,14 @@ public partial class GameServer
         {
             if (account.Length > 0 && !AccountRule(account))
                 return Error(ErrRenameAccount);
+            // The new id comes after every player id the store holds.
             int newId = 1;
-            foreach (string k in Store["users"].Keys)
-                newId = Math.Max(newId, int.Parse(k) + 1);
+            foreach (string t in new[] { "users", "profiles", "players", "photos", "reported", "wenjuan", "ladder", "friends" })
+                foreach (string k in Store[t].Keys)
+                    newId = Math.Max(newId, int.Parse(k) + 1);
+            foreach (string room in Store["rooms"].Keys)
+                foreach (JsonData player in Store["rooms"][room]["Players"])
+                    newId = Math.Max(newId, int.Parse(player["UID"].ToString()) + 1);
             if (account.Length == 0)
                 account = "guest" + newId;
             accounts[account] = JsonMapper.ToObject("{\"Password\":\"\"}");
@@ -154,6 +160,11 @@ public partial class GameServer
             Store["users"][newId.ToString()]["Account"] = account;
             Store["profiles"][newId.ToString()] = JsonMapper.ToObject(NewProfile);
             Store["profiles"][newId.ToString()]["Detail"]["Account"] = account;
+            // Its rank row: its level and zero counts.
+            Store["players"][newId.ToString()] = JsonMapper.ToObject("{\"AllEatNum\":0,\"MvpNum\":0,\"AllFanNum\":0,\"AllFlowers\":0,"
+                + "\"AllStarNum\":0,\"Scores\":0,\"Medals\":0,\"AllLoveNum\":0}");
+            Store["players"][newId.ToString()]["Account"] = account;
+            Store["players"][newId.ToString()]["Level"] = (int)Store["profiles"][newId.ToString()]["Detail"]["Level"];
         }
         JsonData acc = accounts[account];
         string id = acc["Id"].ToString();
@@ -207,13 +218,24 @@ public partial class GameServer
         if (!accounts.Keys.Contains(account))
             return Error(0);
         JsonData acc = accounts[account];
-        if ((string)acc["Password"] != c.Arg(1))
+        if (acc.Keys.Contains("PasswordMd5") ? Md5(c.Arg(1) ?? "") != (string)acc["PasswordMd5"] : (string)acc["Password"] != c.Arg(1))
             return Error(ErrWrongPassword);
         accounts.Remove(account);
         accounts[name] = acc;
         string id = acc["Id"].ToString();
-        Store["users"][id]["Account"] = name;
+        // Every place the store keeps the account name follows: the user, the profile, the rank and
+        // ladder rows, the clans it leads and the rooms it plays in.
+        foreach (string t in new[] { "users", "players", "ladder" })
+            if (Store[t].Keys.Contains(id))
+                Store[t][id]["Account"] = name;
         Store["profiles"][id]["Detail"]["Account"] = name;
+        foreach (string k in Store["corps"].Keys)
+            if (Store["corps"][k].Keys.Contains("Leader") && Store["corps"][k]["Leader"].ToString() == id)
+                Store["corps"][k]["LeaderAcc"] = name;
+        foreach (string room in Store["rooms"].Keys)
+            foreach (JsonData player in Store["rooms"][room]["Players"])
+                if (player["UID"].ToString() == id)
+                    player["Account"] = name;
         return Error(0);
     }
 
