@@ -221,8 +221,9 @@ namespace Tests
         [Fact]
         public void ShopBuyTakesThePriceOrRefusesTooLittle()
         {
-            ShopUIPanel shop = OpenShop();
             LitJson.JsonData stored = server.Store["profiles"]["1"]["Shop"];
+            stored["Level"] = 3;
+            ShopUIPanel shop = OpenShop();
             // 20 bbtang for the 50 bbtang skin: refused, nothing changes.
             UICamera.Click(Tile(shop, 21).gameObject);
             Click("ShopUIPanel/ShopBuyTips/Buy");
@@ -235,6 +236,14 @@ namespace Tests
             Assert.Equal(LanguageManager.GetLanguage("764"), Tile(shop, 21).State.text);
             Assert.Equal(20u, UINetData.Instance.WidgetShop.EMoney);
             Assert.Equal(20, (int)stored["EMoney"]);
+
+            // A double tap on Buy of a permanent item buys it once: the second is refused.
+            UICamera.Click(Tile(shop, 41).gameObject);
+            GameObject buy = Find("ShopUIPanel/ShopBuyTips/Buy");
+            UICamera.Click(buy);
+            UICamera.Click(buy);
+            Assert.True(Until(() => Labels().Contains(LanguageManager.GetLanguage("ErrCode_132"))));
+            Assert.Equal(300, (int)stored["Money"]);
         }
 
         [Fact]
@@ -261,6 +270,8 @@ namespace Tests
             UICamera.Click(panel.OnShowList[9].BackSprite.gameObject);
             Click("SigninPopUIPanel/SignButton");
             Assert.True(Until(() => panel.OnShowList[9].SignGO.activeSelf));
+            // Its reward, the Candy Beans, adds to the currency.
+            Assert.Equal(501, (int)server.Store["profiles"]["1"]["Shop"]["Money"]);
 
             // A second start shows both from the server.
             Click("SigninPopUIPanel/Close");

@@ -2,7 +2,7 @@
 // each player (store key "Signin" of a profile: the first sign-in as Unix seconds, the days signed as
 // yyyy-MM-dd), the sign-in of a day with its reward (the day's CheckinConfig item), and buying a shop
 // item with in-game currency (ShopConfig's price; MoneyType 1 from "Money", else from "EMoney").
-// Rewards and purchases join the profile's "Shop" objects.
+// Rewards and purchases join the profile's "Shop" objects; the Candy Beans reward adds to "Money".
 using System;
 using Config.ConfigObj;
 using LitJson;
@@ -12,6 +12,10 @@ public partial class GameServer
 {
     public const uint ErrSigned = 130;
     public const uint ErrNoMoney = 131;
+    public const uint ErrOwned = 132;
+    public const uint ErrNotOnSale = 133;
+    /// <summary>The sign-in reward that is the Candy Beans, the currency MoneyType 1 prices are paid from.</summary>
+    const int CandyBeans = 1002;
 
     partial void AddShopHandlers()
     {
@@ -46,7 +50,10 @@ public partial class GameServer
             if ((int)s["FirstTime"] == 0)
                 s["FirstTime"] = (int)DateTimeOffset.Now.ToUnixTimeSeconds();
             int reward = CheckinConfig.CheckinYearDic[day.Year][day.Month - 1].Days[day.Day - 1].Normal.ID;
-            AddWidget(p["Shop"], ShopConfig.getEquip(reward));
+            if (reward == CandyBeans)
+                p["Shop"]["Money"] = (p["Shop"].Keys.Contains("Money") ? (int)p["Shop"]["Money"] : 0) + 1;
+            else
+                AddWidget(p["Shop"], ShopConfig.getEquip(reward));
             usercmd.RetAddSignin ret = new usercmd.RetAddSignin();
             ret.Objs.Add(new usercmd.ObjNode { Id = (uint)reward, Num = 1 });
             return ret;
@@ -57,8 +64,14 @@ public partial class GameServer
             ShopConfig sc = ShopConfig.getEquip(int.Parse(c.Arg(0)));
             if (sc == null || sc.MoneyType == 0)
                 return Error(ErrNotFound);
+            // A limited sale judged as the client's ShopUIPanel.CheckStartBuy does.
+            if (sc.Limit > 0 && DateTime.Now < sc.StartTime)
+                return Error(ErrNotOnSale);
             string money = sc.MoneyType == 1 ? "Money" : "EMoney";
             JsonData shop = p["Shop"];
+            foreach (JsonData o in shop.Keys.Contains("Objects") ? shop["Objects"] : NewArray())
+                if ((int)o["Id"] == sc.Id && sc.UseTime == 0)
+                    return Error(ErrOwned);
             int have = shop.Keys.Contains(money) ? (int)shop[money] : 0;
             if (have < sc.Money)
                 return Error(ErrNoMoney);
