@@ -56,7 +56,7 @@ public class Driver : MonoBehaviour
     void OnApplicationQuit()
     {
         NetManager.ClearAll();
-        UnityNetwork.HttpClient.AbortAll();
+        UnityNetwork.HttpClient.Quit();
         NetManager.instance.Destory();
         NetManager.instanceTeam.Destory();
     }

@@ -21,9 +21,9 @@ namespace UnityNetwork
 	public class HttpClient
 	{
 		public static Dictionary<string, string> SelfCookie = new Dictionary<string, string> ();
-		// The requests in flight, which AbortAll ends; after it no request is sent.
-		private static readonly List<HttpWebRequest> inFlight = new List<HttpWebRequest> ();
-		private static bool aborted;
+		// The threads of the requests in flight; after Quit no request is sent.
+		private static readonly List<Thread> inFlight = new List<Thread> ();
+		private static bool quitting;
 
 		public string url;
 		public string typeName;
@@ -113,35 +113,41 @@ namespace UnityNetwork
 			Loom.Initialize ();
 			if (needLoading && NetManager.instance.OnHttpMsgLoadStart != null)
 				NetManager.instance.OnHttpMsgLoadStart ();
-			// A foreground thread: quit ends the request (AbortAll); the runtime aborts background
-			// threads, and an abort while the thread is still starting can crash it.
+			// A foreground thread, so that quit waits for it (Quit): the runtime aborts background threads
+			// at exit, and an abort while a request is starting can crash it.
 			new Thread (() => Send (msg, form.ToString (), cookie, onReply)) { IsBackground = false, Name = "HTTP" }.Start ();
 			return true;
 		}
 
-		/// <summary>Ends every request in flight, so that quit need not wait for its reply.</summary>
-		public static void AbortAll ()
+		/// <summary>
+		/// At quit: waits up to 3 s for the requests in flight; one still waiting then no longer keeps
+		/// the process alive.
+		/// </summary>
+		public static void Quit ()
 		{
+			Thread[] threads;
 			lock (inFlight)
 			{
-				aborted = true;
-				foreach (HttpWebRequest req in inFlight)
-					req.Abort ();
+				quitting = true;
+				threads = inFlight.ToArray ();
 			}
+			DateTime end = DateTime.Now.AddSeconds (3);
+			foreach (Thread t in threads)
+				if (!t.Join (Math.Max (0, (int)(end - DateTime.Now).TotalMilliseconds)))
+					t.IsBackground = true;
 		}
 
 		private void Send (int msg, string form, string cookie, Action<byte[], bool> onReply)
 		{
-			HttpWebRequest req = null;
+			lock (inFlight)
+			{
+				if (quitting)
+					return;
+				inFlight.Add (Thread.CurrentThread);
+			}
 			try
 			{
-				req = (HttpWebRequest)WebRequest.Create (url);
-				lock (inFlight)
-				{
-					if (aborted)
-						return;
-					inFlight.Add (req);
-				}
+				HttpWebRequest req = (HttpWebRequest)WebRequest.Create (url);
 				req.Method = "POST";
 				req.ContentType = "application/x-www-form-urlencoded";
 				if (!string.IsNullOrEmpty (cookie))
@@ -179,7 +185,7 @@ namespace UnityNetwork
 			finally
 			{
 				lock (inFlight)
-					inFlight.Remove (req);
+					inFlight.Remove (Thread.CurrentThread);
 			}
 		}
 
