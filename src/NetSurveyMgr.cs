@@ -12,10 +12,15 @@ public enum NetSurveyItemType
 /// </summary>
 public class NetSurveyMgr
 {
-    private static readonly NetSurveyMgr instance = new NetSurveyMgr();
+    private static NetSurveyMgr _instance;
     public static NetSurveyMgr Instance
     {
-        get { return instance; }
+        get
+        {
+            if (_instance == null)
+                _instance = new NetSurveyMgr();
+            return _instance;
+        }
     }
 
     // One slot per NetSurveyItemType value.

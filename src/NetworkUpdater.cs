@@ -315,9 +315,10 @@ public class NetworkUpdater
         RoomLogin(RoomType.Free, playerName, 0);
     }
 
-    public void LoginFlash(int arg)
+    /// <summary>Logs in to a flash room; useTicket is 0 when the ticket reply says the player is still playing.</summary>
+    public void LoginFlash(int useTicket)
     {
-        RoomLogin(RoomType.Flash, SavedName, arg);
+        RoomLogin(RoomType.Flash, SavedName, useTicket);
     }
 
     /// <summary>Comes back to life in the connected room under a (new) name.</summary>
@@ -326,13 +327,13 @@ public class NetworkUpdater
         NetManager.instance.Send(MessageData.MsgRelife, new usercmd.MsgRelife { name = playerName });
     }
 
-    private void RoomLogin(RoomType type, string name, int arg)
+    private void RoomLogin(RoomType type, string name, int useTicket)
     {
         HttpReq<RetTeamAddr>(MessageData.ReqRoomAddr, (addr, err) =>
         {
             if (addr != null)
                 LoginRoom(addr, type, name);
-        }, (int)type, arg);
+        }, (int)type, useTicket);
     }
 
     private void LoginRoom(RetTeamAddr addr, RoomType type, string name)
