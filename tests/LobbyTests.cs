@@ -359,10 +359,10 @@ namespace Tests
         public void RequestShowsWaitingUntilItsReplyAndAServerDownBringsTheReconnectBox()
         {
             StartLoggedIn();
-            Until(() => !UICenter.instance.Waiting.activeSelf);
+            Assert.True(Until(() => !UICenter.instance.Waiting.activeSelf));
             UICamera.Click(Find("GameName/Buttons/RelationButton"));
             Assert.True(UICenter.instance.Waiting.activeSelf);
-            Until(() => UICenter.instance.CurUIPanel == UIPanelType.Relation && !UICenter.instance.Waiting.activeSelf);
+            Assert.True(Until(() => UICenter.instance.CurUIPanel == UIPanelType.Relation && !UICenter.instance.Waiting.activeSelf));
 
             Run("click UI Root/Relation/BackButton");
             var down = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
@@ -370,7 +370,7 @@ namespace Tests
             NetworkUpdater.GameServerURL = "http://" + down.LocalEndpoint;
             down.Stop();
             Run("click UI Root/GameName/Buttons/RelationButton");
-            Until(() => MessageBoxUIPanel.instance != null && MessageBoxUIPanel.instance.gameObject.activeSelf);
+            Assert.True(Until(() => MessageBoxUIPanel.instance != null && MessageBoxUIPanel.instance.gameObject.activeSelf));
             Assert.Equal(LanguageManager.GetLanguage("reconnect_net"), MessageBoxUIPanel.instance.TextLabel.text);
             Assert.False(UICenter.instance.Waiting.activeSelf);
         }
