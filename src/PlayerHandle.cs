@@ -199,8 +199,11 @@ public class PlayerHandle
         {
             return;
         }
+        ulong id = LocalDataManager.ID;
         OnRecordIDAndAccount(msg, err);
-        NetworkUpdater.instance.HttpReqDetailInfoSelf(SelfDetailInfo);
+        // For another ID the lobby, shown again by UICenter.ReLogin, asks for the details itself.
+        if (id == msg.Id || UICenter.instance.CurUIPanel != UIPanelType.GameName)
+            NetworkUpdater.instance.HttpReqDetailInfoSelf(SelfDetailInfo);
     }
     public void RequestRelation(RetRelationStat msg, RetErrorMsg err)
     {

@@ -139,6 +139,11 @@ namespace Tests
             lock (server.Lock)
                 server.Store["profiles"]["1"]["Season"] = JsonMapperSeason();
             PlayerPrefs.SetString("Chat1", "hi\nthere");
+            // Saved as another player: the lobby is shown again for player1 and the details (with the notices) come once.
+            PlayerPrefs.SetString("ID", "5");
+            int stats = 0;
+            Func<HttpCall, object> stat = server.HttpHandlers[MessageData.ReqRelationStat];
+            server.HttpHandlers[MessageData.ReqRelationStat] = c => { Interlocked.Increment(ref stats); return stat(c); };
             StartLoggedIn();
             Assert.Equal(new object[] { 1UL, "player1", "pw1" }, new object[] { LocalDataManager.ID, LocalDataManager.PlayerAccount, LocalDataManager.PlayerPassword });
             Assert.Equal(new[] { "1,player1,pw1" }, LocalDataManager.GetAccountList());
@@ -157,6 +162,9 @@ namespace Tests
             Assert.Equal("player1", Text("GameName/PlayerInfo/NameRoot/PlayerNameItem/Name"));
             Assert.Equal("Icon_2", Sprite("GameName/PlayerInfo/NameRoot/PlayerNameItem/Icon"));
             Assert.Equal("Leaf 350", Text("GameName/PlayerInfo/Level/Label"));
+            Run("wait 1");
+            server.HttpHandlers[MessageData.ReqRelationStat] = stat;
+            Assert.Equal(1, stats);
 
             // Another account drops the cached data of the first.
             UINetData.Instance.RelationStat = new RetRelationStat();
