@@ -147,7 +147,7 @@ public class ShopUIPanel : BaseUIPanel
         else
             text = sc.MoneyType == 0 ? LanguageManager.GetLanguage(sc.HowtoGet) : sc.Money + (sc.MoneyType == 1 ? " caidou" : " bbtang");
         BuyTips.transform.Find("Text").GetComponent<UILabel>().text = text;
-        BuyTips.transform.Find("Buy").gameObject.SetActive(state == 0 && sc.MoneyType > 0);
+        BuyTips.transform.Find("Buy").gameObject.SetActive(state == 0 && sc.MoneyType > 0 && CheckStartBuy(sc));
     }
 
     /// <summary>Buys the item of the tips with in-game currency; the tiles then show it owned.</summary>

@@ -127,6 +127,9 @@ namespace Tests
             tile.SetInfo(Limited(now.AddDays(1), now.AddDays(2)), 0);
             Assert.Equal(LanguageManager.GetLanguage(1962), tile.State.text);
             Assert.False(tile.BuyGO.activeSelf || tile.isshowLimitTime);
+            UICamera.Click(tile.gameObject);
+            Assert.False(Shown("ShopUIPanel/ShopBuyTips/Buy"));
+            Click("ShopUIPanel/ShopBuyTips/Close");
             tile.SetInfo(Limited(now.AddDays(-1), now.AddDays(1)), 0);
             Assert.True(tile.isshowLimitTime && !tile.TimeLable.enabled);
             EngineLoop.Frame();
