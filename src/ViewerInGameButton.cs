@@ -34,12 +34,12 @@ public class ViewerInGameButton : MonoBehaviour
                 MicPhoneCenterPlugins mic = MicPhoneCenterPlugins.instance;
                 if (mic == null)
                     break;
-                if (mic.isLiving)
-                    mic.StopLive();
-                else
+                UINetData.Instance.IsLiving = !UINetData.Instance.IsLiving;
+                if (UINetData.Instance.IsLiving)
                     mic.StartLive();
-                UINetData.Instance.IsLiving = mic.isLiving;
-                SelfPanel.ShowLiveTip(mic.isLiving);
+                else if (mic.isLiving)
+                    mic.StopLive();
+                SelfPanel.ShowLiveTip(UINetData.Instance.IsLiving);
                 break;
         }
     }

@@ -357,8 +357,16 @@ namespace Tests
             Assert.False(mic.isLiving);
             EngineLoop.Frames(40);
             Assert.True(mic.isLiving);
+            // Off, the music plays again; off during a timed recording stays off and the music comes back when it ends.
             Click("ViewerInGame/Micing/MicBG");
             Assert.False(mic.isLiving || UINetData.Instance.IsLiving || Shown("ViewerInGame/LiveTip"));
+            Assert.Equal(1f, SoundManager.instance.Volume);
+            Click("ViewerInGame/Micing/MicBG");
+            mic.StartRecordMic(1);
+            Click("ViewerInGame/Micing/MicBG");
+            EngineLoop.Frames(40);
+            Assert.False(mic.isLiving || UINetData.Instance.IsLiving || Shown("ViewerInGame/LiveTip"));
+            Assert.Equal(1f, SoundManager.instance.Volume);
             Assert.False(Find("ViewerInGame/DanMu/Input").activeSelf);
         }
     }
