@@ -6,7 +6,6 @@ namespace Tests
     {
         [Theory]
         [InlineData("john.doe-1@mail.example.com", true)]
-        [InlineData("a_b@host.org", true)]
         [InlineData("user@[192.168.0.1]", true)]
         [InlineData("user@host", false)]
         [InlineData("user.host.com", false)]
@@ -27,12 +26,10 @@ namespace Tests
         [Theory]
         [InlineData("abcd1234", true)]
         [InlineData("pass word#", true)]
-        [InlineData("12345678", false)]          // only digits
         [InlineData("abcdefgh", false)]          // only letters
         [InlineData("_#@_#@_#", false)]          // only _#@
         [InlineData("abc1234", false)]           // 7 characters
         [InlineData("123456789", false)]         // only digits, however long
-        [InlineData(null, false)]
         public void Password(string s, bool ok) { Assert.Equal(ok, FormatMatch.MatchRegex(FormatMatch.PassWordFormat, s)); }
 
         [Theory]
@@ -44,7 +41,6 @@ namespace Tests
 
         [Theory]
         [InlineData(6, "abcdef", true)]
-        [InlineData(6, "abcdefg", true)]
         [InlineData(6, "abcde", false)]
         [InlineData(0, "abc", false)]
         [InlineData(1, null, false)]

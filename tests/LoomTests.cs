@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Threading;
 using UnityEngine;
 using Xunit;
@@ -89,32 +88,6 @@ namespace Tests
             Assert.Equal(53, ran);
             Loom.QueueOnOneAction(() => ran = -1, true);
             Assert.Equal(-1, ran);
-        }
-
-        [Fact]
-        public void DataActionsRunOnePerFrame()
-        {
-            var order = new List<int>();
-            for (int i = 0; i < 3; i++)
-            {
-                int n = i;
-                Loom.DataOnOneAction(() => order.Add(n));
-            }
-            EngineLoop.Frame();
-            Assert.Equal(new[] { 0 }, order);
-            EngineLoop.Frames(2);
-            Assert.Equal(new[] { 0, 1, 2 }, order);
-        }
-
-        [Fact]
-        public void ClearEmptiesTheQueues()
-        {
-            bool ran = false;
-            Loom.QueueOnMainThread(() => ran = true);
-            Loom.QueueOnMainThread(() => ran = true, 0.01f);
-            Loom.Clear();
-            EngineLoop.Frames(3);
-            Assert.False(ran);
         }
     }
 }

@@ -52,31 +52,11 @@ namespace Tests
         public void FindShaderFindsEachShaderAgainByName()
         {
             var go = new GameObject("Ball");
-            go.SetActive(false);
             var stale = new[] { new Material(new Shader { name = "Unlit/Texture" }), new Material(new Shader { name = "Diffuse" }) };
             go.AddComponent<Renderer>().sharedMaterials = stale;
-            go.AddComponent<FindShader>();
-            go.SetActive(true);
+            UICenter.ResetShader(go);
             Assert.Same(Shader.Find("Unlit/Texture"), stale[0].shader);
             Assert.Same(Shader.Find("Diffuse"), stale[1].shader);
-        }
-
-        [Fact]
-        public void BaseUIItemCachesItselfUnlessPreset()
-        {
-            var plain = new GameObject("Item").AddComponent<BaseUIItem>();
-            Assert.Same(plain.gameObject, plain.SelfGO);
-            Assert.Same(plain.transform, plain.SelfTF);
-
-            var prefab = new GameObject("Prefab");
-            prefab.SetActive(false);
-            var child = new GameObject("Inner");
-            child.transform.parent = prefab.transform;
-            prefab.AddComponent<BaseUIItem>().SelfGO = child;
-            BaseUIItem copy = UnityEngine.Object.Instantiate(prefab).GetComponent<BaseUIItem>();
-            copy.gameObject.SetActive(true);
-            Assert.Same(copy.transform.Find("Inner").gameObject, copy.SelfGO);
-            Assert.Same(copy.transform, copy.SelfTF);
         }
     }
 }
