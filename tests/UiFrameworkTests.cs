@@ -15,7 +15,6 @@ namespace Tests
             EngineLoop.Reset();
             Input.touchCount = 0;
             new GameObject("Loom").AddComponent<Loom>();
-            ResManager.GetGameObj("UI Root");
         }
 
         public void Dispose()
@@ -52,22 +51,25 @@ namespace Tests
         {
             try
             {
+                // A first start: no settings, no player's data and no earlier scene's log tool hearing the log.
+                ServerFixture.ClearPrefs();
+                UINetData.Instance.ReLogin();
+                Application.RegisterLogCallback(null);
                 PlayerPrefs.SetString("LastDebug", "Last:previous run");
-                GameObject host = new GameObject("Tool");
-                host.SetActive(false);
-                GameLogTool tool = host.AddComponent<GameLogTool>();
-                host.SetActive(true);
+                GameObject host = new GameObject("Driver");
+                host.AddComponent<Driver>();
                 Assert.False(Debuger.EnableLog);
-                tool.EnabelTool = true;
                 EngineLoop.Frame();
                 Assert.True(Debuger.EnableLog);
+                // Without a server the lobby's request for the player's details fails: the reconnect box.
+                Assert.True(ServerFixture.Until(() => MessageBoxUIPanel.instance.gameObject.activeSelf));
 
                 Debuger.Log("same");
                 Debuger.Log("same");
+                Assert.Equal("LastLog:same", PlayerPrefs.GetString("LastDebug"));
                 EngineLoop.Frame();
                 Assert.Contains("Label: Last:previous run--- Count=1", GUILayout.Drawn);
                 Assert.Contains("Label: Log:same--- Count=2", GUILayout.Drawn);
-                Assert.Equal("LastLog:same", PlayerPrefs.GetString("LastDebug"));
 
                 MessageBoxUIPanel.instance.Open("box");
                 Input.touchCount = 5;
