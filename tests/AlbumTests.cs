@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -27,7 +28,6 @@ namespace Tests
             if (Directory.Exists(DXLoad.PhotoPath))
                 Directory.Delete(DXLoad.PhotoPath, true);
             Assert.True(fixture.StartLoggedIn());
-            AndroidDevice.Clear();
             HttpClient.SelfCookie["Cookie"] = "sid=t1";
             UINetData.Instance.ReLogin();
             EngineLoop.Frame();
@@ -187,9 +187,13 @@ namespace Tests
         {
             PhotoHomePage page = OpenAlbum(1);
             Click(Page + "Scroll/Add");
+            var asked = new List<string>();
+            Action<string, object[]> onCall = (method, args) => asked.Add(method + " " + args.FirstOrDefault());
+            AndroidDevice.OnCall += onCall;
             Click("SelectAddPhotoPanel/Album");
+            AndroidDevice.OnCall -= onCall;
             Assert.Null(Find("SelectAddPhotoPanel"));
-            Assert.Contains(AndroidDevice.Calls, c => c.Method == "TakePhoto" && c.Args[0] == "selectphoto");
+            Assert.Contains("TakePhoto selectphoto", asked);
             Directory.CreateDirectory(DXLoad.PhotoPath);
             Texture2D tex = new Texture2D(6, 6);
             File.WriteAllBytes(Path.Combine(DXLoad.PhotoPath, "picked.png"), tex.EncodeToJPG());
@@ -346,7 +350,7 @@ namespace Tests
         [Fact]
         public void MicButtonTogglesTheLiveVoiceAndTip()
         {
-            MicPhoneCenterPlugins mic = new GameObject("Mic").AddComponent<MicPhoneCenterPlugins>();
+            MicPhoneCenterPlugins mic = GameObject.Find("Driver").GetComponent<MicPhoneCenterPlugins>();
             PlayerManager.instance = new PlayerManager { curRoomType = RoomType.Free };
             UICenter.instance.ChangePanel(UIPanelType.ViewerInGame);
             Assert.False(Shown("ViewerInGame/LiveTip"));
