@@ -19,6 +19,8 @@ namespace Tests
         readonly GameServer server;
         readonly Host host = new Host(new StringWriter());
         readonly List<string> log = new List<string>();
+        /// <summary>The exceptions the program's code threw, as logged.</summary>
+        readonly List<string> faults = new List<string>();
 
         public LobbyTests(ServerFixture fixture)
         {
@@ -34,20 +36,32 @@ namespace Tests
             LocalDataManager.NetFirstGame = true;
             UINetData.Instance.ReLogin();
             fixture.PointServerConfig();
+#pragma warning disable 618
+            Application.RegisterLogCallback(Catch);
+#pragma warning restore 618
         }
 
         public void Dispose()
         {
-            Assert.True(EngineLoop.Faults.Count == 0, string.Join("\n", EngineLoop.Faults));
+            Assert.True(faults.Count == 0, string.Join("\n", faults));
+        }
+
+        void Catch(string text, string stack, LogType type)
+        {
+            lock (log)
+            {
+                log.Add(text);
+                if (type == LogType.Exception)
+                    faults.Add(text + "\n" + stack);
+            }
         }
 
         /// <summary>Starts the program (Driver: the lobby opens) and catches its log.</summary>
         void Start()
         {
 #pragma warning disable 618
-            Application.RegisterLogCallback((text, stack, type) => log.Add(text));
             host.Start();
-            Application.RegisterLogCallback((text, stack, type) => log.Add(text));
+            Application.RegisterLogCallback(Catch);
 #pragma warning restore 618
         }
 
@@ -183,10 +197,18 @@ namespace Tests
         public void LoginReplyWithATeamAddressConnectsThereWithItsKey()
         {
             // Without the address request, only the address and key of the login reply can connect.
-            Func<HttpCall, object> ask = server.HttpHandlers[MessageData.ReqTeamAddr];
+            // The login reply names them as the address request would answer the new session.
+            Func<HttpCall, object> ask = server.HttpHandlers[MessageData.ReqTeamAddr], login = server.HttpHandlers[MessageData.ReqLogin];
             server.HttpHandlers.Remove(MessageData.ReqTeamAddr);
-            lock (server.Lock)
-                server.Store["accounts"]["player1"]["OwnTeamServer"] = true;
+            server.HttpHandlers[MessageData.ReqLogin] = c =>
+            {
+                RetLoginMsg ret = (RetLoginMsg)login(c);
+                c.Headers["Cookie"] = c.ReplyHeaders["Set-Cookie"];
+                RetTeamAddr addr = (RetTeamAddr)ask(c);
+                ret.Address = addr.Address;
+                ret.Key = addr.Key;
+                return ret;
+            };
             try
             {
                 StartLoggedIn();
@@ -194,8 +216,7 @@ namespace Tests
             finally
             {
                 server.HttpHandlers[MessageData.ReqTeamAddr] = ask;
-                lock (server.Lock)
-                    server.Store["accounts"]["player1"]["OwnTeamServer"] = false;
+                server.HttpHandlers[MessageData.ReqLogin] = login;
             }
         }
 

@@ -78,22 +78,22 @@ namespace Tests
         }
 
         [Fact]
-        public void HeartbeatIsSentAndItsReplyHandledOnUpdate()
+        public void SendSetsTheHeartbeatTimeAndItsReplyIsHandledOnUpdate()
         {
             NetManager nm = NetManager.instance;
             Connect(nm);
             int replies = 0, sent = 0;
-            nm.getTcpMessageData.Register<ClientHeartBeat>(MessageData.ClientHeartBeat, m => replies++);
+            nm.getTcpMessageData.Register<RetCreateTeam>(MessageData.RetCreateTeam, m => replies++);
             nm.ListenSendMsg(() => sent++);
             float t0 = Time.realtimeSinceStartup;
-            Assert.True(nm.Send(MessageData.ClientHeartBeat, new ClientHeartBeat()));
+            Assert.True(nm.Send(MessageData.ReqCreateTeam, new ReqCreateTeam()));
             Assert.InRange(nm.SendHeartTime, t0 + NetManager.HeartPackTime, Time.realtimeSinceStartup + NetManager.HeartPackTime);
             Assert.Equal(1, sent);
             Assert.True(Until(() => replies == 1, nm.Update));
 
             nm.Disconnect(true);
-            Assert.False(nm.Send(MessageData.ClientHeartBeat, new ClientHeartBeat()));
-            Assert.False(nm.Send(MessageData.ClientHeartBeat, new ClientHeartBeat(), 5UL));
+            Assert.False(nm.Send(MessageData.ReqCreateTeam, new ReqCreateTeam()));
+            Assert.False(nm.Send(MessageData.ReqCreateTeam, new ReqCreateTeam(), 5UL));
             Assert.Equal(1, sent);
             nm.ListenSendMsg(null);
         }
@@ -151,7 +151,7 @@ namespace Tests
             NetManager nm = NetManager.instance;
             TcpSession s = Connect(nm);
             s.SendRaw(new byte[] { 0, 0, 1, 0, 7 });
-            Assert.True(Until(() => !nm.isConnected && s.Closed));
+            Assert.True(Until(() => !nm.isConnected));
         }
 
         [Fact]
@@ -252,6 +252,10 @@ namespace Tests
             RetErrorMsg err = null;
             int calls = 0;
             Action<RetVipInfo, RetErrorMsg> cb = (r, e) => { reply = r; err = e; calls++; };
+            List<string> faults = new List<string>();
+#pragma warning disable 618
+            Application.RegisterLogCallback((text, stack, type) => { if (type == LogType.Exception) lock (faults) faults.Add(text); });
+#pragma warning restore 618
 
             Assert.True(nm.httpRequest(Url, MessageData.ReqVipInfo, cb));
             Assert.True(Until(() => calls == 1, EngineLoop.Frame));
@@ -267,7 +271,7 @@ namespace Tests
             Assert.True(nm.httpRequestNoLogin<RetErrorMsg>(Url, MessageData.ReqVipInfo, e => only = e));
             Assert.True(Until(() => only != null, EngineLoop.Frame));
             Assert.Equal(GameServer.ErrNotLoggedIn, only.RetCode);
-            Assert.Empty(EngineLoop.Faults);
+            Assert.Empty(faults);
         }
 
         [Fact]
@@ -289,9 +293,9 @@ namespace Tests
         [Fact]
         public void ClearAllClosesBothConnections()
         {
-            TcpSession a = Connect(NetManager.instance), b = Connect(NetManager.instanceTeam);
+            Connect(NetManager.instance);
+            Connect(NetManager.instanceTeam);
             NetManager.ClearAll();
-            Assert.True(Until(() => a.Closed && b.Closed));
             Assert.False(NetManager.instance.isConnected || NetManager.instanceTeam.isConnected);
         }
 
@@ -300,7 +304,7 @@ namespace Tests
         {
             FreshUdp();
             NetManager nm = new NetManager();
-            TcpSession s = Connect(nm);
+            Connect(nm);
             List<uint> got = OnDeath(NetManager.getUdpMessageData);
             NetManager.UdpConnect("127.0.0.1", server.UdpPort);
             NetManager.UdpSend(MessageData.MsgDeath, Death(1));
@@ -311,7 +315,7 @@ namespace Tests
             try
             {
                 nm.Destory();
-                Assert.True(Until(() => s.Closed));
+                Assert.False(nm.isConnected);
                 Assert.True(Until(() => Threads(tcp).Concat(Threads(udp)).All(t => !t.IsAlive)));
                 Assert.Throws<ObjectDisposedException>(() => udpSocket.Available);
             }

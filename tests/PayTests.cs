@@ -19,13 +19,15 @@ namespace Tests
         readonly GameServer server;
         readonly StringWriter log = new StringWriter();
         readonly Host host;
+        /// <summary>The device's calls: method and arguments.</summary>
+        readonly List<KeyValuePair<string, object[]>> calls = new List<KeyValuePair<string, object[]>>();
 
         public PayTests(ServerFixture fixture)
         {
             server = fixture.Server;
             host = new Host(log);
             NewScene();
-            AndroidDevice.Clear();
+            AndroidDevice.OnCall += OnCall;
             lock (server.Lock)
             {
                 server.Store["reports"].Clear();
@@ -48,6 +50,7 @@ namespace Tests
 
         public void Dispose()
         {
+            AndroidDevice.OnCall -= OnCall;
             Environment.SetEnvironmentVariable("http_proxy", null);
             Environment.SetEnvironmentVariable("UMENG_CHANNEL", null);
         }
@@ -72,10 +75,17 @@ namespace Tests
                 return server.Store["orders"].Count > 0 ? server.Store["orders"][0] : null;
         }
 
-        static List<AndroidCall> Device(string method)
+        void OnCall(string method, object[] args)
         {
-            lock (AndroidDevice.Calls)
-                return AndroidDevice.Calls.Where(c => c.Method == method).ToList();
+            lock (calls)
+                calls.Add(new KeyValuePair<string, object[]>(method, args));
+        }
+
+        /// <summary>The arguments of each call of the method.</summary>
+        List<object[]> Device(string method)
+        {
+            lock (calls)
+                return calls.Where(c => c.Key == method).Select(c => c.Value).ToList();
         }
 
         static List<string> Pops()
@@ -102,9 +112,9 @@ namespace Tests
             Assert.Equal(new[] { "norravel", "1", "6", "2", "candy_60", "60 Candy Beans", Uri.EscapeDataString(SystemInfo.deviceModel), NetworkUpdater.instance.GetDeviceInfo(), keychain, "", "1.1.1" },
                 new[] { "Vendor", "Vendor_Lang", "Amount", "PayCode", "Product_id", "Product_name", "Device_id", "Trace", "Extra", "Extra2", "Vendor_params" }.Select(k => (string)order[k]));
             Assert.Equal(id, PayTool.OrderId);
-            AndroidCall buy = Assert.Single(Device("BuyMoney"));
-            Assert.Equal("6|candy_60|60 Candy Beans|CNY|" + keychain + "|" + id, buy.Args[0]);
-            Assert.Equal(id, (string)JsonMapper.ToObject(buy.Args[1])["orderId"]);
+            object[] buy = Assert.Single(Device("BuyMoney"));
+            Assert.Equal("6|candy_60|60 Candy Beans|CNY|" + keychain + "|" + id, buy[0]);
+            Assert.Equal(id, (string)JsonMapper.ToObject((string)buy[1])["orderId"]);
             List<string> r = Reports();
             Assert.StartsWith("88:1,,candy_60,,1,player1,", r[0]);
             Assert.StartsWith("88:2," + id + ",candy_60,,1,player1,", r[1]);
@@ -217,15 +227,16 @@ namespace Tests
             new Host(log).Start();
             Assert.True(Until(() => ShareTool.Instance.ShortQRShareUrl == "http://saved.example/1"));
             Settle();
-            AndroidDevice.Clear();
+            lock (calls)
+                calls.Clear();
             host.Execute("call FacebookSDKTool.LoginFacebook None");
             host.Execute("call FacebookSDKTool.LoginOutFacebook");
             host.Execute("call FacebookSDKTool.ShareFacebook");
             host.Execute("call FacebookSDKTool.FacebookInvitFriends");
-            Assert.Equal(new[] { "LoginFacebook", "LoginOutFacebook", "ShareFacebook", "FacebookInvitFriends" }, AndroidDevice.Calls.Select(c => c.Method));
-            string[] share = AndroidDevice.Calls[2].Args;
+            Assert.Equal(new[] { "LoginFacebook", "LoginOutFacebook", "ShareFacebook", "FacebookInvitFriends" }, calls.Select(c => c.Key));
+            object[] share = calls[2].Value;
             Assert.Equal("http://saved.example/1", share[0]);
-            Assert.NotEmpty(share[1]);
+            Assert.NotEmpty((string)share[1]);
             Assert.Equal(Config.ConfigManager.Instance.GetGameConfig("SHARE_ICON").Key, share[2]);
         }
 
@@ -315,7 +326,7 @@ namespace Tests
             Assert.Equal(new[] { false, true }, Selected());
             Assert.Equal("gs_1", Rows()[0].transform.Find("Back").GetComponent<UISprite>().spriteName);
             host.Execute("click UI Root/InviteChoosePanel/SureButton");
-            Assert.Equal("TEST_USER_ID_2", Assert.Single(Device("GameRequestFacebook")).Args[0]);
+            Assert.Equal("TEST_USER_ID_2", Assert.Single(Device("GameRequestFacebook"))[0]);
             Assert.Null(Find("InviteChoosePanel"));
         }
 
@@ -334,7 +345,7 @@ namespace Tests
             host.Execute("click UI Root/InviteChoosePanel/SelectAllButton");
             Assert.Equal(new[] { true, true }, Selected());
             host.Execute("click UI Root/InviteChoosePanel/SureButton");
-            Assert.Equal("TEST_USER_ID_1,TEST_USER_ID_2", Assert.Single(Device("GameRequestFacebook")).Args[0]);
+            Assert.Equal("TEST_USER_ID_1,TEST_USER_ID_2", Assert.Single(Device("GameRequestFacebook"))[0]);
         }
 
         [Fact]

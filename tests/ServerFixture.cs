@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.Reflection;
+using System.IO;
 using System.Threading;
 using Config.ConfigObj;
 using UnityEngine;
@@ -62,10 +62,15 @@ namespace Tests
             return Until(() => LocalDataManager.ID == 1 && NetworkUpdater.LogoPassword.Length == 0);
         }
 
-        /// <summary>The settings of a first start: the PlayerPrefs stand-in drops what it has loaded.</summary>
+        static int dataFolders;
+
+        /// <summary>The settings of a first start: the program gets a fresh, empty data folder (GAME_DATA_DIR), one a call under ./fresh-data, which the run's first call empties.</summary>
         public static void ClearPrefs()
         {
-            typeof(PlayerPrefs).GetField("prefs", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new Dictionary<string, object>());
+            string root = Path.GetFullPath("fresh-data");
+            if (dataFolders++ == 0 && Directory.Exists(root))
+                Directory.Delete(root, true);
+            Environment.SetEnvironmentVariable("GAME_DATA_DIR", Path.Combine(root, dataFolders.ToString()));
         }
 
         /// <summary>Runs step (by default one frame) until cond holds; false after 10 s.</summary>

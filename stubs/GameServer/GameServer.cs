@@ -63,7 +63,6 @@ public partial class GameServer
         AddAlbumHandlers();
         AddShopHandlers();
         AddRankHandlers();
-        TcpHandlers[MessageData.ClientHeartBeat] = (s, m) => s.Send(MessageData.ClientHeartBeat, new usercmd.ClientHeartBeat());
         UdpHandlers[MessageData.MsgDeath] = (peer, idx, m) => SendUdp(peer, MessageData.MsgDeath, m, idx);
         LoggedIn(MessageData.ReqVipInfo, (c, me) =>
         {
@@ -318,7 +317,6 @@ public partial class GameServer
 public class TcpSession
 {
     readonly TcpClient client;
-    public bool Closed;
 
     public TcpSession(TcpClient client)
     {
@@ -339,10 +337,7 @@ public class TcpSession
     public void Close()
     {
         lock (this)
-        {
-            Closed = true;
             client.Close();
-        }
     }
 }
 

@@ -177,11 +177,6 @@ public partial class GameServer
             Id = ulong.Parse(id), Account = account, IsNewbie = (bool)p["Newbie"],
             TimeNow = (uint)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds,
         };
-        if (acc.Keys.Contains("OwnTeamServer") && (bool)acc["OwnTeamServer"])
-        {
-            ret.Address = "127.0.0.1:" + TcpPort;
-            ret.Key = NewKey(id);
-        }
         // A season reward is given once.
         if (p["Season"] != null)
         {

@@ -1,9 +1,7 @@
 // Stand-in for the Unity engine's Java bridge (AndroidJavaObject, AndroidJavaClass), written for
-// this project. There is no Java side: every Call is recorded in AndroidDevice.Calls and answers
-// nothing; the user plays the device's callbacks back by hand.
+// this project. There is no Java side: every Call goes to AndroidDevice.OnCall and answers nothing;
+// the user plays the device's callbacks back by hand.
 using System;
-using System.Collections.Generic;
-using System.Globalization;
 
 namespace UnityEngine
 {
@@ -27,33 +25,17 @@ namespace UnityEngine
         public AndroidJavaClass(string className) { }
     }
 
-    /// <summary>One recorded Java call.</summary>
-    public class AndroidCall
-    {
-        public string Method;
-        public string[] Args;
-    }
-
     /// <summary>Stand-in only: the device side of the bridge.</summary>
     public static class AndroidDevice
     {
         internal static readonly AndroidJavaObject Activity = new AndroidJavaObject();
-        public static readonly List<AndroidCall> Calls = new List<AndroidCall>();
 
-        /// <summary>Raised after each call is recorded, with the method name and the arguments.</summary>
+        /// <summary>Raised for each call, with the method name and the arguments.</summary>
         public static event Action<string, object[]> OnCall;
-
-        public static void Clear() { lock (Calls) Calls.Clear(); }
 
         internal static void Record(string method, object[] args)
         {
             args = args ?? new object[0];
-            var call = new AndroidCall
-            {
-                Method = method,
-                Args = Array.ConvertAll(args, a => a == null ? "null" : Convert.ToString(a, CultureInfo.InvariantCulture)),
-            };
-            lock (Calls) Calls.Add(call);
             Action<string, object[]> h = OnCall;
             if (h != null) h(method, args);
         }

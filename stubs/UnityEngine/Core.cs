@@ -511,7 +511,6 @@ namespace UnityEngine
             catch (TargetInvocationException e)
             {
                 Debug.LogException(e.InnerException);
-                EngineLoop.Fault(e.InnerException);
             }
         }
 
@@ -682,9 +681,6 @@ namespace UnityEngine
         static readonly List<KeyValuePair<float, Action>> later = new List<KeyValuePair<float, Action>>();
         static string resourcesPath;
 
-        /// <summary>Exceptions thrown by game code in a callback (also logged through Debug).</summary>
-        public static readonly List<Exception> Faults = new List<Exception>();
-
         public static IList<GameObject> Roots { get { return roots.AsReadOnly(); } }
 
         public static string ResourcesPath
@@ -710,12 +706,6 @@ namespace UnityEngine
                     return p;
             }
             return null;
-        }
-
-        internal static void Fault(Exception e)
-        {
-            lock (Faults)
-                Faults.Add(e);
         }
 
         internal static void Later(float seconds, Action action)
@@ -810,8 +800,6 @@ namespace UnityEngine
             later.Clear();
             Time.time = 0;
             Time.frameCount = 0;
-            lock (Faults)
-                Faults.Clear();
         }
     }
 }

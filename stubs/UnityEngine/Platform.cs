@@ -14,6 +14,7 @@ namespace UnityEngine
     {
         static readonly object gate = new object();
         static Dictionary<string, object> prefs; // string, int or float; null until first access
+        static string loadedFrom; // the file prefs were read from: another data folder reads its own
 
         public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue) { return Get(key, defaultValue); }
@@ -44,8 +45,9 @@ namespace UnityEngine
         {
             get
             {
-                if (prefs != null) return prefs;
+                if (prefs != null && loadedFrom == FilePath) return prefs;
                 prefs = new Dictionary<string, object>();
+                loadedFrom = FilePath;
                 if (!File.Exists(FilePath)) return prefs;
                 foreach (string line in File.ReadAllLines(FilePath, Encoding.UTF8))
                 {
