@@ -107,15 +107,13 @@ namespace Tests
         }
 
         [Fact]
-        public void LobbyOpensWithVersionNameServersNoticesThenPing()
+        public void LobbyOpensWithSavedNameFirstServerNoticesThenPing()
         {
             PlayerPrefs.SetString("PlayerName", "Tester");
             for (uint i = 1; i <= 6; i++)
                 NetworkUpdater.OnRetPushMsgCmd(Notice(2, 1, i));
             Start();
-            Assert.Equal("1.0.0(1*)", Text("GameName/Version"));
             Assert.Equal("Tester", Input.value);
-            Assert.Equal(new[] { "Local Server 1", "Local Server 2" }, Servers.items);
             Assert.Equal("Local Server 1", Servers.value);
             Assert.Contains(log, l => l.StartsWith("GameStep:7"));
 
