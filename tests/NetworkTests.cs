@@ -71,12 +71,6 @@ namespace Tests
             f.SetValue(null, new NetUdpClient());
         }
 
-        static IEnumerable<Thread> Threads(object client)
-        {
-            return client.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                .Where(f => f.FieldType == typeof(Thread)).Select(f => (Thread)f.GetValue(client));
-        }
-
         [Fact]
         public void SendSetsTheHeartbeatTimeAndItsReplyIsHandledOnUpdate()
         {
@@ -300,7 +294,7 @@ namespace Tests
         }
 
         [Fact]
-        public void DestoryAbortsThreadsAndClosesSockets()
+        public void DestoryClosesTheConnectionAndTheUdpClient()
         {
             FreshUdp();
             NetManager nm = new NetManager();
@@ -309,15 +303,15 @@ namespace Tests
             NetManager.UdpConnect("127.0.0.1", server.UdpPort);
             NetManager.UdpSend(MessageData.MsgDeath, Death(1));
             Assert.True(Until(() => got.Count == 1, NetManager.UdpUpdate));
-            object tcp = typeof(NetManager).GetField("tcpnet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(nm);
-            object udp = typeof(NetManager).GetField("udpnet", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            Socket udpSocket = ((UdpClient)udp.GetType().GetField("_socket", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(udp)).Client;
             try
             {
                 nm.Destory();
                 Assert.False(nm.isConnected);
-                Assert.True(Until(() => Threads(tcp).Concat(Threads(udp)).All(t => !t.IsAlive)));
-                Assert.Throws<ObjectDisposedException>(() => udpSocket.Available);
+                // Nothing goes out on the freed UDP client (the quit test shows its threads end).
+                NetManager.UdpSend(MessageData.MsgDeath, Death(2));
+                Thread.Sleep(500);
+                NetManager.UdpUpdate();
+                Assert.Single(got);
             }
             finally
             {
