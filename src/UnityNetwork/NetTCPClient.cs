@@ -76,7 +76,6 @@ namespace UnityNetwork
 			}
 		}
 
-
 		/// <summary>A connect is under way: it has a socket and has not ended yet.</summary>
 		public bool isConnecting
 		{

@@ -136,7 +136,7 @@ public partial class GameServer
         if (accounts.Keys.Contains(account))
         {
             JsonData known = accounts[account];
-            if (known.Keys.Contains("PasswordMd5") ? Md5(password) != (string)known["PasswordMd5"] : (string)known["Password"] != password)
+            if (!PasswordMatches(known, password))
                 return Error(ErrWrongPassword);
         }
         else
@@ -213,7 +213,7 @@ public partial class GameServer
         if (!accounts.Keys.Contains(account))
             return Error(0);
         JsonData acc = accounts[account];
-        if (acc.Keys.Contains("PasswordMd5") ? Md5(c.Arg(1) ?? "") != (string)acc["PasswordMd5"] : (string)acc["Password"] != c.Arg(1))
+        if (!PasswordMatches(acc, c.Arg(1) ?? ""))
             return Error(ErrWrongPassword);
         accounts.Remove(account);
         accounts[name] = acc;

@@ -113,6 +113,12 @@ public partial class GameServer
         ((IDictionary)account).Remove("Password");
     }
 
+    /// <summary>The account's password, or after a bind or a reset its MD5, is password's.</summary>
+    static bool PasswordMatches(JsonData account, string password)
+    {
+        return account.Keys.Contains("PasswordMd5") ? Md5(password) == (string)account["PasswordMd5"] : (string)account["Password"] == password;
+    }
+
     static string Md5(string text)
     {
         using (MD5 md5 = MD5.Create())
