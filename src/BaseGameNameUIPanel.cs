@@ -811,6 +811,7 @@ public class BaseGameNameUIPanel : BaseUIPanel
                 NetworkUpdater.instance.HttpReqLogo(PlayerHandle.Instance.OnRecordIDAndAccount);
             }
         }
+        wsever.Dispose();
         if (ac != null)
             ac(new NetSever(key, id, (int)((DateTime.Now - curtime).TotalMilliseconds / 7), best));
     }

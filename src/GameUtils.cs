@@ -44,8 +44,8 @@ public class GameUtils {
             go.transform.localPosition = Vector3.zero;
             go.transform.localScale = Vector3.one;
         }
-        // Adds a new T even if the prefab already has one; go is not null-checked here.
-        return go.AddComponent<T>();
+        // Adds a new T even if the prefab already has one; a missing prefab gives null.
+        return go == null ? null : go.AddComponent<T>();
     }
 
     /// <summary>
@@ -136,8 +136,11 @@ public class GameUtils {
 
         GameObject itemprefab = LoadRes<GameObject>("Shop", name);
 
-        // The component is added before the null check below, so a missing prefab fails here.
-        Iteminstance = itemprefab.AddComponent<T>();
+        // A missing prefab gives null.
+        if (itemprefab != null)
+        {
+            Iteminstance = itemprefab.AddComponent<T>();
+        }
       
         if (itemprefab != null && parent != null)
         {

@@ -163,8 +163,9 @@ public class InviteChoosePanel : BaseUIPanel
         IsSelectObj.SetActive(isSelectAll);
         if (isSelectAll)
         {
-            // A copy is taken so that later toggles do not change the list passed to Show.
-            SelectList = new List<FaceBookInviteUser>(list);
+            // A copy is taken so that later toggles do not change the list passed to Show; a null
+            // list selects nobody.
+            SelectList = list == null ? new List<FaceBookInviteUser>() : new List<FaceBookInviteUser>(list);
         }
         else
         {

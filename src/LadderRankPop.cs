@@ -55,6 +55,7 @@ public class LadderRankItem : MonoBehaviour
             Icon.mainTexture = tex;
         });
         RankLabel.color = Color.white;
+        RankSprite.enabled = true;
         if (Info.Id == LocalDataManager.ID)
         {
             Back.spriteName = "xuanze_2";
@@ -95,8 +96,7 @@ public class LadderRankItem : MonoBehaviour
                 RankLabel.transform.localPosition = new Vector3(0, -1.46f, 0);
                 break;
             default:
-                // RankSprite is disabled for ranks above 3 but never re-enabled for ranks 1–3, so
-                // a reused row may keep it hidden.
+                // RankSprite is hidden for ranks above 3; SetInfo shows it again for a reused row.
                 RankSprite.enabled = false;
                 RankLabel.color = new Color(0.40392157f, 0.49019608f, 0.33333334f);
                 break;

@@ -231,7 +231,8 @@ public class LocalDataManager
         // id,account,pass:id,account,pass
         string idhead = id + ',';
         string data = Uri.UnescapeDataString(PlayerPrefs.GetString(PlayerAccountListKey, string.Empty));
-        if (!data.Contains(idhead))
+        // An entry's id starts the list or follows a ':', so "5," does not match "15,a,p".
+        if (!(':' + data).Contains(':' + idhead))
         {
             if (data.Length > 0)
             {
@@ -248,11 +249,11 @@ public class LocalDataManager
             string[] eles = data.Split(':');
             foreach (string ele in eles)
             {
-                if (ele.Contains(idhead))
+                if (ele.StartsWith(idhead))
                 {
-                    // Replace swaps every copy of the matched entry text, not just the first.
-                    data = data.Replace(ele, acc);
-                    PlayerPrefs.SetString(PlayerAccountListKey, Uri.EscapeDataString(data));
+                    // Only this entry is swapped, not text of another entry that contains it.
+                    eles[Array.IndexOf(eles, ele)] = acc;
+                    PlayerPrefs.SetString(PlayerAccountListKey, Uri.EscapeDataString(string.Join(":", eles)));
                     break;
                 }
             }
@@ -284,16 +285,8 @@ public class LocalDataManager
         string data = Uri.UnescapeDataString(PlayerPrefs.GetString(PlayerAccountListKey, string.Empty));
         if (data.Contains(idhead))
         {
-            // When a separator comes before the entry it is removed with it; otherwise only the
-            // entry text goes, which can leave a ':' at the start.
-            if(data.Contains(":" + acc))
-            {
-                data = data.Replace(":" + acc, string.Empty);
-            }
-            else
-            {
-                data = data.Replace(acc, string.Empty);
-            }
+            // The entry goes with its separator, wherever it stands in the list.
+            data = string.Join(":", Array.FindAll(data.Split(':'), ele => ele != acc));
             PlayerPrefs.SetString(PlayerAccountListKey, Uri.EscapeDataString(data));
         }
     }

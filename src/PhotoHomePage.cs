@@ -252,8 +252,8 @@ public class PhotoHomePage : BasePanel
 	}
 
 	/// <summary>
-	/// This shows the thumbnail first, then swaps in the full image. The null checks drop callbacks
-	/// that arrive after the panel is destroyed.
+	/// This shows the thumbnail first, then swaps in the full image. The checks drop callbacks that
+	/// arrive after the panel is destroyed or another photo was chosen.
 	/// </summary>
 	public void SetMainIcon(RetPhotoList.PhotoInfo info)
 	{
@@ -271,13 +271,13 @@ public class PhotoHomePage : BasePanel
 			LookClick(null);
 			DXLoad.instance.DownLoadTexture(info.Thumb198, delegate(Texture2D tex)
 			{
-				if (!(MainPhoto == null))
+				if (!(MainPhoto == null) && MainInfo == info)
 				{
 					MainPhoto.mainTexture = tex;
 					curPagelable.text = RefreshSelect(info.Id).ToString();
 					DXLoad.instance.DownLoadTexture(info.UploadUrl, delegate(Texture2D tex2)
 					{
-						if (!(MainPhoto == null))
+						if (!(MainPhoto == null) && MainInfo == info)
 						{
 							MainPhoto.mainTexture = tex2;
 							curPagelable.text = RefreshSelect(info.Id).ToString();
@@ -298,7 +298,7 @@ public class PhotoHomePage : BasePanel
 
 	/// <summary>
 	/// Returns the 1-based position of the pool item that reports itself selected, or 0 if none
-	/// does. If several match, the last one wins. Hidden pooled items are counted too.
+	/// does. If several match, the last one wins. Hidden pooled items are counted but never match.
 	/// </summary>
 	public int RefreshSelect(string photoid)
 	{
@@ -307,7 +307,7 @@ public class PhotoHomePage : BasePanel
 		foreach (PhotoItem photo in PhotoList)
 		{
 			num++;
-			if (photo.SetSelect(photoid))
+			if (photo.SetSelect(photoid) && photo.gameObject.activeSelf)
 			{
 				result = num;
 			}

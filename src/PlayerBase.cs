@@ -64,8 +64,8 @@ public class PlayerBase
     }
     /// <summary>
     /// Order matters here. TeamNameID and CorpName must be set before handleName builds the tag.
-    /// HandleObjectlist runs first so Flash anonymising can clear the equip IDs. BallKeySkinID
-    /// comes last so a positive skin can clear the icon.
+    /// HandleObjectlist and BallKeySkinID run first so Flash anonymising can clear the equip IDs and
+    /// the name skin; handleName leaves no icon for a player without a team who has a positive skin.
     /// </summary>
     public PlayerBase(usercmd.MsgPlayer player)
     {
@@ -82,8 +82,8 @@ public class PlayerBase
         City = player.local & 0xffff;
         HandleObjectlist(player.Objects);
         LifeNum = (int)player.LifeNum;
-        handleName();
         BallKeySkinID = (int)player.NameSkin;
+        handleName();
         if (Debuger.EnableLog)
         {
             Debuger.Log("PlayerBase----" + ID + "--" + Name + "--" + player.local + "--" + TeamNameID);
@@ -157,7 +157,7 @@ public class PlayerBase
         // changed in place, so calling this again without resetting Name adds the tag twice.
         if (TeamNameID == 0)
         {
-            IconID = CheckIcon.Instance.CheckIconWithName(Name);//头像
+            IconID = mBallKeySkinID > 0 ? 0 : CheckIcon.Instance.CheckIconWithName(Name);//头像
         }
         else
         {

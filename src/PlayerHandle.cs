@@ -254,7 +254,10 @@ public class PlayerHandle
             NetworkUpdater.instance.GetCorpInfo(
              (info, err1) =>
              {
-                 UINetData.Instance.SelfCorpInfo = info;
+                 if (err1 == null && info != null)
+                 {
+                     UINetData.Instance.SelfCorpInfo = info;
+                 }
              }, msg.CorpId);
         }
         else

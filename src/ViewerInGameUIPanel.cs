@@ -149,7 +149,8 @@ public class ViewerInGameUIPanel : BaseInGameUIPanel
             }
         }
         // currIndex is copied per iteration so each queued action reads its own index rather than
-        // the final loop value.
+        // the final loop value; row counts the rows filled, in the order the actions run.
+        int row = 0;
         for (int i = 0; i < PlayerList.Count; i++)
         {
             int currIndex = i;
@@ -160,11 +161,11 @@ public class ViewerInGameUIPanel : BaseInGameUIPanel
                 if (ViewPlayerCenterGrid.activeInHierarchy)
                 {
                     var user = PlayerList[currIndex];
-                    // The viewer's own entry (LocalDataManager.ID) gets no row, but its index is
-                    // still used, which leaves a gap at that position.
+                    // The viewer's own entry (LocalDataManager.ID) gets no row, and the next entry
+                    // takes the row it would have had.
                     if (user != null && user.UID != LocalDataManager.ID)
                     {
-                        item1 = this.GetViewPlayerItem(currIndex);
+                        item1 = this.GetViewPlayerItem(row++);
                         if (user.UID == PlayerManager.instance.SelfPlayerID)
                         {
                             item1.SetInfo(user, true);

@@ -105,6 +105,8 @@ namespace Tests
         [Fact]
         public void OwnAlbumListsPhotosWithAddAndDelete()
         {
+            server.Store["photos"]["1"][1]["UploadUrl"] = "late.png";
+            server.Store["media"]["files"]["late.png"] = (string)server.Store["media"]["files"]["photo_2.png"];
             PhotoHomePage page = OpenAlbum(1);
             Assert.Equal(PersonalHomePage.HomePageType.PhotoHomePage, PersonalHomePage.Instance.m_HomePageType);
             Assert.Equal(LanguageManager.GetLanguage(1773), page.TitleLable.text);
@@ -120,6 +122,9 @@ namespace Tests
             Assert.Equal("2", Text(Page + "Page"));
             UICamera.Click(page.PhotoList[2].gameObject);
             Assert.True(Shown(Page + "Like/CheckFail") && !Shown(Page + "Like/Checking"));
+            // The second photo's picture, come after the click on the third, is not shown.
+            Assert.True(Until(() => DXLoad.instance.CacheDic.ContainsKey("late.png")));
+            Assert.Equal(new object[] { "3", 4 }, new object[] { Text(Page + "Page"), page.MainPhoto.mainTexture.width });
 
             // Delete asks first, then the server deletes and the album reloads.
             Click(Page + "Delete");
@@ -310,6 +315,8 @@ namespace Tests
             Assert.Equal(4, (int)server.Store["rooms"]["9"]["Players"][0]["WNum"]);
             Assert.True(Shown("ViewerInGame/ListButton") && !Shown("ViewerInGame/PlayerList"));
 
+            // The viewer's own entry gets no row; the rows after it still come.
+            server.Store["rooms"]["9"]["Players"].Add(LitJson.JsonMapper.ToObject("{\"UID\":1,\"Account\":\"player1\",\"WNum\":2}"));
             Click("ViewerInGame/ListButton");
             Func<string[]> rows = () => Find("ViewerInGame/PlayerList/Center").transform.Cast<Transform>().Where(t => t.gameObject.activeSelf)
                 .Select(t => t.GetComponent<UILabel>().text + (t.GetComponent<UILabel>().color.Equals(new Color(0f, 1f, 0f)) ? " green" : "")).ToArray();

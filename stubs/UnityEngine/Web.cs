@@ -11,7 +11,7 @@ using System.Threading;
 namespace UnityEngine
 {
     [Obsolete("Use UnityWebRequest")]
-    public class WWW : CustomYieldInstruction
+    public class WWW : CustomYieldInstruction, IDisposable
     {
         readonly string _url;
         volatile bool done;
@@ -63,6 +63,14 @@ namespace UnityEngine
                 }
                 return _texture;
             }
+        }
+
+        /// <summary>Lets go of the downloaded data; the request itself holds nothing once it is done.</summary>
+        public void Dispose()
+        {
+            _bytes = null;
+            _text = null;
+            _texture = null;
         }
 
         void Run(byte[] body, string contentType)
