@@ -149,6 +149,21 @@ namespace Tests
         }
 
         [Fact]
+        public void RefusedConnectEndsAndTheNextConnects()
+        {
+            NetManager nm = NetManager.instance;
+            nm.Disconnect(true);
+            TcpListener down = new TcpListener(IPAddress.Loopback, 0);
+            down.Start();
+            int port = ((IPEndPoint)down.LocalEndpoint).Port;
+            down.Stop();
+            Assert.True(nm.Connect("127.0.0.1", port));
+            Assert.True(Until(() => !nm.isConnecting));
+            Assert.False(nm.isConnected);
+            Connect(nm);
+        }
+
+        [Fact]
         public void LostLoginConnectionReportedAfter50FramesButNotAfterManualDisconnect()
         {
             NetManager nm = NetManager.instance;
