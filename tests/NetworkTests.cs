@@ -240,10 +240,7 @@ namespace Tests
                 got.Clear();
                 NetManager.UdpConnect("127.0.0.1", port);
                 for (uint n = 1; n <= 4; n++)
-                {
                     NetManager.UdpSend(MessageData.MsgDeath, Death(n));
-                    EngineLoop.Frame();
-                }
                 Assert.Equal(new[] { 1, 2, 3, 4 }, new[] { index(), index(), index(), index() });
                 reply(8);
                 Assert.True(Until(() => got.Contains(8), NetManager.UdpUpdate));
