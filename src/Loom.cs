@@ -82,8 +82,8 @@ public class Loom : MonoBehaviour
             var g = new GameObject("Loom");
 
             _current = g.AddComponent<Loom>();
-            // The thread pool is sized once, on the first lazy initialization only; an instance
-            // created by Awake skips this.
+            // The thread pool is sized on each lazy initialization; an instance created by Awake
+            // skips this.
             ThreadPool.SetMaxThreads(20, 20);
             ThreadPool.SetMinThreads(10, 10);
         }
@@ -168,6 +168,7 @@ public class Loom : MonoBehaviour
         if (_current == this)
         {
             _current = null;
+            initialized = false;
         }
 
     }

@@ -11,7 +11,17 @@ namespace Tests
         public LoomTests()
         {
             EngineLoop.Reset();
-            new GameObject("Loom").AddComponent<Loom>();
+            Loom.Initialize();
+        }
+
+        [Fact]
+        public void ANewSceneGetsItsOwnDispatcher()
+        {
+            EngineLoop.Reset();
+            bool ran = false;
+            Loom.QueueOnMainThread(() => ran = true);
+            EngineLoop.Frame();
+            Assert.True(ran);
         }
 
         [Fact]

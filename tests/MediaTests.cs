@@ -515,9 +515,6 @@ namespace Tests
             MicPhoneCenterPlugins mic = Mic();
             ClearPrefs();
             GameObject box = MessageBoxUIPanel.instance.gameObject;
-            // A late reply to an earlier test's request can come as a failure and open the reconnect box: answered no.
-            if (box.activeSelf)
-                Assert.True(UICamera.Click(MessageBoxUIPanel.instance.CancelButton));
             GameObject.Find("Driver").SendMessage("CheckOpenMicTip", "");
             Assert.False(box.activeSelf);
             GameObject.Find("Driver").SendMessage("CheckOpenMicTip", "");

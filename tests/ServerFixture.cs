@@ -42,11 +42,10 @@ namespace Tests
             Server.Stop();
         }
 
-        /// <summary>A new scene with the main-thread dispatcher: Loom makes itself only once per process, and the reset takes the scene's copy.</summary>
+        /// <summary>A new scene: the main-thread dispatcher comes again with its first use.</summary>
         public static void NewScene()
         {
             EngineLoop.Reset();
-            new GameObject("Loom").AddComponent<Loom>();
         }
 
         /// <summary>A new scene and the program's start (Driver) with player1 saved as the account of the server's row; true once logged in.</summary>

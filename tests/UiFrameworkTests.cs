@@ -14,7 +14,6 @@ namespace Tests
         {
             EngineLoop.Reset();
             Input.touchCount = 0;
-            new GameObject("Loom").AddComponent<Loom>();
         }
 
         public void Dispose()

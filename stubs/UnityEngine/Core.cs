@@ -131,7 +131,7 @@ namespace UnityEngine
 
         public GameObject(string name) : this(name, false)
         {
-            EngineLoop.roots.Add(this);
+            lock (EngineLoop.roots) EngineLoop.roots.Add(this);
         }
         internal GameObject(string name, bool building)
         {
@@ -241,7 +241,7 @@ namespace UnityEngine
             if (tf.parent != null)
                 tf.parent.children.Remove(tf);
             else
-                EngineLoop.roots.Remove(this);
+                lock (EngineLoop.roots) EngineLoop.roots.Remove(this);
         }
         static void MarkDestroyed(GameObject g)
         {
@@ -265,7 +265,7 @@ namespace UnityEngine
             if (parent != null)
                 parent.children.Add(tf);
             else
-                EngineLoop.roots.Add(this);
+                lock (EngineLoop.roots) EngineLoop.roots.Add(this);
             if (activeInHierarchy)
                 Lifecycle.Transition(this, true);
         }
@@ -278,7 +278,7 @@ namespace UnityEngine
 
         public static GameObject Find(string name)
         {
-            foreach (GameObject root in EngineLoop.roots.ToArray())
+            foreach (GameObject root in EngineLoop.RootsNow())
             {
                 if (!root.activeInHierarchy)
                     continue;
@@ -345,12 +345,12 @@ namespace UnityEngine
             if (parentT != null)
                 parentT.children.Remove(this);
             else
-                EngineLoop.roots.Remove(g);
+                lock (EngineLoop.roots) EngineLoop.roots.Remove(g);
             parentT = p;
             if (p != null)
                 p.children.Add(this);
             else if (!g.building && !g.asset)
-                EngineLoop.roots.Add(g);
+                lock (EngineLoop.roots) EngineLoop.roots.Add(g);
             if (worldPositionStays)
                 position = world;
             bool now = g.activeInHierarchy;
@@ -683,6 +683,9 @@ namespace UnityEngine
 
         public static IList<GameObject> Roots { get { return roots.AsReadOnly(); } }
 
+        /// <summary>A copy of the roots, under their lock: a worker thread can make an object (a lazily made one) meanwhile.</summary>
+        internal static GameObject[] RootsNow() { lock (roots) return roots.ToArray(); }
+
         public static string ResourcesPath
         {
             get
@@ -727,7 +730,7 @@ namespace UnityEngine
             GUILayout.BeginFrame();
 
             var live = new List<MonoBehaviour>();
-            foreach (GameObject root in roots.ToArray())
+            foreach (GameObject root in RootsNow())
                 Gather(root, live);
 
             foreach (MonoBehaviour mb in live)
@@ -793,9 +796,13 @@ namespace UnityEngine
         /// <summary>Destroys the whole scene and starts time again (a new scene, or a new test).</summary>
         public static void Reset()
         {
-            foreach (GameObject g in roots.ToArray())
-                Object.Destroy(g);
-            roots.Clear();
+            // Under the lock throughout, so that an object made meanwhile on another thread comes into the new scene.
+            lock (roots)
+            {
+                foreach (GameObject g in roots.ToArray())
+                    Object.Destroy(g);
+                roots.Clear();
+            }
             coroutines.Clear();
             later.Clear();
             Time.time = 0;
