@@ -24,6 +24,9 @@ public class Loom : MonoBehaviour
 
     int count;
 
+    // Time.time as of Awake or the latest Update, since Time.time may only be read on the main thread.
+    float frameTime;
+
     private Queue<Action> _actions;
 
     DateTime currentTime;
@@ -67,6 +70,7 @@ public class Loom : MonoBehaviour
     {
         _current = this;
         initialized = true;
+        frameTime = Time.time;
     }
 
     public static void Initialize()
@@ -97,13 +101,14 @@ public class Loom : MonoBehaviour
 
     public static void QueueOnMainThread(Action action, float time)
     {
-        // A delay greater than zero schedules the action on the Time.time clock, so it also waits
-        // while timeScale pauses game time.
+        // A delay greater than zero schedules the action on the Time.time clock (as the dispatcher
+        // last read it, so worker threads may queue too), so it also waits while timeScale pauses
+        // game time.
         if (time > 0)
         {
             lock (Current._delayed)
             {
-                Current._delayed.Add(new DelayedQueueItem { time = Time.time + time, action = action });
+                Current._delayed.Add(new DelayedQueueItem { time = Current.frameTime + time, action = action });
             }
         }
         else
@@ -211,6 +216,7 @@ public class Loom : MonoBehaviour
     void Update()
     {
         Fps = (int)(1f / Time.deltaTime);
+        frameTime = Time.time;
 
         if (_actions.Count > 0)
         {
