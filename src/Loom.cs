@@ -144,14 +144,15 @@ public class Loom : MonoBehaviour
     /// <returns></returns>
     static void RunAction(object action)
     {
-        // Exceptions from worker actions are swallowed, so the running thread count is always
+        // Exceptions from worker actions are logged, and the running thread count is always
         // released even when an action fails.
         try
         {
             ((Action)action)();
         }
-        catch
+        catch (Exception e)
         {
+            Debug.LogException(e);
         }
         finally
         {
@@ -163,8 +164,10 @@ public class Loom : MonoBehaviour
     public static void Clear()
     {
         if (_current == null) return;
-        _current._actions.Clear();
-        _current._delayed.Clear();
+        lock (_current._actions)
+            _current._actions.Clear();
+        lock (_current._delayed)
+            _current._delayed.Clear();
 
     }
 
@@ -215,7 +218,7 @@ public class Loom : MonoBehaviour
 
     void Update()
     {
-        Fps = (int)(1f / Time.deltaTime);
+        Fps = (int)(1f / Time.unscaledDeltaTime);
         frameTime = Time.time;
 
         if (_actions.Count > 0)

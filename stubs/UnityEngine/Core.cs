@@ -387,6 +387,8 @@ namespace UnityEngine
         public static float time { get; internal set; }
         /// <summary>A fixed step: 1/32 s (exact in binary).</summary>
         public static float deltaTime { get { return 1f / 32f; } }
+        /// <summary>The same step: timeScale is always 1 here.</summary>
+        public static float unscaledDeltaTime { get { return deltaTime; } }
         internal static int frameCount;
         public static float realtimeSinceStartup { get { return (float)clock.Elapsed.TotalSeconds; } }
     }
