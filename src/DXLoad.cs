@@ -168,10 +168,12 @@ public class DXLoad : MonoBehaviour {
         // On failure onOK is never called, so callers must not wait on it.
         WWW www = new WWW("file:///" + PhotoPath + "/" + Name);
         yield return www;
-        if (www.error == null && www.texture!=null)
+        // Each read of www.texture decodes a new texture, so it is read once.
+        Texture2D tex = www.error == null ? www.texture : null;
+        if (tex != null)
         {
-            onOK(www.texture);
-            CacheTexture(Name, www.texture);
+            onOK(tex);
+            CacheTexture(Name, tex);
         }
     }
 
@@ -212,10 +214,11 @@ public class DXLoad : MonoBehaviour {
         
         WWW www = new WWW(urlStr);
         yield return www;
-        if (www.error == null && www.texture!=null)
+        Texture2D tex = www.error == null ? www.texture : null;
+        if (tex != null)
         {
-            onOK(www.texture);
-            CacheTexture(nameurl, www.texture);
+            onOK(tex);
+            CacheTexture(nameurl, tex);
 
             // The picture is still handed back and cached; only the disk copy is skipped when the
             // name would resolve outside PhotoPath.

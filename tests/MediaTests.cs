@@ -100,8 +100,10 @@ namespace Tests
         public void FileUnderPhotoPathIsLoadedWithoutDownload(bool small)
         {
             PutPhoto("local.png", 6, 3);
-            Assert.Equal(6, Load("local.png", small).Single().width);
+            Texture2D tex = Load("local.png", small).Single();
+            Assert.Equal(6, tex.width);
             Assert.True(Until(() => load.CacheDic.ContainsKey("local.png")));
+            Assert.Same(tex, load.CacheDic["local.png"]);
         }
 
         [Fact]

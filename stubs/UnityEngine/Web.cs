@@ -18,7 +18,6 @@ namespace UnityEngine
         volatile float _uploadProgress;
         byte[] _bytes;
         string _error, _text;
-        Texture2D _texture;
 
         public WWW(string url) : this(url, null) { }
 
@@ -50,18 +49,14 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>The downloaded bytes decoded as a PNG/JPG image, or null when they are not one.</summary>
+        /// <summary>The downloaded bytes decoded as a PNG/JPG image, a new texture at each read as in Unity, or null when they are not one.</summary>
         public Texture2D texture
         {
             get
             {
                 if (!done) return null;
-                if (_texture == null)
-                {
-                    var t = new Texture2D(2, 2);
-                    if (t.LoadImage(bytes)) _texture = t;
-                }
-                return _texture;
+                var t = new Texture2D(2, 2);
+                return t.LoadImage(bytes) ? t : null;
             }
         }
 
