@@ -168,6 +168,10 @@ public class DXUpload : MonoBehaviour {
                     Debuger.Log("音频上传成功！");
                     onFinish(true, www.text);
                 }
+                else
+                {
+                    onFinish(false, LanguageManager.GetLanguage(1781));
+                }
             }
             else {
                 onFinish(false, www.error);

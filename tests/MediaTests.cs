@@ -315,6 +315,18 @@ namespace Tests
             Assert.StartsWith("404", text);
         }
 
+        [Fact]
+        public void AudioUploadErrorCodeCallsBackFalse()
+        {
+            HttpClient.SelfCookie["Cookie"] = "sid=nobody";
+            bool? ok = null;
+            string text = null;
+            DXUpload.Upload(new byte[] { 1 }, 1, (o, t) => { ok = o; text = t; }, 0);
+            Assert.True(Until(() => ok != null));
+            Assert.False(ok.Value);
+            Assert.Equal(LanguageManager.GetLanguage(1781), text);
+        }
+
         // ---- UI lookups ----
 
         static GameObject Child(GameObject parent, string name)
