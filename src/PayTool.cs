@@ -80,15 +80,16 @@ public class PayTool  {
                                                 if (info  != null)
                                                 {
                                                     // An empty OrderId or Extra stops the purchase after
-                                                    // a popup, without hiding the mask and without a
-                                                    // report.
+                                                    // a popup and hides the mask, without a report.
                                                     if (string.IsNullOrEmpty(info.OrderId))
                                                     {
+                                                        ChongZhiLoadingPanel.Hide();
                                                         PopMessageUIItem.Show("支付参数为空(0)", PopMessageUIItem.PopType.Success, false);
                                                         return;
                                                     }
                                                     if (string.IsNullOrEmpty(info.Extra))
                                                     {
+                                                        ChongZhiLoadingPanel.Hide();
                                                         PopMessageUIItem.Show("支付参数为空(1)", PopMessageUIItem.PopType.Success, false);
                                                         return;
                                                     }

@@ -165,7 +165,7 @@ namespace Tests
             Settle();
             Assert.StartsWith("88:1,", Assert.Single(Reports()));
             Assert.Empty(Device("BuyMoney"));
-            Assert.True(Find("ChongZhiLoadingPanel").activeSelf);
+            Assert.False(Find("ChongZhiLoadingPanel").activeSelf);
         }
 
         [Fact]
