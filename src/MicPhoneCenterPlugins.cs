@@ -19,6 +19,9 @@ public class MicPhoneCenterPlugins : MonoBehaviour
 
     private float soundDelayTime = 0.5f;
 
+    // Time left of the music duck for incoming speech; leftTime is the timed recording's.
+    private float fadeLeftTime = 0f;
+
     private float serverRecordVolume = 0;
 
     private float waitTime = 5.0f;
@@ -157,8 +160,6 @@ public class MicPhoneCenterPlugins : MonoBehaviour
     {
         if (isRecord)
         {
-            // leftTime is shared by timed recording and music fading; starting one overwrites the
-            // countdown of the other.
             if (isRecording)
             {
                 if (leftTime < 0f)
@@ -190,7 +191,7 @@ public class MicPhoneCenterPlugins : MonoBehaviour
         {
             // When incoming speech ends, music returns to full volume only outside a live session,
             // and teammates are told to stop speaking.
-            if (leftTime < 0f)
+            if (fadeLeftTime < 0f)
             {
                 isFadeMusic = false;
 
@@ -204,7 +205,7 @@ public class MicPhoneCenterPlugins : MonoBehaviour
                 return;
             }
 
-            leftTime -= Time.deltaTime;
+            fadeLeftTime -= Time.deltaTime;
         }
 
         if (isBeginDelay)
@@ -541,7 +542,7 @@ public class MicPhoneCenterPlugins : MonoBehaviour
 
         // The music duck lasts _leftTime seconds; Update then restores volume and sends
         // NoticeStopSpeak.
-        leftTime = _leftTime;
+        fadeLeftTime = _leftTime;
 
         isFadeMusic = true;
 

@@ -485,6 +485,20 @@ namespace Tests
             Assert.Equal(new[] { "NoticeStartSpeak", "NoticeStopSpeak" }, Calls());
         }
 
+        [Fact]
+        public void IncomingSpeechDuringATimedRecordingKeepsBothTimes()
+        {
+            MicPhoneCenterPlugins mic = Mic();
+            mic.StartRecordMic(1);
+            mic.StartReciveNetSpeak(3);
+            EngineLoop.Frames(34);
+            Assert.False(mic.isRecording);
+            EngineLoop.Frames(60);
+            Assert.DoesNotContain("NoticeStopSpeak", Calls());
+            EngineLoop.Frames(6);
+            Assert.Contains("NoticeStopSpeak", Calls());
+        }
+
         [Theory]
         [InlineData(3u, true, 0ul, "1001|3|0")]
         [InlineData(0u, false, 42ul, "1001|0|42")]
