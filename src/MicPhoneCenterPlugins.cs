@@ -229,9 +229,8 @@ public class MicPhoneCenterPlugins : MonoBehaviour
     /// </summary>
     public void RecordSamples(string samplesValue)
     {
-        // float.Parse uses the current culture, so a comma decimal locale can reject a value such
-        // as "12.5".
-        serverRecordVolume = Mathf.Abs(float.Parse(samplesValue)) * 0.005f;
+        // The native layer sends a dotted number whatever the device's locale.
+        serverRecordVolume = Mathf.Abs(float.Parse(samplesValue, System.Globalization.CultureInfo.InvariantCulture)) * 0.005f;
 
         isSendSoundBuffer = true;
     }
