@@ -24,6 +24,9 @@ public class Loom : MonoBehaviour
 
     int count;
 
+    // Time.time as of Awake or the latest Update, since Time.time may only be read on the main thread.
+    float frameTime;
+
     private Queue<Action> _actions;
 
     DateTime currentTime;
@@ -67,6 +70,7 @@ public class Loom : MonoBehaviour
     {
         _current = this;
         initialized = true;
+        frameTime = Time.time;
     }
 
     public static void Initialize()
@@ -82,8 +86,8 @@ public class Loom : MonoBehaviour
             var g = new GameObject("Loom");
 
             _current = g.AddComponent<Loom>();
-            // The thread pool is sized once, on the first lazy initialization only; an instance
-            // created by Awake skips this.
+            // The thread pool is sized on each lazy initialization; an instance created by Awake
+            // skips this.
             ThreadPool.SetMaxThreads(20, 20);
             ThreadPool.SetMinThreads(10, 10);
         }
@@ -97,13 +101,14 @@ public class Loom : MonoBehaviour
 
     public static void QueueOnMainThread(Action action, float time)
     {
-        // A delay greater than zero schedules the action on the Time.time clock, so it also waits
-        // while timeScale pauses game time.
+        // A delay greater than zero schedules the action on the Time.time clock (as the dispatcher
+        // last read it, so worker threads may queue too), so it also waits while timeScale pauses
+        // game time.
         if (time > 0)
         {
             lock (Current._delayed)
             {
-                Current._delayed.Add(new DelayedQueueItem { time = Time.time + time, action = action });
+                Current._delayed.Add(new DelayedQueueItem { time = Current.frameTime + time, action = action });
             }
         }
         else
@@ -139,14 +144,15 @@ public class Loom : MonoBehaviour
     /// <returns></returns>
     static void RunAction(object action)
     {
-        // Exceptions from worker actions are swallowed, so the running thread count is always
+        // Exceptions from worker actions are logged, and the running thread count is always
         // released even when an action fails.
         try
         {
             ((Action)action)();
         }
-        catch
+        catch (Exception e)
         {
+            Debug.LogException(e);
         }
         finally
         {
@@ -158,8 +164,10 @@ public class Loom : MonoBehaviour
     public static void Clear()
     {
         if (_current == null) return;
-        _current._actions.Clear();
-        _current._delayed.Clear();
+        lock (_current._actions)
+            _current._actions.Clear();
+        lock (_current._delayed)
+            _current._delayed.Clear();
 
     }
 
@@ -168,6 +176,7 @@ public class Loom : MonoBehaviour
         if (_current == this)
         {
             _current = null;
+            initialized = false;
         }
 
     }
@@ -209,7 +218,8 @@ public class Loom : MonoBehaviour
 
     void Update()
     {
-        Fps = (int)(1f / Time.deltaTime);
+        Fps = (int)(1f / Time.unscaledDeltaTime);
+        frameTime = Time.time;
 
         if (_actions.Count > 0)
         {

@@ -100,8 +100,10 @@ namespace Tests
         public void FileUnderPhotoPathIsLoadedWithoutDownload(bool small)
         {
             PutPhoto("local.png", 6, 3);
-            Assert.Equal(6, Load("local.png", small).Single().width);
+            Texture2D tex = Load("local.png", small).Single();
+            Assert.Equal(6, tex.width);
             Assert.True(Until(() => load.CacheDic.ContainsKey("local.png")));
+            Assert.Same(tex, load.CacheDic["local.png"]);
         }
 
         [Fact]
@@ -313,6 +315,18 @@ namespace Tests
             Assert.StartsWith("404", text);
         }
 
+        [Fact]
+        public void AudioUploadErrorCodeCallsBackFalse()
+        {
+            HttpClient.SelfCookie["Cookie"] = "sid=nobody";
+            bool? ok = null;
+            string text = null;
+            DXUpload.Upload(new byte[] { 1 }, 1, (o, t) => { ok = o; text = t; }, 0);
+            Assert.True(Until(() => ok != null));
+            Assert.False(ok.Value);
+            Assert.Equal(LanguageManager.GetLanguage(1781), text);
+        }
+
         // ---- UI lookups ----
 
         static GameObject Child(GameObject parent, string name)
@@ -471,6 +485,20 @@ namespace Tests
             Assert.Equal(new[] { "NoticeStartSpeak", "NoticeStopSpeak" }, Calls());
         }
 
+        [Fact]
+        public void IncomingSpeechDuringATimedRecordingKeepsBothTimes()
+        {
+            MicPhoneCenterPlugins mic = Mic();
+            mic.StartRecordMic(1);
+            mic.StartReciveNetSpeak(3);
+            EngineLoop.Frames(34);
+            Assert.False(mic.isRecording);
+            EngineLoop.Frames(60);
+            Assert.DoesNotContain("NoticeStopSpeak", Calls());
+            EngineLoop.Frames(6);
+            Assert.Contains("NoticeStopSpeak", Calls());
+        }
+
         [Theory]
         [InlineData(3u, true, 0ul, "1001|3|0")]
         [InlineData(0u, false, 42ul, "1001|0|42")]
@@ -515,9 +543,6 @@ namespace Tests
             MicPhoneCenterPlugins mic = Mic();
             ClearPrefs();
             GameObject box = MessageBoxUIPanel.instance.gameObject;
-            // A late reply to an earlier test's request can come as a failure and open the reconnect box: answered no.
-            if (box.activeSelf)
-                Assert.True(UICamera.Click(MessageBoxUIPanel.instance.CancelButton));
             GameObject.Find("Driver").SendMessage("CheckOpenMicTip", "");
             Assert.False(box.activeSelf);
             GameObject.Find("Driver").SendMessage("CheckOpenMicTip", "");
