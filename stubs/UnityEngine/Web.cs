@@ -65,7 +65,6 @@ namespace UnityEngine
         {
             _bytes = null;
             _text = null;
-            _texture = null;
         }
 
         void Run(byte[] body, string contentType)
