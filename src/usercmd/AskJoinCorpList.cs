@@ -39,7 +39,7 @@ namespace usercmd {
 
             private uint _Icon;
             [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"Icon", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-            [global::System.ComponentModel.DefaultValue((uint)0U)]
+            [global::System.ComponentModel.DefaultValue(0U)]
             public uint Icon {
                 get { return _Icon; }
                 set { _Icon = value; }
@@ -47,7 +47,7 @@ namespace usercmd {
 
             private uint _Sex;
             [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"Sex", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-            [global::System.ComponentModel.DefaultValue((uint)0U)]
+            [global::System.ComponentModel.DefaultValue(0U)]
             public uint Sex {
                 get { return _Sex; }
                 set { _Sex = value; }
@@ -59,7 +59,7 @@ namespace usercmd {
             /// </summary>
             private uint _State;
             [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"State", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-            [global::System.ComponentModel.DefaultValue((uint)0U)]
+            [global::System.ComponentModel.DefaultValue(0U)]
             public uint State {
                 get { return _State; }
                 set { _State = value; }
@@ -83,7 +83,7 @@ namespace usercmd {
             /// </summary>
             private uint _IsNew;
             [global::ProtoBuf.ProtoMember(7, IsRequired=false, Name=@"IsNew", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-            [global::System.ComponentModel.DefaultValue((uint)0U)]
+            [global::System.ComponentModel.DefaultValue(0U)]
             public uint IsNew {
                 get { return _IsNew; }
                 set { _IsNew = value; }
@@ -91,7 +91,7 @@ namespace usercmd {
 
             private uint _RelType;
             [global::ProtoBuf.ProtoMember(8, IsRequired=false, Name=@"RelType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-            [global::System.ComponentModel.DefaultValue((uint)0U)]
+            [global::System.ComponentModel.DefaultValue(0U)]
             public uint RelType {
                 get { return _RelType; }
                 set { _RelType = value; }
@@ -99,7 +99,7 @@ namespace usercmd {
 
             private uint _Level;
             [global::ProtoBuf.ProtoMember(9, IsRequired=false, Name=@"Level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-            [global::System.ComponentModel.DefaultValue((uint)0U)]
+            [global::System.ComponentModel.DefaultValue(0U)]
             public uint Level {
                 get { return _Level; }
                 set { _Level = value; }
@@ -107,7 +107,7 @@ namespace usercmd {
 
             private uint _Scores;
             [global::ProtoBuf.ProtoMember(10, IsRequired=false, Name=@"Scores", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-            [global::System.ComponentModel.DefaultValue((uint)0U)]
+            [global::System.ComponentModel.DefaultValue(0U)]
             public uint Scores {
                 get { return _Scores; }
                 set { _Scores = value; }
@@ -115,7 +115,7 @@ namespace usercmd {
 
             private uint _Follows;
             [global::ProtoBuf.ProtoMember(11, IsRequired=false, Name=@"Follows", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-            [global::System.ComponentModel.DefaultValue((uint)0U)]
+            [global::System.ComponentModel.DefaultValue(0U)]
             public uint Follows {
                 get { return _Follows; }
                 set { _Follows = value; }
@@ -123,7 +123,7 @@ namespace usercmd {
 
             private uint _Fans;
             [global::ProtoBuf.ProtoMember(12, IsRequired=false, Name=@"Fans", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-            [global::System.ComponentModel.DefaultValue((uint)0U)]
+            [global::System.ComponentModel.DefaultValue(0U)]
             public uint Fans {
                 get { return _Fans; }
                 set { _Fans = value; }
@@ -138,7 +138,7 @@ namespace usercmd {
             }
             private uint _VipLevel;
             [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name=@"VipLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-            [global::System.ComponentModel.DefaultValue((uint)0U)]
+            [global::System.ComponentModel.DefaultValue(0U)]
             public uint VipLevel
             {
                 get { return _VipLevel; }
@@ -147,7 +147,7 @@ namespace usercmd {
                 
             private uint _VipCard;
             [global::ProtoBuf.ProtoMember(15, IsRequired = false, Name=@"VipCard", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-            [global::System.ComponentModel.DefaultValue((uint)0U)]
+            [global::System.ComponentModel.DefaultValue(0U)]
             public uint VipCard {
                 get { return _VipCard; }
                 set { _VipCard = value; }
@@ -159,7 +159,7 @@ namespace usercmd {
             /// </summary>
             private uint _AskType;
             [global::ProtoBuf.ProtoMember(16, IsRequired=false, Name=@"AskType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-            [global::System.ComponentModel.DefaultValue((uint)0U)]
+            [global::System.ComponentModel.DefaultValue(0U)]
             public uint AskType {
                 get { return _AskType; }
                 set { _AskType = value; }
@@ -167,7 +167,7 @@ namespace usercmd {
 
             private ulong _FromId;
             [global::ProtoBuf.ProtoMember(17, IsRequired=false, Name=@"FromId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-            [global::System.ComponentModel.DefaultValue((ulong)0UL)]
+            [global::System.ComponentModel.DefaultValue(0UL)]
             public ulong FromId {
                 get { return _FromId; }
                 set { _FromId = value; }
@@ -186,7 +186,7 @@ namespace usercmd {
             /// </summary>
             private ulong _AskId;
             [global::ProtoBuf.ProtoMember(19, IsRequired = false, Name=@"AskId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-            [global::System.ComponentModel.DefaultValue((ulong)0UL)]
+            [global::System.ComponentModel.DefaultValue(0UL)]
             public ulong AskId
             {
                 get { return _AskId; }

@@ -546,7 +546,7 @@ namespace usercmd
       /// written as a ten-byte varint, so a ZigZag format would change the wire and break the other
       /// side.
       /// </summary>
-      [global::System.ComponentModel.DefaultValueAttribute(((int)(0)))]
+      [global::System.ComponentModel.DefaultValueAttribute(0)]
       [global::ProtoBuf.ProtoMemberAttribute(6, IsRequired=false, Name="CupNum", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
       public int CupNum
       {

@@ -48,7 +48,7 @@ namespace usercmd
             /// </summary>
             private ulong _LogoId;
             [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"LogoId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-            [global::System.ComponentModel.DefaultValue((ulong)0UL)]
+            [global::System.ComponentModel.DefaultValue(0UL)]
             public ulong LogoId
             {
                 get { return _LogoId; }

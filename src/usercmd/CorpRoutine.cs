@@ -29,7 +29,7 @@ namespace usercmd
 
         private ulong _SubType;
         [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"SubType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((ulong)0UL)]
+        [global::System.ComponentModel.DefaultValue(0UL)]
         public ulong SubType
         {
             get { return _SubType; }
@@ -72,7 +72,7 @@ namespace usercmd
 
         private uint _State;
         [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name = @"State", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((uint)0U)]
+        [global::System.ComponentModel.DefaultValue(0U)]
         public uint State
         {
             get { return _State; }
@@ -98,7 +98,7 @@ namespace usercmd
         /// </summary>
         private uint _Flag;
         [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name = @"Flag", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((uint)0U)]
+        [global::System.ComponentModel.DefaultValue(0U)]
         public uint Flag
         {
             get { return _Flag; }

@@ -44,7 +44,7 @@ namespace usercmd
 
         private uint _NowWeek;
         [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"NowWeek", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((uint)0U)]
+        [global::System.ComponentModel.DefaultValue(0U)]
         public uint NowWeek
         {
             get { return _NowWeek; }
@@ -57,7 +57,7 @@ namespace usercmd
         /// </summary>
         private uint _NeedScore;
         [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"NeedScore", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((uint)0U)]
+        [global::System.ComponentModel.DefaultValue(0U)]
         public uint NeedScore
         {
             get { return _NeedScore; }
@@ -66,7 +66,7 @@ namespace usercmd
 
         private uint _NowScore;
         [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"NowScore", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((uint)0U)]
+        [global::System.ComponentModel.DefaultValue(0U)]
         public uint NowScore
         {
             get { return _NowScore; }
@@ -89,7 +89,7 @@ namespace usercmd
         /// </summary>
         private uint _StepBoxNum;
         [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name = @"StepBoxNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((uint)0U)]
+        [global::System.ComponentModel.DefaultValue(0U)]
         public uint StepBoxNum
         {
             get { return _StepBoxNum; }

@@ -26,7 +26,7 @@ namespace usercmd {
 
         private uint _MemType;
         [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"MemType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((uint)0U)]
+        [global::System.ComponentModel.DefaultValue(0U)]
         public uint MemType {
             get { return _MemType; }
             set { _MemType = value; }
@@ -38,7 +38,7 @@ namespace usercmd {
         /// </summary>
         private uint _DayNeed;
         [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"DayNeed", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((uint)0U)]
+        [global::System.ComponentModel.DefaultValue(0U)]
         public uint DayNeed {
             get { return _DayNeed; }
             set { _DayNeed = value; }
@@ -46,7 +46,7 @@ namespace usercmd {
 
         private uint _DayNow;
         [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"DayNow", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((uint)0U)]
+        [global::System.ComponentModel.DefaultValue(0U)]
         public uint DayNow {
             get { return _DayNow; }
             set { _DayNow = value; }
@@ -58,7 +58,7 @@ namespace usercmd {
         /// </summary>
         private uint _ScoreNeed;
         [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"ScoreNeed", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((uint)0U)]
+        [global::System.ComponentModel.DefaultValue(0U)]
         public uint ScoreNeed {
             get { return _ScoreNeed; }
             set { _ScoreNeed = value; }
@@ -66,7 +66,7 @@ namespace usercmd {
 
         private uint _ScoreNow;
         [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"ScoreNow", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((uint)0U)]
+        [global::System.ComponentModel.DefaultValue(0U)]
         public uint ScoreNow {
             get { return _ScoreNow; }
             set { _ScoreNow = value; }

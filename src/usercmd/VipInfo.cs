@@ -37,7 +37,7 @@ namespace usercmd {
 
         private uint _Icon;
         [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"Icon", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((uint)0U)]
+        [global::System.ComponentModel.DefaultValue(0U)]
         public uint Icon {
             get { return _Icon; }
             set { _Icon = value; }
@@ -53,7 +53,7 @@ namespace usercmd {
 
         private uint _Sex;
         [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"Sex", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((uint)0U)]
+        [global::System.ComponentModel.DefaultValue(0U)]
         public uint Sex {
             get { return _Sex; }
             set { _Sex = value; }
@@ -64,7 +64,7 @@ namespace usercmd {
         /// </summary>
         private uint _VipLevel; 
         [global::ProtoBuf.ProtoMember(6, IsRequired=false, Name=@"VipLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((uint)0U)]
+        [global::System.ComponentModel.DefaultValue(0U)]
         public uint VipLevel
         {
             get { return _VipLevel; }
@@ -73,7 +73,7 @@ namespace usercmd {
 
         private uint _VipExp;
         [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"VipExp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((uint)0U)]
+        [global::System.ComponentModel.DefaultValue(0U)]
         public uint VipExp
         {
             get { return _VipExp; }
@@ -83,7 +83,7 @@ namespace usercmd {
 
         private uint _VipCard;
         [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"VipCard", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((uint)0U)]
+        [global::System.ComponentModel.DefaultValue(0U)]
         public uint VipCard {
             get { return _VipCard; }
             set { _VipCard = value; }
@@ -91,7 +91,7 @@ namespace usercmd {
 
         private uint _VipTime;
         [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"VipTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((uint)0U)]
+        [global::System.ComponentModel.DefaultValue(0U)]
         public uint VipTime {
             get { return _VipTime; }
             set { _VipTime = value; }
@@ -99,7 +99,7 @@ namespace usercmd {
 
         private uint _VipBoxCd;
         [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"VipBoxCd", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((uint)0U)]
+        [global::System.ComponentModel.DefaultValue(0U)]
         public uint VipBoxCd {
             get { return _VipBoxCd; }
             set { _VipBoxCd = value; }
@@ -110,7 +110,7 @@ namespace usercmd {
         /// </summary>
         private ulong _VipId;
         [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"VipId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((ulong)0UL)]
+        [global::System.ComponentModel.DefaultValue(0UL)]
         public ulong VipId
         {
             get { return _VipId; }

@@ -309,7 +309,7 @@ namespace usercmd
 		/// Optional owner id with default 0. Zero is not written, so 0 also reads back when the
 		/// field is missing.
 		/// </summary>
-		private ulong _own = (ulong)0;
+		private ulong _own = 0;
 		[global::ProtoBuf.ProtoMemberAttribute(3, IsRequired = false, Name="own", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValueAttribute((ulong)0)]
 		public ulong own
@@ -355,17 +355,17 @@ namespace usercmd
 		/// Optional here but required in BallMove. Keep the field initializer and DefaultValue both
 		/// at 0 so that a missing nx reads as 0.
 		/// </summary>
-		private int _nx = (int)0;
+		private int _nx = 0;
 		[global::ProtoBuf.ProtoMemberAttribute(8, IsRequired = false, Name="nx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		[global::System.ComponentModel.DefaultValueAttribute((int)0)]
+		[global::System.ComponentModel.DefaultValueAttribute(0)]
 		public int nx
 		{
 			get { return _nx; }
 			set { _nx = value; }
 		}
-		private int _ny = (int)0;
+		private int _ny = 0;
 		[global::ProtoBuf.ProtoMemberAttribute(9, IsRequired = false, Name="ny", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		[global::System.ComponentModel.DefaultValueAttribute((int)0)]
+		[global::System.ComponentModel.DefaultValueAttribute(0)]
 		public int ny
 		{
 			get { return _ny; }
@@ -580,7 +580,7 @@ namespace usercmd
 		/// Lower-case local and tag 3 here, while MsgLoginResult has Local at tag 8. The two types
 		/// are not wire-compatible.
 		/// </summary>
-		private uint _local = (uint)0;
+		private uint _local = 0;
 		[global::ProtoBuf.ProtoMemberAttribute(3, IsRequired = false, Name="local", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValueAttribute((uint)0)]
 		public uint local
@@ -588,7 +588,7 @@ namespace usercmd
 			get { return _local; }
 			set { _local = value; }
 		}
-		private uint _tname = (uint)0;
+		private uint _tname = 0;
 		[global::ProtoBuf.ProtoMemberAttribute(4, IsRequired = false, Name="tname", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValueAttribute((uint)0)]
 		public uint tname
@@ -596,7 +596,7 @@ namespace usercmd
 			get { return _tname; }
 			set { _tname = value; }
 		}
-		private uint _LifeNum = (uint)0;
+		private uint _LifeNum = 0;
 		/// <summary>
 		/// Tag numbers differ from MsgLoginResult for the same names (LifeNum 7 vs 12, Objects 8 vs
 		/// 13, VipLevel 11 vs 22), so values cannot be copied between the two by tag.
@@ -614,7 +614,7 @@ namespace usercmd
 		{
 			get { return _Objects; }
 		}
-		private uint _NameSkin = (uint)0;
+		private uint _NameSkin = 0;
 		[global::ProtoBuf.ProtoMemberAttribute(9, IsRequired = false, Name="NameSkin", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValueAttribute((uint)0)]
 		public uint NameSkin
@@ -622,7 +622,7 @@ namespace usercmd
 			get { return _NameSkin; }
 			set { _NameSkin = value; }
 		}
-		private uint _VipLevel = (uint)0;
+		private uint _VipLevel = 0;
 		[global::ProtoBuf.ProtoMemberAttribute(11, IsRequired = false, Name="VipLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValueAttribute((uint)0)]
 		public uint VipLevel
@@ -630,7 +630,7 @@ namespace usercmd
 			get { return _VipLevel; }
 			set { _VipLevel = value; }
 		}
-		private uint _VipCard = (uint)0;
+		private uint _VipCard = 0;
 		[global::ProtoBuf.ProtoMemberAttribute(12, IsRequired = false, Name="VipCard", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValueAttribute((uint)0)]
 		public uint VipCard
