@@ -35,7 +35,7 @@ public class FormatMatch
     /// </summary>
     /// <param name="matchStr"></param>
     /// <returns></returns>
-    public static bool MatchNoSpace(string matchStr)
+    public static bool MatchSpace(string matchStr)
     {
         if (!string.IsNullOrEmpty(matchStr))
         {

@@ -37,7 +37,7 @@ namespace Tests
         [InlineData(" ", true)]
         [InlineData("ab", false)]
         [InlineData(null, false)]
-        public void SpaceCheckIsTrueWhenThereIsASpace(string s, bool hasSpace) { Assert.Equal(hasSpace, FormatMatch.MatchNoSpace(s)); }
+        public void SpaceCheckIsTrueWhenThereIsASpace(string s, bool hasSpace) { Assert.Equal(hasSpace, FormatMatch.MatchSpace(s)); }
 
         [Theory]
         [InlineData(6, "abcdef", true)]
