@@ -57,8 +57,7 @@ public class AudioDecoder
         short[] originalSamples = Codec.Decode(buffer, Mode);
         tmp.Clear();
         tmp.AddRange(originalSamples);
-        float[] originalFloats = ShortsToFloats(tmp.ToArray());
-        return originalFloats;
+        return ShortsToFloats(tmp.ToArray());
     }
 
     static byte[] zip(byte[] datas)

@@ -272,9 +272,7 @@ public class BaseGameNameUIPanel : BaseUIPanel
         // Random.Range with ints excludes the upper bound, so any config in the list can be
         // chosen. An empty list would make this index throw.
         Config.ConfigObj.NameConfig nameConfig = nameConfigs[UnityEngine.Random.Range(0, nameConfigs.Count)];
-        string res = GetConfigName(nameConfig);
-
-        return res;
+        return GetConfigName(nameConfig);
     }
 
     /// <summary>
@@ -308,7 +306,7 @@ public class BaseGameNameUIPanel : BaseUIPanel
             return;
         }
 
-        string closek = "bg_yuanlvg";
+        string btnSpriteName = "bg_yuanlvg";
         KeyNameIconSprite.alpha = 0.5f;
         KeyNameBtnSprite.gameObject.SetActive(false);
         int id = CheckIcon.Instance.CheckIconWithName(inputlabel.value);
@@ -318,7 +316,7 @@ public class BaseGameNameUIPanel : BaseUIPanel
             ShopIDList.Clear();
             foreach (int itpId in icon.ShopIDList)
             {
-                bool f = false;
+                bool owned = false;
                 // For each equip group, an owned level is recorded by its own shop id. If none is
                 // owned and the item can be bought, the id itemId*10+1 is used instead, for
                 // example item 12 gives 121.
@@ -327,23 +325,23 @@ public class BaseGameNameUIPanel : BaseUIPanel
                     if (UINetData.Instance.MyWidgetDic.ContainsKey(s.Id))
                     {
                         ShopIDList.Add(s.Id);
-                        f = true;
+                        owned = true;
                         break;
                     }
                 }
-                if (!f && ShopUIPanel.CheckStartBuy(Config.ConfigObj.ShopConfig.getEquip(itpId)))
+                if (!owned && ShopUIPanel.CheckStartBuy(Config.ConfigObj.ShopConfig.getEquip(itpId)))
                     ShopIDList.Add(itpId * 10 + 1);
             }
 
             if (ShopIDList.Count > 0)
             {
                 KeySkinUIPanel.IconID = id;
-                closek = "bg_yuanlv";
+                btnSpriteName = "bg_yuanlv";
                 KeyNameIconSprite.alpha = 1;
                 KeyNameBtnSprite.gameObject.SetActive(true);
             }
         }
-        KeyNameBtnSprite.spriteName = closek;
+        KeyNameBtnSprite.spriteName = btnSpriteName;
     }
 
     /// <summary>
@@ -436,7 +434,7 @@ public class BaseGameNameUIPanel : BaseUIPanel
     }
     //检测公告
     public void CheckPushMessage() {
-        float lastX = 175;
+        float lastY = 175;
         if (m_gameObject != null && gameObject.activeInHierarchy)
         {
             for (int i = 0; i < PushItemList.Count; i++)
@@ -446,20 +444,20 @@ public class BaseGameNameUIPanel : BaseUIPanel
                     if (UINetData.PushList.Count > 0)
                     {
                         usercmd.RetPushMsgCmd msg = UINetData.PushList.Dequeue();
-                        GameObject go = Instantiate(pushItem.gameObject) as GameObject;
+                        GameObject go = Instantiate(pushItem.gameObject);
                         go.transform.parent = pushItem.transform.parent;
                         go.transform.localScale = Vector3.one;
                         // A new notice starts off-screen at x = -850 and slides to -510 over 0.5
                         // s.
-                        go.transform.localPosition = new Vector3(-850, lastX, 0);
+                        go.transform.localPosition = new Vector3(-850, lastY, 0);
                         go.SetActive(true);
                         PushItemList[i] = go.GetComponent<PushItem>();
                         PushItemList[i].SetInfo(msg);
-                        TweenPosition.Begin(go, 0.5f,new Vector3(-510,lastX));
+                        TweenPosition.Begin(go, 0.5f,new Vector3(-510,lastY));
                         if (msg.MsgType == 1)
-                            lastX -= 75;
+                            lastY -= 75;
                         else if (msg.MsgType == 2)
-                            lastX -= 51;
+                            lastY -= 51;
                     }
                 }
                 else
@@ -467,13 +465,13 @@ public class BaseGameNameUIPanel : BaseUIPanel
                     PushItem item = PushItemList[i];
                     if (item != null && item.gameObject != null)
                     {
-                        item.gameObject.transform.localPosition = new Vector3(-510, lastX, 0);
+                        item.gameObject.transform.localPosition = new Vector3(-510, lastY, 0);
                     }
                     usercmd.RetPushMsgCmd msg = item.currMsg;
                     if (msg.MsgType == 1)
-                        lastX -= 75;
+                        lastY -= 75;
                     else if (msg.MsgType == 2)
-                        lastX -= 51;
+                        lastY -= 51;
                 }
             }
         }
@@ -655,7 +653,7 @@ public class BaseGameNameUIPanel : BaseUIPanel
         if (Info != null) {
             // Counts the cooldown down each frame from Cd seconds, but only for slot state 1. It
             // then shows the ready text.
-            float lefttime  =  (float)Info.Cd;
+            float lefttime  =  Info.Cd;
             if (Info.State == 1) { 
                 while (lefttime > 0)
                 {
@@ -926,8 +924,7 @@ public class BaseGameNameUIPanel : BaseUIPanel
                         }
                         else
                         {
-                            string curInputStr = inputlabel.value;
-                            UICenter.CheckInputPlayerName(curInputStr);
+                            UICenter.CheckInputPlayerName(inputlabel.value);
                             NetworkUpdater.instance.ReqCreateTeam();
                         }
                     });
@@ -955,8 +952,7 @@ public class BaseGameNameUIPanel : BaseUIPanel
         }
         else
         {
-            string curInputStr = inputlabel.value;
-            UICenter.CheckInputPlayerName(curInputStr);
+            UICenter.CheckInputPlayerName(inputlabel.value);
             NetworkUpdater.instance.ToCreateRoom(null);
         }
     }

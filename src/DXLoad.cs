@@ -134,9 +134,9 @@ public class DXLoad : MonoBehaviour {
     /// The small path reads the file on a worker thread and builds the texture on the main thread,
     /// because Texture2D may only be used there. Any other call loads through WWW in a coroutine.
     /// </summary>
-    void loadLocalTexture(string Name, Action<Texture2D> onOk,bool issamll=false)
+    void loadLocalTexture(string Name, Action<Texture2D> onOk,bool issmall=false)
     {
-        if(issamll)
+        if(issmall)
         {
             Loom.RunAsync(() =>
             {
@@ -543,10 +543,10 @@ public class DXLoad : MonoBehaviour {
         int type = rest / 1000;
         int iconColor = rest % 1000;
 
-        Texture2D sourceList = ResManager.GetResouse<Texture2D>("ZDDIY" + markId);
-        Texture2D tex2d = new Texture2D(sourceList.width, sourceList.height, TextureFormat.RGB24, false);
+        Texture2D sourceTex = ResManager.GetResouse<Texture2D>("ZDDIY" + markId);
+        Texture2D tex2d = new Texture2D(sourceTex.width, sourceTex.height, TextureFormat.RGB24, false);
 
-        Color[] pls = sourceList.GetPixels();
+        Color[] pls = sourceTex.GetPixels();
         // Tints the source by the front color, then blends over the back color using the tinted
         // alpha. The result is RGB24, so alpha is dropped.
         for (int i = 0; i < pls.Length; i++)

@@ -200,13 +200,13 @@ public class FacebookSDKTool
 
         if (jsonData != null)
         {
-            LitJson.JsonData dateJsonList = jsonData["data"];
+            LitJson.JsonData dataJsonList = jsonData["data"];
 
-            if (dateJsonList != null)
+            if (dataJsonList != null)
             {
-                for (int i = 0; i < dateJsonList.Count; i++)
+                for (int i = 0; i < dataJsonList.Count; i++)
                 {
-                    LitJson.JsonData data = dateJsonList[i];
+                    LitJson.JsonData data = dataJsonList[i];
                     FaceBookInviteUser inviteUser = new FaceBookInviteUser();
                     inviteUser.UserId = data["id"].ToString();
                     inviteUser.Account = data["name"].ToString();

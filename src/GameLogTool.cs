@@ -123,11 +123,11 @@ public class GameLogTool : MonoBehaviour
         // The viewer fills the left half of the screen and scrolls vertically.
         scrollPosition = GUILayout.BeginScrollView(scrollPosition, GUILayout.Width(Screen.width * 0.5f), GUILayout.Height(Screen.height));
 
-        var enumrator = LogDic.GetEnumerator();
+        var enumerator = LogDic.GetEnumerator();
 
-        while (enumrator.MoveNext())
+        while (enumerator.MoveNext())
         {            
-            switch (enumrator.Current.Value.type)
+            switch (enumerator.Current.Value.type)
             {
                 case LogType.Log:
                     GUI.contentColor = Color.black;
@@ -144,7 +144,7 @@ public class GameLogTool : MonoBehaviour
                 break;
             }
 
-			GUILayout.Label(enumrator.Current.Key + "--- Count=" + enumrator.Current.Value.Count );
+			GUILayout.Label(enumerator.Current.Key + "--- Count=" + enumerator.Current.Value.Count );
         }
 
         if(GUILayout.Button("清除"))

@@ -197,7 +197,7 @@ public class LadderRankPop : BaseUIPopPanel
         }
         for (int i = ItemList.Count; i < Total; i++)
         {
-            GameObject go = Instantiate(SelfItem.gameObject) as GameObject;
+            GameObject go = Instantiate(SelfItem.gameObject);
             go.transform.parent = ScrollView.transform;
             go.transform.localScale = Vector3.one;
             // Rows are spaced 77 units apart starting at y 186, e.g. the third row (count 2) is at

@@ -346,8 +346,7 @@ public class LocalDataManager
     }
     public static int GetTalk()
     {
-        int talk = PlayerPrefs.GetInt(TalkKey, 1);
-        return talk;
+        return PlayerPrefs.GetInt(TalkKey, 1);
     }
     public static int BallQuality
     {

@@ -46,14 +46,14 @@ public class MyAudioCodec : ICodec
         {
             return new short[1];
         }
-        int index = data.Length / 2;
-        short[] t = new short[index];
-        for (int i = 0; i < index; i++)
+        int sampleCount = data.Length / 2;
+        short[] samples = new short[sampleCount];
+        for (int i = 0; i < sampleCount; i++)
         {
             byte[] temp = new byte[] { data[i * 2], data[i * 2 + 1] };
-            t[i] = BitConverter.ToInt16(temp, 0);
+            samples[i] = BitConverter.ToInt16(temp, 0);
         }
 
-        return t;
+        return samples;
     }
 }

@@ -74,12 +74,12 @@ public class OPLogicBase
         if (obj.name == childName)
             return obj;
 
-        for (int count = 0; count < obj.transform.childCount; count++)
+        for (int i = 0; i < obj.transform.childCount; i++)
         {
-            Transform trans = obj.transform.GetChild(count);
-            GameObject outOrder = GetGameObject(trans.gameObject, childName);
-            if (outOrder != null)
-                return outOrder;
+            Transform trans = obj.transform.GetChild(i);
+            GameObject outObj = GetGameObject(trans.gameObject, childName);
+            if (outObj != null)
+                return outObj;
         }
         return null;
     }
@@ -95,8 +95,7 @@ public class OPLogicBase
         GameObject uiRoot = GameObject.Find("UI Root");
         if (uiRoot != null)
         {
-            GameObject obj = GetGameObject(uiRoot, name);
-            return obj;
+            return GetGameObject(uiRoot, name);
         }
         return null;
     }

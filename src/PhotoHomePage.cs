@@ -148,10 +148,10 @@ public class PhotoHomePage : BasePanel
 		NetworkUpdater.instance.RetPhotoList(OnRequest, playerid);
 	}
 
-	public void OnRequest(RetPhotoList list, RetErrorMsg msg)
+	public void OnRequest(RetPhotoList list, RetErrorMsg err)
 	{
 		// NullGO being destroyed means the panel is gone, so late replies are dropped.
-		if (list != null && !(NullGO == null))
+		if (list != null && NullGO != null)
 		{
 			if (netRequest)
 			{
@@ -170,7 +170,7 @@ public class PhotoHomePage : BasePanel
 			OtherGO.SetActive(LocalDataManager.ID != playerid && list.Data.Count > 0);
 			// The add button sits one slot below the last photo. Slots start at 176 and step down
 			// 136, so with 3 photos it sits at 176 - 408 = -232.
-			AddPhotoItem.transform.localPosition = Vector3.up * (176f - (float)(136 * list.Data.Count));
+			AddPhotoItem.transform.localPosition = Vector3.up * (176f - 136 * list.Data.Count);
 			AddPhotoItem.SetActive(value: false);
 			// Only the owner gets the add button, only below 30 photos, and only after a real
 			// reply.
@@ -187,11 +187,11 @@ public class PhotoHomePage : BasePanel
 			{
 				if (i >= PhotoList.Count)
 				{
-					GameObject gameObject = UnityEngine.Object.Instantiate(PhotoItem) as GameObject;
-					gameObject.transform.parent = RightScrollView.transform;
-					gameObject.transform.localScale = Vector3.one;
-					gameObject.transform.localPosition = Vector3.up * (176f - (float)(136 * i));
-					PhotoList.Add(gameObject.GetComponent<PhotoItem>());
+					GameObject item = UnityEngine.Object.Instantiate(PhotoItem);
+					item.transform.parent = RightScrollView.transform;
+					item.transform.localScale = Vector3.one;
+					item.transform.localPosition = Vector3.up * (176f - 136 * i);
+					PhotoList.Add(item.GetComponent<PhotoItem>());
 					PhotoList[i].OnOk = SetMainIcon;
 				}
 				PhotoList[i].SetInfo(list.Data[i]);
@@ -271,13 +271,13 @@ public class PhotoHomePage : BasePanel
 			LookClick(null);
 			DXLoad.instance.DownLoadTexture(info.Thumb198, delegate(Texture2D tex)
 			{
-				if (!(MainPhoto == null) && MainInfo == info)
+				if (MainPhoto != null && MainInfo == info)
 				{
 					MainPhoto.mainTexture = tex;
 					curPagelable.text = RefreshSelect(info.Id).ToString();
 					DXLoad.instance.DownLoadTexture(info.UploadUrl, delegate(Texture2D tex2)
 					{
-						if (!(MainPhoto == null) && MainInfo == info)
+						if (MainPhoto != null && MainInfo == info)
 						{
 							MainPhoto.mainTexture = tex2;
 							curPagelable.text = RefreshSelect(info.Id).ToString();
@@ -303,13 +303,13 @@ public class PhotoHomePage : BasePanel
 	public int RefreshSelect(string photoid)
 	{
 		int result = 0;
-		int num = 0;
+		int position = 0;
 		foreach (PhotoItem photo in PhotoList)
 		{
-			num++;
+			position++;
 			if (photo.SetSelect(photoid) && photo.gameObject.activeSelf)
 			{
-				result = num;
+				result = position;
 			}
 		}
 		return result;
@@ -317,7 +317,7 @@ public class PhotoHomePage : BasePanel
 
 	private void RefreshLike(RetPhotoList.PhotoInfo info)
 	{
-		if (info != null && !(LikeNum == null))
+		if (info != null && LikeNum != null)
 		{
 			// State 1 shows the counts. State 2 shows the failed marker and state 0 the pending
 			// marker.
@@ -329,8 +329,8 @@ public class PhotoHomePage : BasePanel
 			{
 				// Values of 1000 and up show in thousands with two decimals, so 1500 becomes
 				// "1.50K".
-				LikeNum.text = ((info.LaudNum < 1000) ? info.LaudNum.ToString() : $"{((float)info.LaudNum / 1000f).ToString("F2")}K");
-				LookNum.text = ((info.ShowNum < 1000) ? info.ShowNum.ToString() : $"{((float)info.ShowNum / 1000f).ToString("F2")}K");
+				LikeNum.text = ((info.LaudNum < 1000) ? info.LaudNum.ToString() : $"{(info.LaudNum / 1000f).ToString("F2")}K");
+				LookNum.text = ((info.ShowNum < 1000) ? info.ShowNum.ToString() : $"{(info.ShowNum / 1000f).ToString("F2")}K");
 				LikeSprite.enabled = info.IsPraise;
 				LookSprite.enabled = false;
 			}
@@ -401,7 +401,7 @@ public class PhotoHomePage : BasePanel
 			};
 			Action noreported = delegate
 			{
-				OtherUIPanel.Show(new Vector3(240f, 270f, 0f), LanguageManager.GetLanguage(1882), (Action)delegate
+				OtherUIPanel.Show(new Vector3(240f, 270f, 0f), LanguageManager.GetLanguage(1882), delegate
 				{
 					ReportUIPanel.Show(ReprotType.Photo, MainInfo.Id, PersonalHomePage.Instance.m_PlayerMainHomePage.m_detailInfo.Account);
 				});
@@ -429,20 +429,20 @@ public class PhotoHomePage : BasePanel
 							noreported();
 						}
 					}
-				}, 1, MainInfo.Id);
+				}, (int)ReprotType.Photo, MainInfo.Id);
 			}
 		}
 	}
 
 	private void SaveHandler()
 	{
-		string text = "/Photo" + MainInfo.Id + ".jpg";
+		string fileName = "/Photo" + MainInfo.Id + ".jpg";
 		destination = "/mnt/sdcard/DCIM/Camera";
 		if (!System.IO.Directory.Exists(destination))
 		{
 			System.IO.Directory.CreateDirectory(destination);
 		}
-		destination = destination + "/" + text;
+		destination = destination + "/" + fileName;
 		Path_save = destination;
 		if (ShareTool.Instance.CurrTexture2D != null)
 		{
@@ -450,7 +450,7 @@ public class PhotoHomePage : BasePanel
 		}
 		AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		AndroidJavaObject androidJavaObject = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity");
-		androidJavaObject.Call("UpdataPic", "Camera/" + text);
+		androidJavaObject.Call("UpdataPic", "Camera/" + fileName);
 	}
 
 	/// <summary>
@@ -480,7 +480,7 @@ public class PhotoHomePage : BasePanel
 		delta.x = 0f;
 		// This converts screen pixels to UIRoot units. With activeHeight 720 on a 1440-pixel
 		// screen, a 10-pixel drag moves 5 units.
-		delta.y = delta.y * (float)UIRoot.list[0].activeHeight / (float)Screen.height;
+		delta.y = delta.y * UIRoot.list[0].activeHeight / Screen.height;
 		TextureTF.localPosition += Vector3.up * delta.y;
 		// The follow target moves with the image, so the drag offset persists after release.
 		FollowTF.localPosition += Vector3.up * delta.y;

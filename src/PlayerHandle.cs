@@ -27,7 +27,7 @@ public class PlayerHandle
     }
     #endregion
 
-    private static System.Action OnHandleComlpte;
+    private static System.Action OnHandleComplete;
     private static System.Action UiUnLockComplete;
     private static System.Action<usercmd.CorpInfo, usercmd.RetErrorMsg> OnGetCorpInfo;
 
@@ -113,9 +113,9 @@ public class PlayerHandle
         Debuger.Log("登录Http成功");
     }
 
-    public void OnCheckSeason(usercmd.RetCheckSeason season,usercmd.RetErrorMsg msg) 
+    public void OnCheckSeason(usercmd.RetCheckSeason season,usercmd.RetErrorMsg err) 
     {
-        if (msg == null && season != null) 
+        if (err == null && season != null) 
         {
             SeaconRewoardPanel.instance.Show(season);
         }
@@ -199,10 +199,10 @@ public class PlayerHandle
         {
             return;
         }
-        ulong id = LocalDataManager.ID;
+        ulong previousId = LocalDataManager.ID;
         OnRecordIDAndAccount(msg, err);
         // For another ID the lobby, shown again by UICenter.ReLogin, asks for the details itself.
-        if (id == msg.Id || UICenter.instance.CurUIPanel != UIPanelType.GameName)
+        if (previousId == msg.Id || UICenter.instance.CurUIPanel != UIPanelType.GameName)
             NetworkUpdater.instance.HttpReqDetailInfoSelf(SelfDetailInfo);
     }
     public void RequestRelation(RetRelationStat msg, RetErrorMsg err)
@@ -451,19 +451,19 @@ public class PlayerHandle
         RankPanel.Instance.UpdatePage();
     }
 
-    public void OnRetQuickTicket(RetQuickTicket ticket, RetErrorMsg msg) 
+    public void OnRetQuickTicket(RetQuickTicket ticket, RetErrorMsg err) 
     {
-        if (msg == null && ticket != null) 
+        if (err == null && ticket != null) 
         {
             UINetData.Instance.TicketCount = (int)ticket.TicketNum;
         }
     }
 
-    public void PersonalHome(usercmd.RetRelationStat sart, usercmd.RetErrorMsg msg)
+    public void PersonalHome(usercmd.RetRelationStat stat, usercmd.RetErrorMsg err)
     {
-        if (msg == null && sart != null)
+        if (err == null && stat != null)
         {
-            UINetData.Instance.RelationStat = sart;
+            UINetData.Instance.RelationStat = stat;
             PersonalHomePage.Instance.SetStat();
         }
     }

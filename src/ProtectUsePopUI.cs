@@ -53,10 +53,10 @@ public class ProtectUsePopUI : BasePanel
             r.ObjectList[1].AddComponent<MyUIButtonListener>().onClick = (GameObject go) => Close();
             r.ObjectList[2].AddComponent<MyUIButtonListener>().onClick = (GameObject go) => Close();
             r.ObjectList[3].AddComponent<MyUIButtonListener>().onClick = (GameObject go) => UseClick();
-            GameObject o = AccUtils.LoadEffect("BaoHuIUi", r.ObjectList[4].transform);
-            UICenter.ResetShader(o);
-            UICenter.ChangeLayer(o, LayerMask.NameToLayer("UI"));
-            UICenter.AddRenderQueue(o);
+            GameObject effect = AccUtils.LoadEffect("BaoHuIUi", r.ObjectList[4].transform);
+            UICenter.ResetShader(effect);
+            UICenter.ChangeLayer(effect, LayerMask.NameToLayer("UI"));
+            UICenter.AddRenderQueue(effect);
         }
     }
 

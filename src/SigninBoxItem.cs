@@ -61,11 +61,11 @@ public class SigninBoxItem : MonoBehaviour
         // Built from the current year, so a month selection in another year is not represented.
         theTime = new DateTime(SigninPopUIPanel.curTime.Year, SigninPopUIPanel.SelectMonth, day);
 
-        int disVule = (SigninPopUIPanel.curTime - theTime).Days; //天数差
+        int dayDiff = (SigninPopUIPanel.curTime - theTime).Days; //天数差
 
         // Missed days up to 30 days back may be made up; future days give negative values and also
         // pass this test.
-        canbu = disVule <= 30; //可以补签
+        canbu = dayDiff <= 30; //可以补签
 
         BuTexture.gameObject.SetActive(false);
         BuLable.SetActive(false);
@@ -84,10 +84,10 @@ public class SigninBoxItem : MonoBehaviour
         }
         else
         {
-            bool willChangeColor = true;
+            bool notGreyed = true;
             SignGO.SetActive(false);
             //可以补签
-            if (disVule > 0)
+            if (dayDiff > 0)
             {
                 if (canbu)
                 {
@@ -103,23 +103,23 @@ public class SigninBoxItem : MonoBehaviour
                     {
   
                         BackSprite.color = new Color(0.882f, 0.882f, 0.882f, 1);
-                        willChangeColor = false;
+                        notGreyed = false;
 
                     }
                 }
                 else
                 {
                     BackSprite.color = new Color(0.882f, 0.882f, 0.882f, 1);
-                    willChangeColor = false;
+                    notGreyed = false;
                 }
             }
-            else if (disVule == 0)
+            else if (dayDiff == 0)
             {
                 // Today unclaimed can be signed normally.
                 CanCheck = true;
             }
 
-            if (willChangeColor)
+            if (notGreyed)
             {
                 // Only rewards 1002 and 1010 show their currency icon, and only on days not greyed
                 // out.

@@ -194,7 +194,7 @@ public class ViewerInGameUIPanel : BaseInGameUIPanel
         // This only grows the pool by one, so callers must ask for indices in increasing order.
         if (index >= ViewPlayerItemList.Count)
         {
-            GameObject go = Instantiate(ViewPlayerItemGO) as GameObject;
+            GameObject go = Instantiate(ViewPlayerItemGO);
             go.SetActive(true);
             ViewPlayerItemList.Add(go.AddComponent<ViewPlayerItem>());
             go.transform.parent = ViewPlayerItemGO.transform.parent;
@@ -208,8 +208,7 @@ public class ViewerInGameUIPanel : BaseInGameUIPanel
     private int ViewPlayerSort(usercmd.PlayerInRoom.User one, usercmd.PlayerInRoom.User two)
     {
         // Arguments are swapped, giving a descending order by WNum.
-        int diff = two.WNum.CompareTo(one.WNum);
-        return diff;
+        return two.WNum.CompareTo(one.WNum);
     }
 
     /// <summary>

@@ -51,18 +51,18 @@ public class WenJuanItem : BaseUIItem
         string[] answerStrArr = answerStr.Split('|');
         // Each title line takes 50 units; answers start below the title. E.g. a 100-high title and
         // three answers return 5 rows.
-        int tmpTevelNum = (int)(titleLabel.height / 50);
+        int titleRowNum = titleLabel.height / 50;
         for (int i = 0; i < answerStrArr.Length; i++)
         {
             if (xuanXiangObj != null)
             {
                 // Called once per item; a second call would add clones without removing the old
                 // ones.
-                GameObject xuanXiang = Instantiate(xuanXiangObj) as GameObject;
+                GameObject xuanXiang = Instantiate(xuanXiangObj);
                 xuanXiang.transform.parent = xuanXiangObj.transform.parent;
                 xuanXiang.transform.localScale = Vector3.one;
                 xuanXiang.transform.localPosition = new Vector3(xuanXiangObj.transform.localPosition.x,
-                    xuanXiangObj.transform.localPosition.y - tmpTevelNum * 50 - i * 50,
+                    xuanXiangObj.transform.localPosition.y - titleRowNum * 50 - i * 50,
                     0);
                 xuanXiang.transform.Find("titleLabel").GetComponent<UILabel>().text = answerStrArr[i];
                 xuanXiang.transform.Find("selectSp").gameObject.SetActive(false);
@@ -71,7 +71,7 @@ public class WenJuanItem : BaseUIItem
                 xuanXiang.AddComponent<MyUIButtonListener>().onClick = SelectXuanXiangHandler;
             }
         }
-        return answerStrArr.Length + tmpTevelNum;
+        return answerStrArr.Length + titleRowNum;
     }
 
     private void SelectXuanXiangHandler(GameObject go)

@@ -203,13 +203,13 @@ namespace UnityNetwork
 						Close(socket);
 						return;
 					}
-					if (recvBuf.bytesAvailable >= (int)(msgLen))
+					if (recvBuf.bytesAvailable >= msgLen)
 					{
 						int msg = recvBuf.ReadInt16();
 						NetPacketRecv data = curMessageParse.Read(msg, recvBuf.ReadBytes(msgLen - 2), zipped);
 
 						curNetPool.AddRecvPacket(data);
-						NetSurveyMgr.Instance.OnReciveMsg(NetSurveyItemType.Tcp, msg, (int)msgLen);
+						NetSurveyMgr.Instance.OnReciveMsg(NetSurveyItemType.Tcp, msg, msgLen);
                     
 						// When everything has been consumed, clearing lets the next Append start
 						// at the front of the buffer.
@@ -386,8 +386,7 @@ namespace UnityNetwork
 		/// </summary>
 		public static string GetIPv6(string mHost, string mPort)
 		{
-			var mUri = mHost + "&&ipv4";
-			return mUri;
+			return mHost + "&&ipv4";
 		}
 
 		private void getIPType(String serverIp, int serverPorts,out String newServerIp, out AddressFamily mIPType)

@@ -83,17 +83,17 @@ namespace UnityNetwork
             UdpClient old = _socket;
             // This tries local ports 6358 through 7357 and keeps the first one that binds. If none
             // binds, _socket is not replaced.
-            int n = 6358;
+            int localPort = 6358;
             for (int i = 0; i < 1000; i++ )
             {
                 try
                 {
-                    _socket = new UdpClient(n);
+                    _socket = new UdpClient(localPort);
                     break;
                 }
                 catch (Exception e)
                 {
-                    n++;
+                    localPort++;
                 }
             }
 
